@@ -1,0 +1,27 @@
+using System.Runtime.InteropServices;
+
+namespace LormeVel {
+    /// <summary>
+    /// Cdecl imports from the native device library. Each returns the native int status; readings
+    /// come back through the ref float argument.
+    /// </summary>
+    public class DevControl {
+        public const string Detection = "ExternalDevicesG2";
+
+        [DllImport(Detection, EntryPoint = "DevOpen",
+            CallingConvention = CallingConvention.Cdecl)]//将DLL中的API添加到工程中
+        public static extern int DevOpen();
+
+        [DllImport(Detection, EntryPoint = "DevClose",
+            CallingConvention = CallingConvention.Cdecl)]
+        public static extern int DevClose();
+
+        [DllImport(Detection, EntryPoint = "GetCurrent",
+            CallingConvention = CallingConvention.Cdecl)]
+        public static extern int GetCurrent(ref float A_data);
+
+        [DllImport(Detection, EntryPoint = "GetVoltage",
+            CallingConvention = CallingConvention.Cdecl)]
+        public static extern int GetVoltage(ref float V_data);
+    }
+}

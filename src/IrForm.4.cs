@@ -1,0 +1,755 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace LormeVel
+{
+    public partial class IrForm : Form
+    {
+        /// <summary>
+        /// Hit test run on every mouse move. It checks, in order: the selected shape's delete icon
+        /// and resize handles, then every shape body, then labels, points and arrows. It returns
+        /// true on the first hit, leaving the cursor and ir_cursor_code set for that hit. Each miss
+        /// resets them to Default/None, so after a full miss the last reset is what remains.
+        /// </summary>
+        private bool M_isContain(Point e)
+        {
+
+            // Shape checks are skipped entirely when no shapes exist. A shape may still be
+            // selected in that case, so ir_m_selected_num alone is not enough to enter this block.
+            if (ir_arry_shape_len > 0)
+            {
+                System.Drawing.Point[] shape_points, points;
+
+                // ir_m_selected_num is 1-based, and 0 means no shape is selected.
+                if (ir_m_selected_num != 0)
+                {
+                    // This starts from the array slot as a fallback, then prefers the shape whose
+                    // shape_flag equals the selection number, because slot order and flag need not
+                    // match.
+                    SHAPE_COM nowOpsShape = ir_arry_shape[ir_m_selected_num - 1];
+                    for (int i = 0; i < ir_arry_shape_len; i++)
+                    {
+                        if (ir_arry_shape[i].shape_flag == ir_m_selected_num)
+                        {
+                            nowOpsShape = ir_arry_shape[i];
+                            break;
+                        }
+                    }
+                    // list_points collects handle positions in data coordinates. They are
+                    // converted to screen coordinates together further down.
+                    List<Point> list_points = new List<Point>();
+                    switch (nowOpsShape.shape_type)
+                    {
+                        case (int)FormMain.SHAPE_TYPE.M_LINES:
+                            shape_points = rawToShowPic(nowOpsShape.shape_points, nowOpsShape.points_len);
+                            // For lines, the delete icon sits at an offset from the last segment,
+                            // worked out by calculationPosition from the final two points. This
+                            // requires at least two points.
+                            Point p = calculationPosition(shape_points[shape_points.Length - 2], shape_points[shape_points.Length - 1], 5, 8);
+                            // Every handle test below accepts |dx| < 6 and |dy| < 6, which is an
+                            // 11x11 pixel box centred on the handle.
+                            int size = Math.Abs(e.X - p.X);
+                            if (Math.Abs(e.Y - p.Y) < 6 && size < 6)
+                            {
+                                pictureBox_display.Cursor = System.Windows.Forms.Cursors.Hand;
+                                ir_cursor_code = FormMain.DRAW_CODE.deleteShape;
+                                return true;
+                            }
+                            pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                            ir_cursor_code = FormMain.DRAW_CODE.None;
+
+                            // Each vertex of a polyline is a stretch handle.
+                            // ir_stretch_point_index records which vertex the drag will move.
+                            for (int i = 0; i < shape_points.Length; i++)
+                            {
+                                size = Math.Abs(e.X - shape_points[i].X);
+                                if (Math.Abs(e.Y - shape_points[i].Y) < 6 && size < 6)
+                                {
+                                    pictureBox_display.Cursor = System.Windows.Forms.Cursors.NoMove2D;
+                                    ir_cursor_code = FormMain.DRAW_CODE.stretchShape;
+                                    ir_stretch_point_index = i;
+                                    return true;
+                                }
+                                pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                                ir_cursor_code = FormMain.DRAW_CODE.None;
+                            }
+                            break;
+                        case (int)FormMain.SHAPE_TYPE.M_RECT:
+
+                            shape_points = rawToShowPic(nowOpsShape.shape_points, nowOpsShape.points_len);
+                            // The rectangle's delete icon is drawn near its top-right corner. For
+                            // example, screen corners (40,20)-(100,60) give an icon centre of
+                            // (93,28).
+                            Point p1 = new Point(shape_points[1].X - 15 + 8, shape_points[0].Y + 8);
+                            size = Math.Abs(e.X - p1.X);
+
+                            if (Math.Abs(e.Y - p1.Y) < 6 && size < 6)
+                            {
+                                pictureBox_display.Cursor = System.Windows.Forms.Cursors.Hand;
+                                ir_cursor_code = FormMain.DRAW_CODE.deleteShape;
+                                return true;
+                            }
+                            pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                            ir_cursor_code = FormMain.DRAW_CODE.None;
+                            // Half of the bounding box size, found with >>1. For min_p.X=10 and
+                            // max_p.X=31, size_x is 10, so the midpoint handles round down.
+                            int size_x = (nowOpsShape.max_p.X - nowOpsShape.min_p.X) >> 1;
+                            int size_y = (nowOpsShape.max_p.Y - nowOpsShape.min_p.Y) >> 1;
+                            // Four edge-midpoint handles in data coordinates, in this order: 0
+                            // top, 1 right, 2 bottom, 3 left. The cursor switch below depends on
+                            // this order.
+                            Point cp = new Point(nowOpsShape.shape_points[0].X + size_x, nowOpsShape.shape_points[0].Y);
+                            list_points.Add(cp);
+                            cp = new Point(nowOpsShape.shape_points[1].X, nowOpsShape.shape_points[0].Y + size_y);
+                            list_points.Add(cp);
+                            cp = new Point(nowOpsShape.shape_points[0].X + size_x, nowOpsShape.shape_points[1].Y);
+                            list_points.Add(cp);
+                            cp = new Point(nowOpsShape.shape_points[0].X, nowOpsShape.shape_points[0].Y + size_y);
+                            list_points.Add(cp);
+
+
+                            shape_points = rawToShowPic(list_points.ToArray(), list_points.Count);
+                            for (int i = 0; i < shape_points.Length; i++)
+                            {
+                                size = Math.Abs(e.X - shape_points[i].X);
+                                if (Math.Abs(e.Y - shape_points[i].Y) < 6 && size < 6)
+                                {
+                                    // Top and bottom handles resize vertically. Left and right
+                                    // handles resize horizontally.
+                                    switch (i)
+                                    {
+                                        case 0:
+                                        case 2:
+                                            pictureBox_display.Cursor = System.Windows.Forms.Cursors.SizeNS;
+                                            break;
+                                        case 1:
+                                        case 3:
+                                            pictureBox_display.Cursor = System.Windows.Forms.Cursors.SizeWE;
+                                            break;
+                                    }
+                                    ir_cursor_code = FormMain.DRAW_CODE.stretchShape;
+                                    ir_stretch_point_index = i;
+                                    return true;
+                                }
+                                pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                                ir_cursor_code = FormMain.DRAW_CODE.None;
+                            }
+                            break;
+                        case (int)FormMain.SHAPE_TYPE.M_ELIPSE:
+                            shape_points = rawToShowPic(nowOpsShape.shape_points, nowOpsShape.points_len);
+                            // The ellipse's delete icon sits just outside the right edge of its
+                            // bounding box, offset by (+13, +3) from (right, top).
+                            Point p2 = new Point(shape_points[1].X + 5 + 8, shape_points[0].Y - 5 + 8);
+                            size = Math.Abs(e.X - p2.X);
+
+                            if (Math.Abs(e.Y - p2.Y) < 6 && size < 6)
+                            {
+                                pictureBox_display.Cursor = System.Windows.Forms.Cursors.Hand;
+                                ir_cursor_code = FormMain.DRAW_CODE.deleteShape;
+                                return true;
+                            }
+                            pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                            ir_cursor_code = FormMain.DRAW_CODE.None;
+                            size_x = (nowOpsShape.max_p.X - nowOpsShape.min_p.X) >> 1;
+                            size_y = (nowOpsShape.max_p.Y - nowOpsShape.min_p.Y) >> 1;
+                            // Eight handles going clockwise from the top-left corner: 0 TL, 1 top,
+                            // 2 TR, 3 right, 4 BR, 5 bottom, 6 BL, 7 left. Opposite handles share
+                            // a resize cursor.
+                            cp = new Point(nowOpsShape.shape_points[0].X, nowOpsShape.shape_points[0].Y);
+                            list_points.Add(cp);
+                            cp = new Point(nowOpsShape.shape_points[0].X + size_x, nowOpsShape.shape_points[0].Y);
+                            list_points.Add(cp);
+                            cp = new Point(nowOpsShape.shape_points[1].X, nowOpsShape.shape_points[0].Y);
+                            list_points.Add(cp);
+                            cp = new Point(nowOpsShape.shape_points[1].X, nowOpsShape.shape_points[0].Y + size_y);
+                            list_points.Add(cp);
+                            cp = new Point(nowOpsShape.shape_points[1].X, nowOpsShape.shape_points[1].Y);
+                            list_points.Add(cp);
+                            cp = new Point(nowOpsShape.shape_points[0].X + size_x, nowOpsShape.shape_points[1].Y);
+                            list_points.Add(cp);
+                            cp = new Point(nowOpsShape.shape_points[0].X, nowOpsShape.shape_points[1].Y);
+                            list_points.Add(cp);
+                            cp = new Point(nowOpsShape.shape_points[0].X, nowOpsShape.shape_points[0].Y + size_y);
+                            list_points.Add(cp);
+
+                            shape_points = rawToShowPic(list_points.ToArray(), list_points.Count);
+                            for (int i = 0; i < shape_points.Length; i++)
+                            {
+                                size = Math.Abs(e.X - shape_points[i].X);
+                                if (Math.Abs(e.Y - shape_points[i].Y) < 6 && size < 6)
+                                {
+                                    switch (i)
+                                    {
+                                        case 0:
+                                        case 4:
+                                            pictureBox_display.Cursor = System.Windows.Forms.Cursors.SizeNWSE;
+                                            break;
+                                        case 1:
+                                        case 5:
+                                            pictureBox_display.Cursor = System.Windows.Forms.Cursors.SizeNS;
+                                            break;
+                                        case 2:
+                                        case 6:
+                                            pictureBox_display.Cursor = System.Windows.Forms.Cursors.SizeNESW;
+                                            break;
+                                        case 3:
+                                        case 7:
+                                            pictureBox_display.Cursor = System.Windows.Forms.Cursors.SizeWE;
+                                            break;
+                                        default:
+
+                                            break;
+                                    }
+                                    ir_cursor_code = FormMain.DRAW_CODE.stretchShape;
+                                    ir_stretch_point_index = i;
+                                    return true;
+                                }
+                                pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                                ir_cursor_code = FormMain.DRAW_CODE.None;
+                            }
+                            break;
+                        case (int)FormMain.SHAPE_TYPE.M_POLYGON:
+                            {
+                                shape_points = rawToShowPic(nowOpsShape.shape_points, nowOpsShape.points_len);
+                                // A polygon's delete icon is placed the same way as a line's, from
+                                // its last two vertices.
+                                Point p3 = calculationPosition(shape_points[shape_points.Length - 2], shape_points[shape_points.Length - 1], 5, 8);
+                                size = Math.Abs(e.X - p3.X);
+                                if (Math.Abs(e.Y - p3.Y) < 6 && size < 6)
+                                {
+                                    pictureBox_display.Cursor = System.Windows.Forms.Cursors.Hand;
+                                    ir_cursor_code = FormMain.DRAW_CODE.deleteShape;
+                                    return true;
+                                }
+                                pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                                ir_cursor_code = FormMain.DRAW_CODE.None;
+
+                                for (int i = 0; i < shape_points.Length; i++)
+                                {
+                                    size = Math.Abs(e.X - shape_points[i].X);
+                                    if (Math.Abs(e.Y - shape_points[i].Y) < 6 && size < 6)
+                                    {
+                                        pictureBox_display.Cursor = System.Windows.Forms.Cursors.NoMove2D;
+                                        ir_cursor_code = FormMain.DRAW_CODE.stretchShape;
+                                        ir_stretch_point_index = i;
+                                        return true;
+                                    }
+                                    pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                                    ir_cursor_code = FormMain.DRAW_CODE.None;
+                                }
+                            }
+                            break;
+                    }
+                }
+                // Body hit test over all shapes. A hit marks the shape as "fancy", meaning hovered
+                // and ready to move, by storing its shape_index. Any miss clears ir_m_fancy_num
+                // back to 0.
+                for (int j = 0; j < ir_arry_shape_len; j++)
+                {
+                    SHAPE_COM tmpShape = ir_arry_shape[j];
+                    switch (tmpShape.shape_type)
+                    {
+                        case (int)FormMain.SHAPE_TYPE.M_LINES:
+                            points = rawToShowPic(tmpShape.shape_points, tmpShape.points_len);
+
+                            // Each consecutive pair of points is one segment. The 2 is the
+                            // tolerance passed to GetPointIsInLine. The break exits only this
+                            // segment loop. The check after the switch then returns.
+                            for (int i = 1; i < points.Length; i++)
+                            {
+                                if (RallefenUtils.MyShapeCompute.GetPointIsInLine(e, points[i - 1], points[i], 2))
+                                {
+                                    pictureBox_display.Cursor = System.Windows.Forms.Cursors.SizeAll;
+                                    ir_m_fancy_num = tmpShape.shape_index;
+                                    ir_cursor_code = FormMain.DRAW_CODE.fancyShape;
+                                    break;
+                                }
+                                pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                                ir_cursor_code = FormMain.DRAW_CODE.None;
+                                ir_m_fancy_num = 0;
+                            }
+                            break;
+                        case (int)FormMain.SHAPE_TYPE.M_RECT:
+
+                            Point[] raw = tmpShape.shape_points;
+                            shape_points = rawToShowPic(raw, tmpShape.points_len);
+                            // This assumes point 0 is the top-left and point 1 the bottom-right on
+                            // screen. If the corners are stored the other way round, nothing will
+                            // ever hit.
+                            if (e.X >= shape_points[0].X && e.X <= shape_points[1].X && e.Y >= shape_points[0].Y && e.Y <= shape_points[1].Y)
+                            {
+                                pictureBox_display.Cursor = System.Windows.Forms.Cursors.SizeAll;
+                                ir_m_fancy_num = tmpShape.shape_index;
+                                ir_cursor_code = FormMain.DRAW_CODE.fancyShape;
+                            }
+                            else
+                            {
+                                pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                                ir_cursor_code = FormMain.DRAW_CODE.None;
+                                ir_m_fancy_num = 0;
+                            }
+                            break;
+
+                        case (int)FormMain.SHAPE_TYPE.M_ELIPSE:
+                            shape_points = rawToShowPic(tmpShape.shape_points, tmpShape.points_len);
+                            // A temporary GraphicsPath is used so that the exact ellipse interior
+                            // counts, not its bounding box. It is disposed of after each test.
+                            System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
+                            path.Reset();
+                            path.AddEllipse(shape_points[0].X, shape_points[0].Y, shape_points[1].X - shape_points[0].X, shape_points[1].Y - shape_points[0].Y);
+                            path.CloseFigure();
+
+                            if (path.IsVisible(e.X, e.Y))
+                            {
+                                pictureBox_display.Cursor = System.Windows.Forms.Cursors.SizeAll;
+                                ir_m_fancy_num = tmpShape.shape_index;
+                                ir_cursor_code = FormMain.DRAW_CODE.fancyShape;
+                            }
+                            else
+                            {
+                                pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                                ir_cursor_code = FormMain.DRAW_CODE.None;
+                                ir_m_fancy_num = 0;
+                            }
+                            path.Dispose();
+                            break;
+                        case (int)FormMain.SHAPE_TYPE.M_POLYGON:
+                            points = rawToShowPic(tmpShape.shape_points, tmpShape.points_len);
+                            if (Contains(new Point(e.X, e.Y), points, tmpShape.points_len))
+                            {
+                                pictureBox_display.Cursor = System.Windows.Forms.Cursors.SizeAll;
+                                ir_m_fancy_num = tmpShape.shape_index;
+                                ir_cursor_code = FormMain.DRAW_CODE.fancyShape;
+                            }
+                            else
+                            {
+                                pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                                ir_cursor_code = FormMain.DRAW_CODE.None;
+                                ir_m_fancy_num = 0;
+                            }
+                            break;
+                    }
+                    // ir_m_fancy_num stays non-zero only if this shape was hit, because every miss
+                    // branch resets it.
+                    if (ir_m_fancy_num != 0)
+                        return true;
+                }
+            }
+            //标签
+            if (ir_arry_lable_len > 0)
+            {
+                //红点
+                if (ir_m_fancy_num_label > 0)
+                {
+                    //对角点的像素
+                    Point p_point = ir_select_label.point_location;
+                    // A label's stored position is in raw data coordinates. It must be rotated
+                    // first and then mirrored to match what is drawn. The order matters because
+                    // the two transforms do not commute.
+                    switch (ir_RotateAngle)
+                    {
+                        case 90:
+                            p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 1);
+                            break;
+                        case 180:
+                            p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 2);
+                            break;
+                        case 270:
+                            p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 3);
+                            break;
+                    }
+                    // If both mirror flags are set, only the Y flip (mode 5) is applied, because
+                    // of the else-if.
+                    if (ir_isYRoll)
+                    {
+                        p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 5);
+                    }
+                    else if (ir_isXRoll)
+                    {
+                        p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 4);
+                    }
+                    Point p2 = rawMPointToPic(p_point);
+                    //对角点的坐标
+                    Point p1 = new Point(p2.X + ir_select_label.label_width + 5 + 8, p2.Y - 5+8);
+                    int size = Math.Abs(e.X - p1.X);
+
+                    if (Math.Abs(e.Y - p1.Y) < 6 && size < 6)
+                    {
+                        pictureBox_display.Cursor = System.Windows.Forms.Cursors.Hand;
+                        ir_cursor_code = FormMain.DRAW_CODE.deleteLabel;
+                        return true;
+                    }
+                    pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                    ir_cursor_code = FormMain.DRAW_CODE.None;
+
+                }
+                for (int j = 0; j < ir_arry_lable_len; j++)
+                {
+                    LABEL_COM tmpLable = ir_arry_lable[j];
+
+                    Point p_point = tmpLable.point_location;
+                    switch (ir_RotateAngle)
+                    {
+                        case 90:
+                            p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 1);
+                            break;
+                        case 180:
+                            p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 2);
+                            break;
+                        case 270:
+                            p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 3);
+                            break;
+                    }
+                    if (ir_isYRoll)
+                    {
+                        p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 5);
+                    }
+                    else if (ir_isXRoll)
+                    {
+                        p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 4);
+                    }
+                    p_point = rawMPointToPic(p_point);
+                    // The hit box runs from the label's top-left across label_width by
+                    // label_hight. The stored index is j+1 so that 0 can mean "none".
+                    if (e.X >= p_point.X && e.X <= p_point.X + tmpLable.label_width && e.Y >= p_point.Y && e.Y <= p_point.Y + tmpLable.label_hight)
+                    {
+                        pictureBox_display.Cursor = System.Windows.Forms.Cursors.SizeAll;
+                        ir_m_fancy_num_label = j + 1;
+                        ir_cursor_code = FormMain.DRAW_CODE.fancyLabel;
+                        return true;
+                    }
+                    pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                    ir_cursor_code = FormMain.DRAW_CODE.None;
+                }
+            }
+            //shape_points点
+            if (ir_arry_point_len > 0)
+            {
+                //红点
+                if (ir_m_fancy_num_point > 0)
+                {
+                    //对角点的像素
+                    Point p_point = ir_select_point;
+                    switch (ir_RotateAngle)
+                    {
+                        case 90:
+                            p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 1);
+                            break;
+                        case 180:
+                            p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 2);
+                            break;
+                        case 270:
+                            p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 3);
+                            break;
+                    }
+                    if (ir_isYRoll)
+                    {
+                        p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 5);
+                    }
+                    else if (ir_isXRoll)
+                    {
+                        p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 4);
+                    }
+                    Point p2 = rawMPointToPic(p_point);
+                    //对角点的坐标
+                    Point p1 = new Point(p2.X + 10 + 5 + 8, p2.Y - 20 + 8);
+                    int size = Math.Abs(e.X - p1.X);
+
+                    if (Math.Abs(e.Y - p1.Y) < 6 && size < 6)
+                    {
+                        pictureBox_display.Cursor = System.Windows.Forms.Cursors.Hand;
+                        ir_cursor_code = FormMain.DRAW_CODE.deletePoint;
+                        return true;
+                    }
+                    pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                    ir_cursor_code = FormMain.DRAW_CODE.None;
+
+                }
+                for (int j = 0; j < ir_arry_point_len; j++)
+                {
+                    Point p_point = ir_arry_point[j].shape_points[0];
+                    switch (ir_RotateAngle)
+                    {
+                        case 90:
+                            p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 1);
+                            break;
+                        case 180:
+                            p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 2);
+                            break;
+                        case 270:
+                            p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 3);
+                            break;
+                    }
+                    if (ir_isYRoll)
+                    {
+                        p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 5);
+                    }
+                    else if (ir_isXRoll)
+                    {
+                        p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 4);
+                    }
+                    p_point = rawMPointToPic(p_point);
+                    int size = Math.Abs(e.X - p_point.X);
+                    int size1 = Math.Abs(e.Y - p_point.Y);
+                    // Points use a tighter 9x9 box (< 5 on each axis) than the 11x11 used for
+                    // handles.
+                    if (size < 5 && size1 < 5)
+                    {
+                        pictureBox_display.Cursor = System.Windows.Forms.Cursors.SizeAll;
+                        ir_m_fancy_num_point = j + 1;
+                        ir_cursor_code = FormMain.DRAW_CODE.fancyPoint;
+                        return true;
+                    }
+                    pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                    ir_cursor_code = FormMain.DRAW_CODE.None;
+                }
+            }
+            //引線
+            if (ir_arry_arrow_len > 0)
+            {
+                //红点
+                if (ir_m_fancy_num_arrow > 0)
+                {
+
+                    // ir_m_fancy_num_arrow is 1-based, so the hovered arrow is at index minus one.
+                    // Its delete icon is anchored to the start point.
+                    Point p_point = ir_arry_arrow[ir_m_fancy_num_arrow - 1].start_point;
+                    switch (ir_RotateAngle)
+                    {
+                        case 90:
+                            p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 1);
+                            break;
+                        case 180:
+                            p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 2);
+                            break;
+                        case 270:
+                            p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 3);
+                            break;
+                    }
+                    if (ir_isYRoll)
+                    {
+                        p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 5);
+                    }
+                    else if (ir_isXRoll)
+                    {
+                        p_point = RallefenUtils.MyMatrixVary.RotatePoint(p_point, irMatrixRawDataWidth, irMatrixRawDataHeight, 4);
+                    }
+                    Point p2 = rawMPointToPic(p_point);
+                    //对角点的坐标
+                    Point p1 = new Point(p2.X + 5 + 8, p2.Y - 5 + 8);
+                    int size = Math.Abs(e.X - p1.X);
+
+                    if (Math.Abs(e.Y - p1.Y) < 6 && size < 6)
+                    {
+                        pictureBox_display.Cursor = System.Windows.Forms.Cursors.Hand;
+                        ir_cursor_code = FormMain.DRAW_CODE.deleteArrow;
+                        return true;
+                    }
+                    pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                    ir_cursor_code = FormMain.DRAW_CODE.None;
+                }
+
+                for (int j = 0; j < ir_arry_arrow_len; j++)
+                {
+
+                    Point p_start = ir_arry_arrow[j].start_point;
+                    Point p_end = ir_arry_arrow[j].end_point;
+                    // Both ends go through the same rotation and then the same mirror, so the
+                    // segment is tested where it is drawn.
+                    switch (ir_RotateAngle)
+                    {
+                        case 90:
+                            p_start = RallefenUtils.MyMatrixVary.RotatePoint(p_start, irMatrixRawDataWidth, irMatrixRawDataHeight, 1);
+                            p_end = RallefenUtils.MyMatrixVary.RotatePoint(p_end, irMatrixRawDataWidth, irMatrixRawDataHeight, 1);
+                            break;
+                        case 180:
+                            p_start = RallefenUtils.MyMatrixVary.RotatePoint(p_start, irMatrixRawDataWidth, irMatrixRawDataHeight, 2);
+                            p_end = RallefenUtils.MyMatrixVary.RotatePoint(p_end, irMatrixRawDataWidth, irMatrixRawDataHeight, 2);
+                            break;
+                        case 270:
+                            p_start = RallefenUtils.MyMatrixVary.RotatePoint(p_start, irMatrixRawDataWidth, irMatrixRawDataHeight, 3);
+                            p_end = RallefenUtils.MyMatrixVary.RotatePoint(p_end, irMatrixRawDataWidth, irMatrixRawDataHeight, 3);
+                            break;
+                    }
+                    if (ir_isYRoll)
+                    {
+                        p_start = RallefenUtils.MyMatrixVary.RotatePoint(p_start, irMatrixRawDataWidth, irMatrixRawDataHeight, 5);
+                        p_end = RallefenUtils.MyMatrixVary.RotatePoint(p_end, irMatrixRawDataWidth, irMatrixRawDataHeight, 5);
+                    }
+                    else if (ir_isXRoll)
+                    {
+                        p_start = RallefenUtils.MyMatrixVary.RotatePoint(p_start, irMatrixRawDataWidth, irMatrixRawDataHeight, 4);
+                        p_end = RallefenUtils.MyMatrixVary.RotatePoint(p_end, irMatrixRawDataWidth, irMatrixRawDataHeight, 4);
+                    }
+                    p_start = rawMPointToPic(p_start);
+                    p_end = rawMPointToPic(p_end);
+
+                    // The tolerance for arrows is 3 pixels, which is wider than the 2 used for
+                    // line shapes.
+                    if (RallefenUtils.MyShapeCompute.GetPointIsInLine(e, p_start, p_end, 3))
+                    {
+                        pictureBox_display.Cursor = System.Windows.Forms.Cursors.SizeAll;
+                        ir_m_fancy_num_arrow = j + 1;
+                        ir_cursor_code = FormMain.DRAW_CODE.fancyArrow;
+                        break;
+                    }
+                    pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                    ir_cursor_code = FormMain.DRAW_CODE.None;
+                }
+            }
+            else
+            {
+                pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
+                ir_cursor_code = FormMain.DRAW_CODE.None;
+            }
+            return false;
+        }
+        /// <summary>
+        /// Converts a raw data coordinate to a pictureBox coordinate. It scales to the shown image
+        /// size and adds half the spare space so the image is centred. For example, with a box 640
+        /// wide, an image shown 480 wide and raw width 160, x=40 maps to 80 + 120 = 200.
+        /// </summary>
+        public Point rawMPointToPic(System.Drawing.Point point)
+        {
+            Point res = new Point();
+            int size_x = (pictureBox_display.Width - imgShowWidth) >> 1;
+            // The division is done in float before truncation. Otherwise integer division would
+            // collapse most coordinates to 0.
+            int x = size_x + (int)((float)point.X / (float)irMatrixRawDataWidth * imgShowWidth);
+
+            int size_y = (pictureBox_display.Height - imgShowHeight) >> 1;
+            int y = size_y + (int)((float)point.Y / (float)irMatrixRawDataHeight * imgShowHeight);
+            res.X = x;
+            res.Y = y;
+            return res;
+
+        }
+        /// <summary>
+        /// The inverse of rawMPointToPic. It removes the centring offset, then scales display
+        /// pixels to data pixels. The cast truncates toward zero, so points in the left or top
+        /// margin map to 0 or to negative values.
+        /// </summary>
+        private Point ShowToBit(System.Drawing.Point point)
+        {
+            Point res = new Point();
+            float x = (float)(point.X - (pictureBox_display.Width - imgShowWidth) / 2.0f) * ((float)irMatrixRawDataWidth / (float)imgShowWidth);
+            float y = (float)(point.Y - (pictureBox_display.Height - imgShowHeight) / 2.0f) * ((float)irMatrixRawDataHeight / (float)imgShowHeight);
+            res.X = (int)x;
+            res.Y = (int)y;
+            return res;
+        }
+        /// <summary>
+        /// Scales only, with no centring offset. The input must already be relative to the shown
+        /// image's top-left corner.
+        /// </summary>
+        private Point rawToBit(Point point)
+        {
+            Point res = new Point();
+            float x = point.X * ((float)irMatrixRawDataWidth / (float)imgShowWidth);
+            float y = point.Y * ((float)irMatrixRawDataHeight / (float)imgShowHeight);
+            res.X = (int)x;
+            res.Y = (int)y;
+            return res;
+        }
+
+        /// <summary>
+        /// Scales data coordinates to image-relative display coordinates. No centring offset is
+        /// added, unlike rawMPointToPic.
+        /// </summary>
+        private Point[] rawShapeToShow(System.Drawing.Point[] points)
+        {
+            System.Drawing.Point[] s_point = new System.Drawing.Point[points.Length];
+            for (int i = 0; i < points.Length; i++)
+            {
+                Point p = new Point(0, 0);
+                p.X = (int)((float)points[i].X / (float)irMatrixRawDataWidth * imgShowWidth);
+                p.Y = (int)((float)points[i].Y / (float)irMatrixRawDataHeight * imgShowHeight);
+                s_point[i] = p;
+
+            }
+            return s_point;
+        }
+        /// <summary>
+        /// Maps points from the displayed orientation back to raw data orientation. Without any
+        /// rotation or mirror, each point is copied unchanged. For 90 and 270 degrees, width and
+        /// height are passed swapped, because the displayed frame is transposed. Only the first
+        /// points_len entries are used.
+        /// </summary>
+        private Point[] RevertPoints(Point[] points, int points_len)
+        {
+            Point[] spoint = new Point[points_len];
+            for (int i = 0; i < points_len; i++)
+            {
+                spoint[i].X = (int)points[i].X;
+                spoint[i].Y = (int)points[i].Y;
+                if (ir_isYRoll)
+                {
+                    spoint[i] = RallefenUtils.MyMatrixVary.RotatePoint(points[i], irMatrixRawDataWidth, irMatrixRawDataHeight, 5);
+                }
+                else if (ir_isXRoll)
+                {
+                    spoint[i] = RallefenUtils.MyMatrixVary.RotatePoint(points[i], irMatrixRawDataWidth, irMatrixRawDataHeight , 4);
+                }
+                switch (ir_RotateAngle)
+                {
+                    case 90:
+                        // The inverse rotation for 90 is mode 3. Mode 1 is used for 270.
+                        spoint[i] = RallefenUtils.MyMatrixVary.RotatePoint(points[i], irMatrixRawDataHeight, irMatrixRawDataWidth, 3);
+                        break;
+                    case 180:
+                        spoint[i] = RallefenUtils.MyMatrixVary.RotatePoint(points[i], irMatrixRawDataWidth, irMatrixRawDataHeight, 2);
+                        break;
+                    case 270:
+                        spoint[i] = RallefenUtils.MyMatrixVary.RotatePoint(points[i], irMatrixRawDataHeight, irMatrixRawDataWidth, 1);
+                        break;
+                }
+                if (ir_isXRoll)
+                {
+                    //垂直翻转
+                    if (ir_RotateAngle == 90 || ir_RotateAngle == 270)
+                    {
+                        spoint[i].Y = irRawDataHeight - spoint[i].Y;
+                    }
+                }
+                else if (ir_isYRoll)
+                {
+                    //水平翻转
+                    if (ir_RotateAngle == 90 || ir_RotateAngle == 270)
+                    {
+                        spoint[i].X = irRawDataWidth - spoint[i].X; 
+                    }
+                }
+            }
+
+            return spoint;
+        }
+        private void AddArrow(System.Drawing.Point start_pi, System.Drawing.Point end_pi)
+        {
+            // When the arrow array is full, the request is dropped without any error. The array is
+            // never grown.
+            if (ir_arry_arrow_len >= ir_arry_arrow_total) return;
+            Point[] point = new Point[2];
+            // The start and end points arrive as image-relative display positions. They are scaled
+            // to data pixels and then un-rotated and un-mirrored, so that the stored arrow follows
+            // later view changes.
+            start_pi = rawToBit(start_pi);
+            end_pi = rawToBit(end_pi);
+            point[0] = start_pi;
+            point[1] = end_pi;
+            Point[] p = RevertPoints(point, 2);
+            ARROW_COM arrow = new ARROW_COM();
+            //一阶贝塞尔曲线
+            arrow.start_point = new Point(p[0].X, p[0].Y);
+            arrow.end_point = new Point(p[1].X, p[1].Y);
+            // New arrows are always white and drawn. The length is bumped only after the slot is
+            // written.
+            arrow.arrow_color = System.Drawing.Color.White;
+            arrow.is_draw = true;
+            ir_arry_arrow[ir_arry_arrow_len] = arrow;
+            ir_arry_arrow_len++;
+        }
+
+    }
+}

@@ -1,0 +1,54 @@
+using System.Runtime.InteropServices;
+
+namespace WinUtils
+{
+    /// <summary>
+    /// Order is left, right, top, bottom, unlike RECT; keep it, since layout is sequential by
+    /// default.
+    /// </summary>
+    public struct MARGINS
+    {
+        public int m_Left;
+        public int m_Right;
+        public int m_Top;
+        public int m_Buttom;
+    }
+    /// <summary>
+    /// 重新绘制的信息列
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct BITMAPINFOHEADER
+    {
+        /// <summary>
+        /// Set to the struct size before use: 40 bytes when CompressionType is 4 bytes.
+        /// </summary>
+        public int biSize;
+        public int biWidth;
+        public int biHeight;
+        public short biPlanes;
+        public short biBitCount;
+        public CompressionType biCompression;
+        public int biSizeImage;
+        public int biXPelsPerMeter;
+        public int biYPelsPerMeter;
+        public int biClrUsed;
+        public int biClrImportant;
+    }
+    /// <summary>
+    /// 设备图形信息
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct BITMAPINFO
+    {
+        public BITMAPINFOHEADER bmiHeader;
+        public RGBQUAD bmiColors;
+    }
+    [StructLayout(LayoutKind.Sequential)]
+    public struct RGBQUAD
+    {
+        public byte rgbBlue;
+        public byte rgbGreen;
+        public byte rgbRed;
+        public byte rgbReserved;
+    }
+}
