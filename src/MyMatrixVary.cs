@@ -178,3 +178,10 @@ namespace LormeVel
         }
     }
 }
+
+namespace RallefenUtils
+{
+    // IrForm names the project's own MyMatrixVary and MyShapeCompute through RallefenUtils.
+    public class MyMatrixVary : LormeVel.MyMatrixVary { }
+    public class MyShapeCompute : LormeVel.MyShapeCompute { }
+}

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using Accord.Video.FFMPEG;
-using SharpGL;
 
 namespace LormeVel
 {

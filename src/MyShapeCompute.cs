@@ -61,7 +61,7 @@ namespace LormeVel
         /// <returns></returns>
         public static bool getRectTemp(float[] src_float, int img_w, int img_h,
             Point p, int w, int h,
-            ref float atemp, ref Point pmax, ref float tmax, ref Point pmin, ref float tmin,ref float ctemp)
+            ref float atemp, ref Point pmax, ref float tmax, ref Point pmin, ref float tmin,ref float ctemp, int LensType)
         {
             // The rectangle covers w by h cells from p and is clipped to the image. Example: on a
             // 4x4 grid, p (-2,3), w 5, h 2 becomes x 0..2 on row 3.
@@ -102,12 +102,19 @@ namespace LormeVel
                         pmax.X = xs;
                         pmax.Y = ys;
                     }
+                    if (tmp < tmin)
+                    {
+                        tmin = tmp;
+                        pmin.X = xs;
+                        pmin.Y = ys;
+                    }
                 }
             }
 
             // An empty clipped range leaves num_count at 0, and the float division gives NaN
             // rather than throwing.
             atemp = sum_temp / num_count;
+            LensCorrect(LensType, ref atemp, ref tmax, ref tmin);
 
             return true;
         }//getRectTemp()
@@ -274,7 +281,7 @@ namespace LormeVel
         /// Same sampling as the overload above, without the cache, temps or drawPoint.
         /// </summary>
         public static bool getLineTemp(float[] src_float, int img_w,Point[] points,int len,
-            ref float atemp, ref Point pmax, ref float tmax, ref Point pmin, ref float tmin)
+            ref float atemp, ref Point pmax, ref float tmax, ref Point pmin, ref float tmin, int LensType)
         {
             int startY, EndY;
             float sum_temp = 0;
@@ -341,6 +348,7 @@ namespace LormeVel
             }
 
             atemp = sum_temp / num_count;
+            LensCorrect(LensType, ref atemp, ref tmax, ref tmin);
             return true;
         }//getLineTemp
 
@@ -361,7 +369,7 @@ namespace LormeVel
         /// <returns></returns>
         public static bool getEllipseTemp(float[] src_float, int img_w, int img_h,
             Point p, int w, int h,
-            ref float atemp, ref Point pmax, ref float tmax, ref Point pmin, ref float tmin)
+            ref float atemp, ref Point pmax, ref float tmax, ref Point pmin, ref float tmin, int LensType)
         {
             //圆心，相当于p(x0,y0)点
             float rx = w / 2.0f;
@@ -418,11 +426,18 @@ namespace LormeVel
                             pmax.X = xs;
                             pmax.Y = ys;
                         }
+                        if (rtemp < tmin)
+                        {
+                            tmin = rtemp;
+                            pmin.X = xs;
+                            pmin.Y = ys;
+                        }
                     }
                 }
             }
             // An ellipse holding no integer point leaves icount 0 and atemp NaN.
             atemp = sum / icount;
+            LensCorrect(LensType, ref atemp, ref tmax, ref tmin);
              return true;
         }//getEllipseTemp
 
@@ -443,7 +458,7 @@ namespace LormeVel
         /// <returns></returns>
         public static bool getPolygonTemp(float[] src_float, int img_w, int img_h,
             Point[] points,Point po_left,Point po_right,
-            ref float atemp, ref Point pmax, ref float tmax, ref Point pmin, ref float tmin)
+            ref float atemp, ref Point pmax, ref float tmax, ref Point pmin, ref float tmin, int LensType)
         {
             int w, h;
             int wstart, wend, hstart, hend;
@@ -507,13 +522,34 @@ namespace LormeVel
                             pmax.X = xs;
                             pmax.Y = ys;
                         }
+                        if (rtemp < tmin)
+                        {
+                            tmin = rtemp;
+                            pmin.X = xs;
+                            pmin.Y = ys;
+                        }
                     }
                 }
             }
             // No pixel inside gives icount 0 and atemp NaN.
             atemp = sum / icount;
+            LensCorrect(LensType, ref atemp, ref tmax, ref tmin);
             return true;
         }//getPolygonTemp
+
+        /// <summary>
+        /// 大视场镜头温度校准: with LensType 1, t' = t + t * 0.2826 - 5.8588, as FormMain corrects
+        /// the centre, max and min of the frame.
+        /// </summary>
+        private static void LensCorrect(int LensType, ref float atemp, ref float tmax, ref float tmin)
+        {
+            if (LensType == 1)
+            {
+                atemp += atemp * 0.2826f - 5.8588f;
+                tmax += tmax * 0.2826f - 5.8588f;
+                tmin += tmin * 0.2826f - 5.8588f;
+            }
+        }
 
         /// <summary>
         /// Even-odd ray test: counts the edges crossed by a ray from the test point toward +x, and

@@ -51,4 +51,12 @@ namespace WinUtils
         public byte rgbRed;
         public byte rgbReserved;
     }
+
+    /// <summary>
+    /// 位图压缩类型 (biCompression), 4 bytes.
+    /// </summary>
+    public enum CompressionType : int
+    {
+        BI_RGB = 0, BI_RLE8 = 1, BI_RLE4 = 2, BI_BITFIELDS = 3, BI_JPEG = 4, BI_PNG = 5
+    }
 }

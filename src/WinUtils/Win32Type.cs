@@ -252,4 +252,12 @@ namespace WinUtils
     /// </summary>
     public delegate int TDCallback(IntPtr hwnd, TASKDIALOG_NOTIFICATIONS uNotification, IntPtr wParam, IntPtr lParam, IntPtr dwRefData);
 
+    /// <summary>
+    /// 处理器架构 (wProcessorArchitecture), 2 bytes.
+    /// </summary>
+    public enum PROCESSOR_ARCHITECTURE : ushort
+    {
+        Intel = 0, Arm = 5, IA64 = 6, Amd64 = 9, Unknown = 0xFFFF
+    }
+
 }
