@@ -24,14 +24,15 @@ namespace LormeVel
     /// </summary>
     public delegate void ParFormOrder(int code, int val);
     /// <summary>
-    /// 当前数据模块操作
+    /// 当前数据模块操作: 0 close, 1 rename (index, old and new stored names), 2 select, 3 delete,
+    /// 4 update, 5 save of the selected model.
     /// </summary>
-    /// <param name="code">0 - 加载选中数据 1 - 删除选中数据 -2 选中数据置顶  -3 切换界面</param>
     public delegate void ModelFormOrder(int code, int val, string oldName, string newName);
     public delegate SettingObject getSett();
     /// <summary>
-    /// With several handlers attached, invoking returns only the last handler's result; earlier
-    /// handlers' answers are lost.
+    /// Returns whether the order succeeded: code 0 closes, 1 is the temperature sensor and 2 the
+    /// serial instrument; val 0 disconnects, 1 connects, 2 is sent on a type change. With several
+    /// handlers attached, invoking returns only the last handler's result.
     /// </summary>
     public delegate bool DevFormOrder(int code, int val);
     /// <summary>
@@ -62,4 +63,9 @@ namespace LormeVel
     /// <param name="dc_old"></param>
     /// <param name="dc_new"></param>
     public delegate void UpdateButImg(FormMain.DOWN_CODE dc_old, FormMain.DOWN_CODE dc_new);
+    /// <summary>
+    /// 图表选点: code 0 marks a point of the line chart on the picture, 1 asks for a line to be
+    /// drawn, 2 switches lines.
+    /// </summary>
+    public delegate void drawPoint(int code, int val1, int val2);
 }

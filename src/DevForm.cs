@@ -228,10 +228,4 @@ namespace LormeVel
         }
     }
 
-    /// <summary>
-    /// Returns whether the order succeeded. In this form, type 0 closes, 1 is the temperature
-    /// sensor and 2 the serial instrument; opt 0 disconnects, 1 connects, and 2 is sent on a type
-    /// change.
-    /// </summary>
-    public delegate bool DevFormOrder(int type, int opt);
 }

@@ -1,4 +1,3 @@
-using Accord.Video.FFMPEG;
 using RallefenUtils;
 using System;
 using System.Collections.Generic;
@@ -6,10 +5,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using SharpGL;
-using Accord.Video;
-using Accord.Video.DirectShow;
-using RallefenTools002;
 using System.Drawing.Drawing2D;
 
 using System.Timers;
@@ -179,7 +174,7 @@ namespace LormeVel
 
 
             //大视场镜头温度校准
-            if (this.LensType == 1)
+            if (LensType == 1)
             {
                 // This applies t' = 1.2826 * t - 5.8588 to the centre, max and min only. For
                 // example, 30.0 becomes about 32.62 and 10.0 becomes about 6.97. Per-pixel values

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using Accord.Video.FFMPEG;
 using System.Media;
 using System.Timers;
 using System.IO;
@@ -307,7 +306,7 @@ namespace LormeVel {
             if (mainData.TempUnit == 2)
             {
              
-                this.gfHighWarnTempChange = this.UnitConversion(1, mainData.GfHighWarnTemp);
+                this.gfHighWarnTempChange = UnitConversion(1, mainData.GfHighWarnTemp);
             }
             else
             {
@@ -1116,7 +1115,7 @@ namespace LormeVel {
                 else
                 {
                     label_status.Text = FormMain.resourceManager.GetString("DevDisconnect");
-                    panel_dev_color.BackgroundImage = Properties.Resources.status_green;
+                    panel_dev_color.BackgroundImage = Properties.Resources.status_red;
                 }
                 // Going back to Normal and then to Maximized again forces a relayout of the
                 // relocalized controls at full size.

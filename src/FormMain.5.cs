@@ -1,6 +1,4 @@
-using Accord.Video.FFMPEG;
 using RallefenUtils;
-using SharpGL;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -2,7 +2,6 @@ namespace LormeVel
 {
     public partial class FormMain
     {
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel panel_top;
         private System.Windows.Forms.Panel panel_fill;
         private System.Windows.Forms.Panel panel_bottom;

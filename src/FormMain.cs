@@ -163,14 +163,14 @@ namespace LormeVel
         {
             // Toggles between maximized and normal. The "_e" image set here is the non-hover look
             // for the new state, because the mouse is about to leave the button.
-            if (this.WindowState == FormWindowState.Maximized)
+            if (is_max_form)
             {
-                this.WindowState = FormWindowState.Normal;
+                MaxForm(false);
                 panel_but_max.BackgroundImage = Properties.Resources.form_Max_e;
             }
             else
             {
-                this.WindowState = FormWindowState.Maximized;
+                MaxForm(true);
                 panel_but_max.BackgroundImage = Properties.Resources.from_max_e;
             }
         }
@@ -179,7 +179,7 @@ namespace LormeVel
         {
             // The hover image depends on the current state, so it shows what a click would switch
             // to.
-            if (this.WindowState == FormWindowState.Maximized)
+            if (is_max_form)
             {
                 panel_but_max.BackgroundImage = Properties.Resources.from_max;
             }
@@ -191,7 +191,7 @@ namespace LormeVel
 
         private void panel_but_max_MouseLeave(object sender, EventArgs e)
         {
-            if (this.WindowState == FormWindowState.Maximized)
+            if (is_max_form)
             {
                 panel_but_max.BackgroundImage = Properties.Resources.from_max_e;
             }
@@ -225,14 +225,14 @@ namespace LormeVel
         {
             // Same toggle as the maximize button, so a double-click on the title area and the
             // button stay in step.
-            if (this.WindowState == FormWindowState.Maximized)
+            if (is_max_form)
             {
-                this.WindowState = FormWindowState.Normal;
+                MaxForm(false);
                 panel_but_max.BackgroundImage = Properties.Resources.form_Max_e;
             }
             else
             {
-                this.WindowState = FormWindowState.Maximized;
+                MaxForm(true);
                 panel_but_max.BackgroundImage = Properties.Resources.from_max_e;
             }
         }
@@ -241,7 +241,7 @@ namespace LormeVel
         {
             // The borderless window is moved by dragging the top panel. This is skipped when
             // maximized, so a full-screen window is never pulled loose.
-            if (this.WindowState != FormWindowState.Maximized)
+            if (!is_max_form)
             {
                 WinUtils.FormUtils.DragWindow(this.Handle);
             }
@@ -251,11 +251,11 @@ namespace LormeVel
         {
             // Resizing from the edges is only offered in the normal state. A maximized window has
             // no edges to drag.
-            if (this.WindowState != FormWindowState.Maximized)
+            if (!is_max_form)
             {
-                // WM_SYSCOMMAND SC_SIZE carries the edge being dragged in its low bits. For the
-                // right edge, 0xF001 | 0x0002 gives 0xF003.
-                const int SC_SIZE = 0xF001;
+                // WM_SYSCOMMAND SC_SIZE (0xF000) carries the edge being dragged in its low bits.
+                // For the right edge, 0xF000 | 0x0002 gives 0xF002.
+                const int SC_SIZE = 0xF000;
                 const int WMSZ_RIGHT = (SC_SIZE | 0x0002);
                 WinUtils.FormUtils.DragWindowSize(this.Handle, WMSZ_RIGHT);
             }
@@ -263,7 +263,7 @@ namespace LormeVel
 
         private void panel_fill_r_MouseEnter(object sender, EventArgs e)
         {
-            if (this.WindowState != FormWindowState.Maximized)
+            if (!is_max_form)
             {
                 panel_fill_r.Cursor = Cursors.SizeWE;
             }
@@ -271,10 +271,10 @@ namespace LormeVel
 
         private void panel_bottom_MouseDown(object sender, MouseEventArgs e)
         {
-            if (this.WindowState != FormWindowState.Maximized)
+            if (!is_max_form)
             {
-                // Bottom edge is code 6, so the value is 0xF007.
-                const int SC_SIZE = 0xF001;
+                // Bottom edge is code 6, so the value is 0xF006.
+                const int SC_SIZE = 0xF000;
                 const int WMSZ_BOTTOM = (SC_SIZE | 0x0006);
                 WinUtils.FormUtils.DragWindowSize(this.Handle, WMSZ_BOTTOM);
             }
@@ -282,7 +282,7 @@ namespace LormeVel
 
         private void panel_bottom_MouseEnter(object sender, EventArgs e)
         {
-            if (this.WindowState != FormWindowState.Maximized)
+            if (!is_max_form)
             {
                 panel_bottom.Cursor = Cursors.SizeNS;
             }
@@ -290,10 +290,10 @@ namespace LormeVel
 
         private void panel_bottom_r_MouseDown(object sender, MouseEventArgs e)
         {
-            if (this.WindowState != FormWindowState.Maximized)
+            if (!is_max_form)
             {
-                // Bottom-right corner is code 8, so the value is 0xF009.
-                const int SC_SIZE = 0xF001;
+                // Bottom-right corner is code 8, so the value is 0xF008.
+                const int SC_SIZE = 0xF000;
                 const int WMSZ_BOTTOMRIGHT = (SC_SIZE | 0x0008);
                 WinUtils.FormUtils.DragWindowSize(this.Handle, WMSZ_BOTTOMRIGHT);
             }
@@ -301,18 +301,18 @@ namespace LormeVel
 
         private void panel_bottom_r_MouseEnter(object sender, EventArgs e)
         {
-            if (this.WindowState != FormWindowState.Maximized)
+            if (!is_max_form)
             {
-                panel_bottom.Cursor = Cursors.SizeNWSE;
+                panel_bottom_r.Cursor = Cursors.SizeNWSE;
             }
         }
 
         private void panel_bottom_l_MouseDown(object sender, MouseEventArgs e)
         {
-            if (this.WindowState != FormWindowState.Maximized)
+            if (!is_max_form)
             {
-                // Bottom-left corner is code 7, so the value is 0xF008.
-                const int SC_SIZE = 0xF001;
+                // Bottom-left corner is code 7, so the value is 0xF007.
+                const int SC_SIZE = 0xF000;
                 const int WMSZ_BOTTOMLEFT = (SC_SIZE | 0x0007);
                 WinUtils.FormUtils.DragWindowSize(this.Handle, WMSZ_BOTTOMLEFT);
             }
@@ -320,9 +320,9 @@ namespace LormeVel
 
         private void panel_bottom_l_MouseEnter(object sender, EventArgs e)
         {
-            if (this.WindowState != FormWindowState.Maximized)
+            if (!is_max_form)
             {
-                panel_bottom.Cursor = Cursors.SizeNESW;
+                panel_bottom_l.Cursor = Cursors.SizeNESW;
             }
         }
 

@@ -1,4 +1,3 @@
-using SharpGL.WinForms;
 
 namespace LormeVel
 {

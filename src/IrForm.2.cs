@@ -2,12 +2,9 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using SharpGL;
 using static LormeVel.FormMain;
 using System.Runtime.ExceptionServices;
 using System.Security;
-using SharpGL.WinForms;
-using static LormeVel.BmpToAvi;
 
 namespace LormeVel
 {

@@ -4,7 +4,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using SyviRel;
 
-using SharpGL;
 using ZedGraph;
 
 namespace LormeVel

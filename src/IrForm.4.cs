@@ -751,5 +751,437 @@ namespace LormeVel
             ir_arry_arrow_len++;
         }
 
+        /// <summary>
+        /// 添加图形. pts are relative to the shown image (no centring margin). They are scaled to
+        /// the shown-orientation raw matrix (irMatrixRawDataWidth × irMatrixRawDataHeight), where
+        /// ir_arry_shape keeps its points, and clamped into it. The shape takes the first free ID in
+        /// ir_shape_flag[0..ir_arry_shape_total-1] as its 1-based shape_flag, and the first free
+        /// number of its family (ir_l_flag for types 0 and 1, ir_r_flag 2, ir_e_flag 3, ir_p_flag
+        /// 4) as type_group_index: the same tables DeleteSelectShape frees. A rectangle or ellipse
+        /// is kept as two corners, min then max, which the hit test and the statistics expect.
+        /// A full table, or no free ID, drops the shape without taking any flag.
+        /// </summary>
+        private void AddShape(int type, Point[] pts, int len)
+        {
+            if (ir_arry_shape_len >= ir_arry_shape_total || pts == null || len <= 0)
+            {
+                return;
+            }
+            if (len > pts.Length)
+            {
+                len = pts.Length;
+            }
+            int shape_flag = 0;
+            for (int i = 0; i < ir_arry_shape_total; i++)
+            {
+                if (!ir_shape_flag[i])
+                {
+                    shape_flag = i + 1;
+                    break;
+                }
+            }
+            if (shape_flag == 0)
+            {
+                return;
+            }
+            bool[] group_flag = null;
+            switch (type)
+            {
+                case 0:
+                case 1:
+                    group_flag = ir_l_flag;
+                    break;
+                case 2:
+                    group_flag = ir_r_flag;
+                    break;
+                case 3:
+                    group_flag = ir_e_flag;
+                    break;
+                case 4:
+                    group_flag = ir_p_flag;
+                    break;
+            }
+            // Other types keep number 0 and take no family slot, as DeleteSelectShape frees none.
+            int type_group_index = 0;
+            if (group_flag != null)
+            {
+                for (int i = 0; i < group_flag.Length; i++)
+                {
+                    if (!group_flag[i])
+                    {
+                        type_group_index = i + 1;
+                        break;
+                    }
+                }
+                if (type_group_index == 0)
+                {
+                    return;
+                }
+                group_flag[type_group_index - 1] = true;
+            }
+            ir_shape_flag[shape_flag - 1] = true;
+
+            Point[] points_raw = new Point[len];
+            Point min_p = new Point(0, 0);
+            Point max_p = new Point(0, 0);
+            for (int i = 0; i < len; i++)
+            {
+                Point p = rawToBit(pts[i]);
+                if (p.X < 0) p.X = 0;
+                if (p.X > irMatrixRawDataWidth - 1) p.X = irMatrixRawDataWidth - 1;
+                if (p.Y < 0) p.Y = 0;
+                if (p.Y > irMatrixRawDataHeight - 1) p.Y = irMatrixRawDataHeight - 1;
+                points_raw[i] = p;
+                // The box starts at the first point, so it is exact wherever the shape lies.
+                if (i == 0)
+                {
+                    min_p = p;
+                    max_p = p;
+                }
+                else
+                {
+                    if (p.X < min_p.X) min_p.X = p.X;
+                    if (p.Y < min_p.Y) min_p.Y = p.Y;
+                    if (p.X > max_p.X) max_p.X = p.X;
+                    if (p.Y > max_p.Y) max_p.Y = p.Y;
+                }
+            }
+            if (type == (int)FormMain.SHAPE_TYPE.M_RECT || type == (int)FormMain.SHAPE_TYPE.M_ELIPSE)
+            {
+                points_raw = new Point[] { min_p, max_p };
+                len = 2;
+            }
+
+            SHAPE_COM shape = new SHAPE_COM();
+            shape.shape_points = points_raw;
+            shape.points_len = len;
+            shape.shape_type = type;
+            shape.shape_flag = shape_flag;
+            shape.type_group_index = type_group_index;
+            shape.shape_fun_code = ir_m_fun_code;
+            // shape_index is the 1-based slot; DeleteSelectShape renumbers it when it shifts.
+            shape.shape_index = ir_arry_shape_len + 1;
+            shape.min_p = min_p;
+            shape.max_p = max_p;
+            shape.shape_is_draw = true;
+            shape.shape_is_exact = ir_is_exact_censor;
+            shape.shape_is_calculate = true;
+            ir_arry_shape[ir_arry_shape_len] = shape;
+            // The sensor-orientation copy goes into ir_arry_shape_video at the same index.
+            VideoReductionShape(ir_arry_shape_video, ir_arry_shape, ir_arry_shape_len);
+            ir_arry_shape_len++;
+
+            // Several places replace the drawing buffer with a copy sized to a stored shape (often
+            // 2 points); the next drawing writes up to 10 points into it, so it is made full-size.
+            if (ir_draw_shape.shape_points == null || ir_draw_shape.shape_points.Length < 15)
+            {
+                ir_draw_shape.shape_points = new Point[15];
+            }
+
+            // The plan chart gets the new item (DeleteSelectShape sends code 1 when it goes).
+            IrPlanControl?.Invoke(2, shape.shape_flag, shape.shape_type, shape.type_group_index);
+            // An analysis shape opens its chart: mode 2 in Compared mode with fun code 1, mode 1 in
+            // Leakage and Ordinary modes with any fun code of 1 or more.
+            if (ir_m_fun_model == FormMain.FUN_MODEL.Compared && ir_m_fun_code == 1)
+            {
+                IrShowComparedForm?.Invoke(shape.shape_flag, 2, shape.shape_type, shape.type_group_index, ir_m_fun_code);
+            }
+            else if (ir_m_fun_code >= 1 && (ir_m_fun_model == FormMain.FUN_MODEL.Leakage || ir_m_fun_model == FormMain.FUN_MODEL.Ordinary))
+            {
+                IrShowComparedForm?.Invoke(shape.shape_flag, 1, shape.shape_type, shape.type_group_index, ir_m_fun_code);
+            }
+        }
+
+        /// <summary>
+        /// Same as the overload above for points in picture-box coordinates (e.X/e.Y, centring
+        /// margin included). The count is ir_m_show_point_len, which the callers set to 2; it is
+        /// reset afterwards, so the next drawing starts at point 0.
+        /// </summary>
+        private void AddShape(int type, UVCManage.M_POINT[] pts)
+        {
+            int len = Math.Min(ir_m_show_point_len, pts.Length);
+            Point[] points_show = new Point[len];
+            int offset_x = (pictureBox_display.Width - imgShowWidth) >> 1;
+            int offset_y = (pictureBox_display.Height - imgShowHeight) >> 1;
+            for (int i = 0; i < len; i++)
+            {
+                points_show[i] = new Point(pts[i].X - offset_x, pts[i].Y - offset_y);
+            }
+            AddShape(type, points_show, len);
+            ir_m_show_point_len = 0;
+        }
+
+        /// <summary>
+        /// Turns or mirrors a stored shape in place, with the codes of MyMatrixVary.RotatePoint: 1
+        /// = 90° clockwise, 4 = horizontal flip, 5 = vertical flip. For code 1 the irMatrix sizes
+        /// must already be those after the turn (IrSpin swaps them first). min_p and max_p are
+        /// found again, and a rectangle or ellipse gets its corners back in min, max order.
+        /// </summary>
+        private void RotateShape(SHAPE_COM s, int code)
+        {
+            if (s == null || s.shape_points == null)
+            {
+                return;
+            }
+            int len = Math.Min(s.points_len, s.shape_points.Length);
+            for (int i = 0; i < len; i++)
+            {
+                Point p = RallefenUtils.MyMatrixVary.RotatePoint(s.shape_points[i], irMatrixRawDataWidth, irMatrixRawDataHeight, code);
+                s.shape_points[i] = p;
+                if (i == 0)
+                {
+                    s.min_p = p;
+                    s.max_p = p;
+                }
+                else
+                {
+                    if (p.X < s.min_p.X) s.min_p.X = p.X;
+                    if (p.Y < s.min_p.Y) s.min_p.Y = p.Y;
+                    if (p.X > s.max_p.X) s.max_p.X = p.X;
+                    if (p.Y > s.max_p.Y) s.max_p.Y = p.Y;
+                }
+            }
+            if ((s.shape_type == (int)FormMain.SHAPE_TYPE.M_RECT || s.shape_type == (int)FormMain.SHAPE_TYPE.M_ELIPSE) && len >= 2)
+            {
+                s.shape_points[0] = s.min_p;
+                s.shape_points[1] = s.max_p;
+            }
+        }
+
+        /// <summary>
+        /// Maps a point of the shown-orientation raw matrix back to the sensor orientation, the
+        /// inverse of what the display does (turn by ir_RotateAngle, then mirror): the mirror is
+        /// undone first, then the turn. For 90 and 270 the sizes are passed swapped, because the
+        /// result lies in the unturned frame. The result is clamped into the raw frame, since
+        /// callers index the unrotated temperature frame with it.
+        /// </summary>
+        private Point ReductionPoint(Point p)
+        {
+            Point res = p;
+            if (ir_isYRoll)
+            {
+                res = RallefenUtils.MyMatrixVary.RotatePoint(res, irMatrixRawDataWidth, irMatrixRawDataHeight, 5);
+            }
+            if (ir_isXRoll)
+            {
+                res = RallefenUtils.MyMatrixVary.RotatePoint(res, irMatrixRawDataWidth, irMatrixRawDataHeight, 4);
+            }
+            switch (ir_RotateAngle)
+            {
+                case 90:
+                    res = RallefenUtils.MyMatrixVary.RotatePoint(res, irMatrixRawDataHeight, irMatrixRawDataWidth, 3);
+                    break;
+                case 180:
+                    res = RallefenUtils.MyMatrixVary.RotatePoint(res, irMatrixRawDataWidth, irMatrixRawDataHeight, 2);
+                    break;
+                case 270:
+                    res = RallefenUtils.MyMatrixVary.RotatePoint(res, irMatrixRawDataHeight, irMatrixRawDataWidth, 1);
+                    break;
+            }
+            if (res.X < 0) res.X = 0;
+            if (res.X > irRawDataWidth - 1) res.X = irRawDataWidth - 1;
+            if (res.Y < 0) res.Y = 0;
+            if (res.Y > irRawDataHeight - 1) res.Y = irRawDataHeight - 1;
+            return res;
+        }
+
+        /// <summary>
+        /// Rebuilds video[index] from shapes[index] in sensor orientation, for FormMain, which
+        /// draws and measures ir_arry_shape_video on the unrotated frame. A new object is stored,
+        /// so the slot never shares points with another slot (a delete shifts references down).
+        /// </summary>
+        private void VideoReductionShape(SHAPE_COM[] video, SHAPE_COM[] shapes, int index)
+        {
+            if (index < 0 || index >= shapes.Length || index >= video.Length || shapes[index] == null)
+            {
+                return;
+            }
+            SHAPE_COM s = shapes[index];
+            SHAPE_COM v = new SHAPE_COM();
+            int len = Math.Min(s.points_len, s.shape_points.Length);
+            v.shape_points = new Point[len];
+            for (int i = 0; i < len; i++)
+            {
+                Point p = ReductionPoint(s.shape_points[i]);
+                v.shape_points[i] = p;
+                if (i == 0)
+                {
+                    v.min_p = p;
+                    v.max_p = p;
+                }
+                else
+                {
+                    if (p.X < v.min_p.X) v.min_p.X = p.X;
+                    if (p.Y < v.min_p.Y) v.min_p.Y = p.Y;
+                    if (p.X > v.max_p.X) v.max_p.X = p.X;
+                    if (p.Y > v.max_p.Y) v.max_p.Y = p.Y;
+                }
+            }
+            // Turned back, the corners of a box can swap; the statistics need min then max.
+            if ((s.shape_type == (int)FormMain.SHAPE_TYPE.M_RECT || s.shape_type == (int)FormMain.SHAPE_TYPE.M_ELIPSE) && len >= 2)
+            {
+                v.shape_points[0] = v.min_p;
+                v.shape_points[1] = v.max_p;
+            }
+            v.points_len = len;
+            v.shape_type = s.shape_type;
+            v.shape_flag = s.shape_flag;
+            v.type_group_index = s.type_group_index;
+            v.shape_fun_code = s.shape_fun_code;
+            v.shape_index = s.shape_index;
+            v.shape_is_draw = s.shape_is_draw;
+            v.shape_is_exact = s.shape_is_exact;
+            v.shape_is_calculate = s.shape_is_calculate;
+            video[index] = v;
+        }
+
+        /// <summary>
+        /// 添加标签. labelNum 0 adds a new label from pureLabelEdit1 (text, font, color and
+        /// label_location, the press point in picture-box coordinates); the point is stored in raw
+        /// sensor coordinates, which M_isContain and FormMain turn for display. Otherwise labelNum
+        /// is the 1-based label to change: empty text deletes it, other text replaces text, font
+        /// and colour. label_width/label_hight are the measured text size in screen pixels.
+        /// </summary>
+        private void AddLable(int labelNum)
+        {
+            SizeF size;
+            if (labelNum > 0)
+            {
+                if (labelNum > ir_arry_lable_len)
+                {
+                    return;
+                }
+                if (pureLabelEdit1.text.Trim() == "")
+                {
+                    ir_m_fancy_num_label = labelNum;
+                    DeleteSelectLabel();
+                }
+                else
+                {
+                    ir_arry_lable[labelNum - 1].label_str = pureLabelEdit1.text;
+                    ir_arry_lable[labelNum - 1].label_font = pureLabelEdit1.font;
+                    ir_arry_lable[labelNum - 1].label_color = pureLabelEdit1.color;
+                    using (Graphics g = this.CreateGraphics())
+                    {
+                        size = g.MeasureString(ir_arry_lable[labelNum - 1].label_str, ir_arry_lable[labelNum - 1].label_font);
+                    }
+                    // +1 before truncating keeps the hit box from being smaller than the text.
+                    ir_arry_lable[labelNum - 1].label_width = (int)(size.Width + 1);
+                    ir_arry_lable[labelNum - 1].label_hight = (int)(size.Height + 1);
+                }
+                // No selection stays attached to an index that may have moved.
+                shapeCancelSelect();
+                labelCancelSelect();
+                PointCancelSelect();
+                ArrowCancelSelect();
+                return;
+            }
+
+            if (ir_arry_lable_len >= ir_arry_lable_total)
+            {
+                return;
+            }
+            LABEL_COM temp = new LABEL_COM();
+            temp.point_location = ReductionPoint(ShowToBit(pureLabelEdit1.label_location));
+            temp.label_str = pureLabelEdit1.text;
+            temp.label_font = pureLabelEdit1.font;
+            temp.label_color = pureLabelEdit1.color;
+            using (Graphics g = this.CreateGraphics())
+            {
+                size = g.MeasureString(temp.label_str, temp.label_font);
+            }
+            temp.label_width = (int)(size.Width + 1);
+            temp.label_hight = (int)(size.Height + 1);
+            temp.label_num = ir_arry_lable_len + 1;
+            temp.is_draw = true;
+            ir_arry_lable[ir_arry_lable_len] = temp;
+            ir_arry_lable_len++;
+        }
+
+        /// <summary>
+        /// Removes label ir_m_fancy_num_label (1-based), shifts the later ones down and clears the
+        /// label selection.
+        /// </summary>
+        private void DeleteSelectLabel()
+        {
+            if (ir_m_fancy_num_label < 1 || ir_m_fancy_num_label > ir_arry_lable_len)
+            {
+                return;
+            }
+            for (int i = ir_m_fancy_num_label; i < ir_arry_lable_len; i++)
+            {
+                ir_arry_lable[i - 1] = ir_arry_lable[i];
+                ir_arry_lable[i - 1].label_num = i;
+            }
+            ir_arry_lable_len--;
+            ir_is_select_lable = false;
+            ir_m_fancy_num_label = 0;
+            ir_select_label.label_num = 0;
+            pictureBox_display.Cursor = Cursors.Default;
+        }
+
+        /// <summary>
+        /// Removes point ir_m_fancy_num_point (1-based), frees its number in ir_pt_flag and its ID
+        /// in ir_shape_flag (both taken when it was placed), and tells the plan chart (code 1).
+        /// The delete icon sits by the selected point (ir_select_point), while hovering another
+        /// point changes ir_m_fancy_num_point, so a selected point is found by its flag.
+        /// </summary>
+        public void IrDeleteSelectPoint()
+        {
+            int index = ir_m_fancy_num_point - 1;
+            if (ir_is_select_point && ir_m_select_num_point != 0)
+            {
+                for (int i = 0; i < ir_arry_point_len; i++)
+                {
+                    if (ir_arry_point[i].shape_flag == ir_m_select_num_point)
+                    {
+                        index = i;
+                        break;
+                    }
+                }
+            }
+            if (index < 0 || index >= ir_arry_point_len)
+            {
+                return;
+            }
+            SHAPE_COM point = ir_arry_point[index];
+            PointCancelSelect();
+            ir_m_fancy_num_point = 0;
+            ir_is_move_point = false;
+            ir_is_move_point_down = false;
+            ir_pt_flag[point.type_group_index - 1] = false;
+            ir_shape_flag[point.shape_flag - 1] = false;
+            for (int i = index + 1; i < ir_arry_point_len; i++)
+            {
+                ir_arry_point[i - 1] = ir_arry_point[i];
+            }
+            ir_arry_point_len--;
+            IrPlanControl?.Invoke(1, point.shape_flag, 0, 0);
+            pictureBox_display.Cursor = Cursors.Default;
+        }
+
+        /// <summary>
+        /// Removes arrow ir_m_fancy_num_arrow (1-based), shifts the later ones down and clears the
+        /// arrow selection.
+        /// </summary>
+        private void DeleteSelectArrow()
+        {
+            if (ir_m_fancy_num_arrow < 1 || ir_m_fancy_num_arrow > ir_arry_arrow_len)
+            {
+                return;
+            }
+            for (int i = ir_m_fancy_num_arrow; i < ir_arry_arrow_len; i++)
+            {
+                ir_arry_arrow[i - 1] = ir_arry_arrow[i];
+            }
+            ir_arry_arrow_len--;
+            ir_is_select_arrow = false;
+            ir_is_move_arrow = false;
+            ir_is_move_arrow_down = false;
+            ir_select_arrow.is_draw = false;
+            ir_m_fancy_num_arrow = 0;
+            pictureBox_display.Cursor = Cursors.Default;
+        }
+
     }
 }

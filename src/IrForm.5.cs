@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
-using Accord.Video.FFMPEG;
-using InteropEx.Helper;
 
 namespace LormeVel
 {

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using SharpGL;
-using Accord.Video.FFMPEG;
 using ZedGraph;
 using LormeVel.Properties;
 using System.Collections.Concurrent;
@@ -942,9 +940,9 @@ namespace LormeVel
             }
             else
             {
-                panel_but_lut_base.BackgroundImage = Resources.fixed_temp;
-                panel_but_lut_ai.BackgroundImage = Resources.fixed_temp2;
-                panel_but_iut_block.BackgroundImage = Resources.fixed_temp_but3;
+                panel_but_lut_base.BackgroundImage = Properties.Resources.fixed_temp;
+                panel_but_lut_ai.BackgroundImage = Properties.Resources.fixed_temp2;
+                panel_but_iut_block.BackgroundImage = Properties.Resources.fixed_temp_but3;
                 
                 ir_raw_temp_max = ir_fixedEndRaw;
                 ir_raw_temp_min = ir_fixedStartRaw;

@@ -6,11 +6,6 @@ using System.Threading;
 using System.Globalization;
 namespace LormeVel
 {
-    /// <summary>
-    /// Orders reported to the main window: 0 asks to close, 1 is a rename (index, old and new
-    /// stored names), 2 a selection, 3 a delete, 4 an update and 5 a save of the selected model.
-    /// </summary>
-    public delegate void ModelFormOrder(int orderNum, int index, string oldName, string newName);
     public partial class ModelForm: Form
     {
         public event ModelFormOrder MyModelFormOrder;

@@ -28,7 +28,7 @@ namespace LormeVel
             this.is_alert = FormMain.mainData.GbHighWarn;
             if (this.is_alert)
             {
-                this.panel_but_alert.BackgroundImage = Resources.temp_alert_but;
+                this.panel_but_alert.BackgroundImage = Properties.Resources.temp_alert_but;
                 this.num_alarm_val.Enabled = true;
             }
             // TempUnit 1 shows the stored value as is; any other unit goes through
@@ -176,13 +176,13 @@ namespace LormeVel
             if (this.is_alert)
             {
                 this.is_alert = false;
-                this.panel_but_alert.BackgroundImage = Resources.temp_alert;
+                this.panel_but_alert.BackgroundImage = Properties.Resources.temp_alert;
                 this.num_alarm_val.Enabled = false;
             }
             else
             {
                 this.is_alert = true;
-                this.panel_but_alert.BackgroundImage = Resources.temp_alert_but;
+                this.panel_but_alert.BackgroundImage = Properties.Resources.temp_alert_but;
                 this.num_alarm_val.Enabled = true;
             }
         }
@@ -202,11 +202,11 @@ namespace LormeVel
         {
             if (bo)
             {
-                this.panel_but_alert.BackgroundImage = Resources.temp_alert_but;
+                this.panel_but_alert.BackgroundImage = Properties.Resources.temp_alert_but;
                 this.num_alarm_val.Enabled = true;
                 return;
             }
-            this.panel_but_alert.BackgroundImage = Resources.temp_alert;
+            this.panel_but_alert.BackgroundImage = Properties.Resources.temp_alert;
             this.num_alarm_val.Enabled = false;
         }
 
@@ -855,7 +855,7 @@ namespace LormeVel
             componentResourceManager.ApplyResources(this.num_alarm_val, "num_alarm_val");
             this.num_alarm_val.ForeColor = Color.Black;
             this.num_alarm_val.Name = "num_alarm_val";
-            this.panel_but_alert.BackgroundImage = Resources.temp_alert;
+            this.panel_but_alert.BackgroundImage = Properties.Resources.temp_alert;
             componentResourceManager.ApplyResources(this.panel_but_alert, "panel_but_alert");
             this.panel_but_alert.Name = "panel_but_alert";
             this.panel_but_alert.Click += new EventHandler(this.panel_but_alert_Click);
@@ -878,7 +878,7 @@ namespace LormeVel
             this.panel1.Controls.Add(this.panel_but_close);
             componentResourceManager.ApplyResources(this.panel1, "panel1");
             this.panel1.Name = "panel1";
-            this.panel_but_close.BackgroundImage = Resources.from_close_e;
+            this.panel_but_close.BackgroundImage = Properties.Resources.from_close_e;
             componentResourceManager.ApplyResources(this.panel_but_close, "panel_but_close");
             this.panel_but_close.Name = "panel_but_close";
             this.panel_but_close.Click += new EventHandler(this.panel_but_close_Click);

@@ -444,8 +444,8 @@ namespace LormeVel
                 _yaxis3.Scale.MinorStep = (_yaxis3.Scale.Max - _yaxis3.Scale.Min) / 5;
 
                 //
-                Curve1_V = new LineItem("Voltage", Rolling_V, FormMain.colors[V_Num], SymbolType.Empty, 2);
-                Curve1_A = new LineItem("Current", Rolling_A, FormMain.colors[A_Num], SymbolType.Empty, 2);
+                Curve1_V = new LineItem("Voltage", Rolling_V, FormMain.colors[V_Num], SymbolType.None, 2);
+                Curve1_A = new LineItem("Current", Rolling_A, FormMain.colors[A_Num], SymbolType.None, 2);
                 // Each curve is tied to its own axis by index, so it scales independently of the
                 // temperature axis.
                 Curve1_V.YAxisIndex = 1;

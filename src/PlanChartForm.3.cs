@@ -1,4 +1,3 @@
-using SharpGL.SceneGraph.Collections;
 using System;
 using System.Data;
 using System.Drawing;
@@ -508,7 +507,7 @@ namespace LormeVel
             // to it.
             this.Invoke(new Action(delegate {
                 myPane.AxisChange();
-                zgc_data_plan.Invalidate();
+                zedGraphControl_plan.Invalidate();
             }));
             // Both flags are cleared only on this path. An exception earlier in the method leaves
             // the window blocked for every later frame.

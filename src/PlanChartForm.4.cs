@@ -7,6 +7,7 @@ using System.Text;
 using System.Drawing;
 using SyviRel;
 using RallefenUtils;
+using Label = System.Windows.Forms.Label;
 
 namespace LormeVel
 {

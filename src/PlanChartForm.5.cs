@@ -1,6 +1,4 @@
-using Accord.Video.FFMPEG;
 using LormeVel.Properties;
-using SharpGL;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -9,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using WinUtils;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace LormeVel
 {
@@ -154,7 +153,7 @@ namespace LormeVel
 				// and max 42.
 				axisMax = (int)((Axis)myPane.YAxis).Scale.Max + 1;
 				axisMin = (int)((Axis)myPane.YAxis).Scale.Min - 1;
-				panel_but_mark.BackgroundImage = Resources.x_mark;
+				panel_but_mark.BackgroundImage = Properties.Resources.x_mark;
 				return;
 			}
 			autoAxisMax = (int)((Axis)myPane.YAxis).Scale.Max + 1;
@@ -167,7 +166,7 @@ namespace LormeVel
 			markMaxLen = 0;
 			markMinLen = 0;
 			m_isMarkAuto = true;
-			panel_but_mark.BackgroundImage = Resources.x_mark_select;
+			panel_but_mark.BackgroundImage = Properties.Resources.x_mark_select;
 		}
 
 		private void PlanChartForm_Paint(object sender, PaintEventArgs e)

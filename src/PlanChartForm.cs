@@ -9,9 +9,6 @@ using System.Timers;
 using System.Runtime.InteropServices;
 using ZedGraph;
 using System.Threading;
-using SharpGL;
-using SharpGL.SceneGraph.Core;
-using SharpGL.SceneGraph.Lighting;
 using Color = System.Drawing.Color;
 using Size = System.Drawing.Size;
 using Bitmap = System.Drawing.Bitmap;
@@ -19,11 +16,6 @@ using SyviRel;
 
 namespace LormeVel
 {
-    /// <summary>
-    /// The bool is passed to MyClosePlanChart subscribers when this window closes.
-    /// </summary>
-    public delegate void ClosePlanChart(bool show);
-
     public partial class PlanChartForm : Form
     {
 
@@ -304,143 +296,6 @@ namespace LormeVel
 
         #endregion
 
-        #region Controls
-
-        private IContainer components;
-        private Panel panel_top;
-        private Panel panel_Fill;
-        private Panel panel_Bottom;
-        private GroupBox groupBox1;
-        private RadioButton radioButton_max;
-        private RadioButton radioButton_avg;
-        private Panel panel_chart_left;
-        private Panel panel_task;
-        private Button button_task_cancel;
-        private Button button_task_ok;
-        private TextBox textBox_task_name;
-        private System.Windows.Forms.Label label1;
-        private Panel panel_x_up;
-        private Panel panel_x_down;
-        private Panel panel_x_shrink;
-        private Panel panel_x_zoom;
-        private System.Windows.Forms.Label label_time;
-        private System.Windows.Forms.Label end_time;
-        private System.Windows.Forms.Label start_time;
-        private System.Windows.Forms.Label label3;
-        private ComboBox comboBoxUnit;
-        private MyTabControl myTabControl_fill;
-        private TabPage tabPage_view;
-        private TabPage tabPage_setting;
-        private Panel panel_sett_fill;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Label label_sett_unit;
-        private Button but_cancel;
-        private Button but_ok;
-        private System.Windows.Forms.Label label_show_pic;
-        private System.Windows.Forms.Label label_show_temp;
-        private System.Windows.Forms.Label label_show_sampling;
-        private Panel panel_open_task;
-        private Panel panel_title_fill;
-        private Panel panel3;
-        private Panel panel_chart_sett;
-        private Panel panel_chart_design;
-        private System.Windows.Forms.Label label_but_sett;
-        private System.Windows.Forms.Label label_but_chart;
-        private Panel panel_boxs;
-        private Panel panel2;
-        private Panel panel1;
-        private System.Windows.Forms.Label label_title;
-        private System.Windows.Forms.Label label_play_status;
-        private Panel panel_play_status;
-        private Panel panel_nail_but;
-        private Panel panel_but_close;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.Label label6;
-        private Panel panel6;
-        private Panel panel7;
-        private Panel panel21;
-        private Panel panel_save;
-        private Panel panel23;
-        private Panel panel22;
-        private Panel panel_reset;
-        private Panel panel20;
-        private Panel panel_pic;
-        private Panel panel19;
-        private Panel panel_frequency;
-        private Panel panel18;
-        private Panel panel_temp;
-        private System.Windows.Forms.Label label11;
-        private Panel panel_but_mark;
-        private MyTextBoxTwo textBox_h_temp;
-        private MyTextBoxTwo textBox_val;
-        private Panel panel_left;
-        private Panel panel_sett_r;
-        private Panel panel_box_top;
-        private Panel panel_box_bottom;
-        private Panel panel_form_right;
-        private Panel panel_form_bottom;
-        private Panel panel_title_b_l;
-        private Panel panel_title_b_r;
-        private Panel panel29;
-        private Panel panel_form_top;
-        private Panel panel_form_left;
-        private Panel panel_form_fill;
-        private Panel panel_form_top_l;
-        private Panel panel_form_top_r;
-        private Panel panel4;
-        private ToolTip toolTip_plan;
-        private Panel panel24;
-        private Panel panel25;
-        private CheckBox checkBox_show_all;
-        private CheckBox checkBox_h_temp;
-        private Panel panel_global;
-        private CheckBox checkBox_pic_global;
-        private CheckBox checkBox_show_global;
-        private MyTextBoxTwo temp_val_global;
-        private System.Windows.Forms.Label label__global;
-        private Panel panel_color_global;
-        private Button but_60M;
-        private Button but_30M;
-        private Button but_10M;
-        private Button but_5M;
-        private Button but_1M;
-        private Panel panel5;
-        private Panel panel_axis;
-        private Button button_axis_cancel;
-        private Button button_axis_ok;
-        private Panel panel_but_axis;
-        private System.Windows.Forms.Label label5;
-        private NumericUpDown numericUpDown_max;
-        private NumericUpDown numericUpDown_min;
-        private Panel panel_form_right_t;
-        private Panel panel_form_right_b;
-        private Panel panel_form_left_t;
-        private Panel panel_form_left_b;
-        private ZedGraphControl zedGraphControl_plan;
-        private Panel panel_view_right;
-        private Panel panel_data_flag;
-        private Panel panel11;
-        private System.Windows.Forms.Label label_data_1;
-        private Panel panel_data_view;
-        private System.Windows.Forms.Label label_name;
-        private Panel panel_data_flag_but;
-        private Panel panel_data_title;
-        private System.Windows.Forms.Label label10;
-        private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.Label label_current;
-        private System.Windows.Forms.Label lable_voltage;
-        private System.Windows.Forms.Label label14;
-        private System.Windows.Forms.Label label13;
-        private NumericUpDown num_a_max;
-        private NumericUpDown num_a_min;
-        private System.Windows.Forms.Label label12;
-        private NumericUpDown num_v_max;
-        private NumericUpDown num_v_min;
-        private Button panel_data_but;
-
-        #endregion
 
         #region 自定义初始化函数
         //绘图控件初始化

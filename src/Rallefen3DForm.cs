@@ -4,7 +4,6 @@ using SharpGL.SceneGraph.Cameras;
 using SharpGL.SceneGraph.Core;
 using SharpGL.SceneGraph.Effects;
 using SharpGL.SceneGraph.Primitives;
-using SharpGLWinformsApplication1;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -16,7 +15,6 @@ using System.Windows.Forms;
 using WinUtils;
 namespace LormeVel
 {
-    public delegate void Rallefen3DFormOrder(int flag, int order);
     public class Rallefen3DForm : Form
     {
         private ArcBallEffect objectArcBallEffect;                                          //图形事件

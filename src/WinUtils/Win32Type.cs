@@ -260,4 +260,12 @@ namespace WinUtils
         Intel = 0, Arm = 5, IA64 = 6, Amd64 = 9, Unknown = 0xFFFF
     }
 
+    /// <summary>
+    /// 窗口边框 (WM_SIZING edges), added to SC_SIZE 0xF000.
+    /// </summary>
+    public enum WMSZ
+    {
+        LEFT = 1, RIGHT, TOP, TOPLEFT, TOPRIGHT, BOTTOM, BOTTOMLEFT, BOTTOMRIGHT
+    }
+
 }

@@ -1,0 +1,474 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Globalization;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace LormeVel
+{
+    public partial class FormMain : Form
+    {
+        /// <summary>
+        /// Settings file key: Data\&lt;devicenum&gt;.dat.
+        /// </summary>
+        string devicenum = "CA10";
+
+        #region 启动与关闭
+        private void FormMain_Load(object sender, EventArgs e)
+        {
+            exe_path = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
+            mainData = new SettingObject();
+            settData = new SettingObject();
+            ReadInitFile(devicenum);
+            SetLang(mainData.Language1, this);
+            label_version.Text = "LormeVel V" + softwareVersion;
+
+            // 伪彩文件, in the order of UpdateLut's button images
+            string[] luts = { "lut_1", "lut_2", "lut_3", "lut_4", "lut_6", "lut_7", "lut_8", "lut_9", "lut_11", "lut_14", "lut_15", "lut_16", "lut_19", "lut_20", "lut_25", "lut_26" };
+            lutNames.Clear();
+            foreach (string lut in luts) lutNames.Add(lut + ".dat");
+            for (int i = 0; i < colors.Length; i++)
+            {
+                colors[i] = Color.FromArgb(255, (i * 97 + 60) % 256, (i * 53 + 160) % 256, (i * 151 + 30) % 256);
+            }
+
+            irForm = new IrForm();
+            irForm.IrUpdateButImg += UpdateButImg;
+            irForm.IrInstruction += IrInstruction;
+            irForm.IrPlanControl += IrPlanControl;
+            irForm.IrShowComparedForm += IrShowComparedForm;
+            irForm.IrGetSett += () => mainData;
+            irForm.TopLevel = false;
+            irForm.FormBorderStyle = FormBorderStyle.None;
+            irForm.Dock = DockStyle.Fill;
+            panel_view.Controls.Add(irForm);
+            irForm.Show();
+
+            UpdateLut(gLut, true);
+            UpdateButImg(DOWN_CODE.None, DOWN_CODE.None);
+            if (is_max_form) MaxForm(true);
+        }
+
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            timeLineTimer.Stop();
+            timeLineTimer_1.Stop();
+            timeLineTimer_2.Stop();
+            timeLineTimer_3.Stop();
+            planTimeTimer.Stop();
+            overallTimer.Stop();
+            alert3DTimer.Stop();
+            if (open_dev_timer != null) open_dev_timer.Stop();
+            if (VADataTimer != null) VADataTimer.Stop();
+            if (VideoTimer != null) VideoTimer.Stop();
+            is_open = false;
+            WriteIniFile();
+        }
+
+        Rectangle normalBounds;
+
+        /// <summary>
+        /// Maximises the borderless window to the working area of its screen, or restores it.
+        /// The window keeps its own state in is_max_form, since a window manager may not report one.
+        /// </summary>
+        private void MaxForm(bool max)
+        {
+            if (max)
+            {
+                normalBounds = this.Bounds;
+                this.Bounds = Screen.FromControl(this).WorkingArea;
+            }
+            else
+            {
+                this.Bounds = normalBounds;
+            }
+            is_max_form = max;
+        }
+        #endregion
+
+        #region 语言与单位
+        /// <summary>
+        /// 温度单位转换: mode 1 turns the stored °C into the shown unit, mode 2 turns the shown unit
+        /// back into °C. With °C shown both give t unchanged.
+        /// </summary>
+        public static float UnitConversion(int mode, float t)
+        {
+            if (mainData == null || mainData.TempUnit != 2)
+            {
+                return t;
+            }
+            return mode == 1 ? t * 1.8f + 32 : (t - 32) / 1.8f;
+        }
+
+        /// <summary>
+        /// Applies the form's resources of the current UI culture to every control under it.
+        /// </summary>
+        public static void AppLang(Control control, ComponentResourceManager resources)
+        {
+            foreach (Control c in control.Controls)
+            {
+                resources.ApplyResources(c, c.Name);
+                if (c is ToolStrip)
+                {
+                    AppLang(((ToolStrip)c).Items, resources);
+                }
+                AppLang(c, resources);
+            }
+        }
+
+        private static void AppLang(ToolStripItemCollection items, ComponentResourceManager resources)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                resources.ApplyResources(item, item.Name);
+                if (item is ToolStripDropDownItem)
+                {
+                    AppLang(((ToolStripDropDownItem)item).DropDownItems, resources);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Switches the UI language: "zh" (and no choice) is the neutral culture, the others the
+        /// satellite resources; resourceManager follows.
+        /// </summary>
+        public void SetLang(string lang, Form form)
+        {
+            if (lang == null || "zh".Equals(lang))
+            {
+                lang = "";
+            }
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(lang);
+            switch (lang.ToLowerInvariant())
+            {
+                case "en": resourceManager = Resources.ResourceEN.ResourceManager; break;
+                case "es": resourceManager = Resources.ResourceES.ResourceManager; break;
+                case "zh-hant": resourceManager = Resources.ResourceZH_HANT.ResourceManager; break;
+                default: resourceManager = Resources.ResourceZH.ResourceManager; break;
+            }
+            ComponentResourceManager resources = new ComponentResourceManager(form.GetType());
+            resources.ApplyResources(form, "$this");
+            AppLang(form, resources);
+            if (form == this)
+            {
+                foreach (ContextMenuStrip menu in new ContextMenuStrip[] { contextMenuStrip_model, contextMenuStrip_lut, contextMenuStrip_but,
+                    contextMenuStrip_spin, contextMenuStrip_form, contextMenuStrip_action, contextMenuStrip_switch, contextMenuStrip_file })
+                {
+                    AppLang(menu.Items, resources);
+                }
+            }
+        }
+        #endregion
+
+        #region 图像刷新
+        /// <summary>
+        /// Shows the frame displayCallback rendered into displayBuffer, turned as the picture is,
+        /// with the range of the palette, then lets the next frame in.
+        /// </summary>
+        private void UpdatePictureBox()
+        {
+            try
+            {
+                BitmapData bmpData = bitmap.LockBits(new Rectangle(0, 0, bitmap.Width, bitmap.Height), ImageLockMode.WriteOnly, bitmap.PixelFormat);
+                for (int y = 0; y < bitmap.Height; y++)
+                {
+                    System.Runtime.InteropServices.Marshal.Copy(displayBuffer, y * bitmap.Width * 3, bmpData.Scan0 + y * bmpData.Stride, bitmap.Width * 3);
+                }
+                bitmap.UnlockBits(bmpData);
+
+                Bitmap show = (Bitmap)bitmap.Clone();
+                switch (irForm.ir_RotateAngle)
+                {
+                    case 90: show.RotateFlip(RotateFlipType.Rotate90FlipNone); break;
+                    case 180: show.RotateFlip(RotateFlipType.Rotate180FlipNone); break;
+                    case 270: show.RotateFlip(RotateFlipType.Rotate270FlipNone); break;
+                }
+                if (irForm.ir_isXRoll) show.RotateFlip(RotateFlipType.RotateNoneFlipX);
+                if (irForm.ir_isYRoll) show.RotateFlip(RotateFlipType.RotateNoneFlipY);
+
+                Bitmap old = showBit;
+                showBit = show;
+                irForm.setImage(show, UnitConversion(1, m_tempPoint.maxTemp).ToString("0.0") + tempUnitStr,
+                    UnitConversion(1, m_tempPoint.minTemp).ToString("0.0") + tempUnitStr);
+                if (old != null) old.Dispose();
+            }
+            finally
+            {
+                show_flag = false;
+            }
+        }
+
+        /// <summary>
+        /// 更新固定温度条, once the camera has taken the new measuring parameters.
+        /// </summary>
+        private void UpdateTimerOut(object source, System.Timers.ElapsedEventArgs e)
+        {
+            this.BeginInvoke(new Action(() =>
+            {
+                irForm.IrUpdate_fixed_temp(false, m_tempPoint, mainData);
+            }));
+        }
+        #endregion
+
+        #region IrForm 事件
+        private void IrInstruction(int code, bool bo, int val)
+        {
+        }
+
+        private void IrPlanControl(int code, int val1, int val2, int val3)
+        {
+        }
+
+        private int IrShowComparedForm(int chart_flag, int chart_type, int shape_type, int type_group_index, int fun_code)
+        {
+            return 0;
+        }
+        #endregion
+
+        #region 工具栏
+        private void ShowMenu(ContextMenuStrip menu, Control button)
+        {
+            menu.Show(button, new Point(0, button.Height));
+        }
+
+        private void but_tool_form_MouseUp(object sender, MouseEventArgs e)
+        {
+            ShowMenu(contextMenuStrip_form, but_tool_form);
+        }
+
+        private void but_file_MouseUp(object sender, MouseEventArgs e)
+        {
+            ShowMenu(contextMenuStrip_file, but_file);
+        }
+
+        private void but_switch_MouseUp(object sender, MouseEventArgs e)
+        {
+            ShowMenu(contextMenuStrip_switch, but_switch);
+        }
+
+        private void button_action_MouseUp(object sender, MouseEventArgs e)
+        {
+            ShowMenu(contextMenuStrip_action, button_action);
+        }
+
+        private void button2_MouseUp(object sender, MouseEventArgs e)
+        {
+            ShowMenu(contextMenuStrip_model, but_model);
+        }
+
+        private void but_lut_Click(object sender, EventArgs e)
+        {
+            ShowMenu(contextMenuStrip_lut, but_lut);
+        }
+
+        private void but_img_vary_Click(object sender, EventArgs e)
+        {
+            ShowMenu(contextMenuStrip_spin, but_img_vary);
+        }
+
+        private void contextMenuStrip_tool_VisibleChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void panel_top_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void panel_fill_l_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void panel_tool_fill_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void panel_logo_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region 测温工具
+        private void SelectTool(DOWN_CODE code)
+        {
+            UpdateButImg(irForm.ir_down_code, irForm.ir_down_code == code ? DOWN_CODE.None : code);
+        }
+
+        private void but_draw_point_Click(object sender, EventArgs e) { SelectTool(DOWN_CODE.Point); }
+        private void but_draw_line_Click(object sender, EventArgs e) { SelectTool(DOWN_CODE.Line); }
+        private void but_draw_lines_Click(object sender, EventArgs e) { SelectTool(DOWN_CODE.Lines); }
+        private void but_draw_box_Click(object sender, EventArgs e) { SelectTool(DOWN_CODE.Rect); }
+        private void but_draw_ellipse_Click(object sender, EventArgs e) { SelectTool(DOWN_CODE.Ellipse); }
+        private void but_draw_polygon_Click(object sender, EventArgs e) { SelectTool(DOWN_CODE.Polygon); }
+        private void but_draw_label_Click(object sender, EventArgs e) { SelectTool(DOWN_CODE.Label); }
+        private void but_draw_arrow_Click(object sender, EventArgs e) { SelectTool(DOWN_CODE.Arrow); }
+
+        private void but_reset_Click(object sender, EventArgs e)
+        {
+            UpdateButImg(irForm.ir_down_code, DOWN_CODE.None);
+            irForm.IrResetView(m_tempPoint, mainData);
+        }
+
+        private void box_analyze_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void max_temp_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void min_temp_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void avg_temp_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region 图像
+        private void lut_1_Click(object sender, EventArgs e) { UpdateLut(0, false); }
+        private void lut_2_Click(object sender, EventArgs e) { UpdateLut(1, false); }
+        private void lut_3_Click(object sender, EventArgs e) { UpdateLut(2, false); }
+        private void lut_4_Click(object sender, EventArgs e) { UpdateLut(3, false); }
+        private void lut_5_Click(object sender, EventArgs e) { UpdateLut(4, false); }
+        private void lut_6_Click(object sender, EventArgs e) { UpdateLut(5, false); }
+        private void lut_7_Click(object sender, EventArgs e) { UpdateLut(6, false); }
+        private void lut_8_Click(object sender, EventArgs e) { UpdateLut(7, false); }
+        private void lut_9_Click(object sender, EventArgs e) { UpdateLut(8, false); }
+        private void lut_10_Click(object sender, EventArgs e) { UpdateLut(9, false); }
+        private void lut_11_Click(object sender, EventArgs e) { UpdateLut(10, false); }
+        private void lut_12_Click(object sender, EventArgs e) { UpdateLut(11, false); }
+        private void lut_13_Click(object sender, EventArgs e) { UpdateLut(12, false); }
+        private void lut_14_Click(object sender, EventArgs e) { UpdateLut(13, false); }
+        private void lut_15_Click(object sender, EventArgs e) { UpdateLut(14, false); }
+        private void lut_26_Click(object sender, EventArgs e) { UpdateLut(15, false); }
+
+        private void but_auto_rec_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void panel_img_1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void panel_img_2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void panel_img_3_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void toolStripMenuItem_spin_Click(object sender, EventArgs e)
+        {
+            irForm.IrSpin();
+        }
+
+        private void toolStripMenuItem_roll_x_Click(object sender, EventArgs e)
+        {
+            irForm.IrRollX();
+        }
+
+        private void toolStripMenuItem_roll_y_Click(object sender, EventArgs e)
+        {
+            irForm.IrRollY();
+        }
+
+        private void button_temp_h_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void button_temp_l_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void panel_but_filter_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void panel_but_alert_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region 工具窗口
+        private void panel_but_sett_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void but_dev_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void form_data_collection_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void form_line_temp_analysis_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void form_zoom_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void form_video_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void form_msg_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void form_3d_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void form_temp_block_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void form_par_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tool_file_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tool_video_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void save_form_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void save_as_form_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ModelManage_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region 图片与视频
+        public static Bitmap Example_GetThumb(string path, Bitmap bmp)
+        {
+            return bmp;
+        }
+
+        public static Bitmap GetVideoImg(string path, Bitmap bmp)
+        {
+            return bmp;
+        }
+
+        private void SaveRallefenJPEG(string path)
+        {
+        }
+        #endregion
+    }
+}

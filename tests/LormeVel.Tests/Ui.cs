@@ -1,0 +1,61 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LormeVel.Tests
+{
+    /// <summary>
+    /// Reaches the forms' private members and raises their controls' events, as a user would.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static T Get<T>(object o, string name)
+        {
+            Type t = o as Type ?? o.GetType();
+            FieldInfo f = t.GetField(name, All);
+            return (T)(f != null ? f.GetValue(o is Type ? null : o) : t.GetProperty(name, All).GetValue(o is Type ? null : o));
+        }
+
+        public static void Set(object o, string name, object value)
+        {
+            Type t = o as Type ?? o.GetType();
+            t.GetField(name, All).SetValue(o is Type ? null : o, value);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            Type t = o as Type ?? o.GetType();
+            foreach (MethodInfo m in t.GetMethods(All))
+            {
+                if (m.Name == name && m.GetParameters().Length == args.Length)
+                    return m.Invoke(o is Type ? null : o, args);
+            }
+            throw new MissingMethodException(t.Name, name);
+        }
+
+        /// <summary>Raises the control's event through its protected On* method.</summary>
+        public static void Raise(object control, string onEvent, EventArgs e)
+        {
+            Call(control, onEvent, e);
+            Application.DoEvents();
+        }
+
+        public static void Click(object control)
+        {
+            Raise(control, "OnClick", EventArgs.Empty);
+        }
+
+        public static FormMain StartMain()
+        {
+            FormMain f = new FormMain();
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+    }
+}
