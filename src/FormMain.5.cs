@@ -305,468 +305,7 @@ namespace LormeVel
             is_pictures_csv = false;
             this.Invoke((Action)(() =>
             {
-                // All GDI+ drawing goes through this one Graphics object. It is disposed at the
-                // end of the delegate, before the bitmap is saved.
-                graphics = System.Drawing.Graphics.FromImage(bmp_save);
-                graphics.DrawImage(bmp, 0, 0, videoWidth, videoHeight);
-                // These modes are set after the frame has already been drawn, so they affect only
-                // the overlays drawn after this line, not the scaling of the frame.
-                graphics.InterpolationMode = InterpolationMode.High;
-                graphics.SmoothingMode = SmoothingMode.HighQuality;
-                graphics.InterpolationMode = InterpolationMode.HighQualityBilinear; //设置高质量双线形插值法。
-
-                int half_video_w = 0;
-                int half_raw_w = 0;
-                // In Compared mode the image holds two halves side by side. Shapes defined on the
-                // left half are repeated on the right half by adding half the width: half_video_w
-                // for drawing and half_raw_w for reading temperatures. Outside this mode both
-                // offsets stay 0.
-                if (irForm.ir_m_fun_model == FormMain.FUN_MODEL.Compared)
-                {
-                    half_video_w = videoWidth >> 1;
-                    half_raw_w = irForm.irRawDataWidth >> 1;
-                    // Every outline in this method is drawn twice with the same geometry, first
-                    // with one pen and then with a second pen on top. Reordering the two calls
-                    // changes which pen ends up visible.
-                    graphics.DrawLine(penSolidWhite, half_video_w, 0, half_video_w, videoHeight);
-                    graphics.DrawLine(penSolidBlack, half_video_w, 0, half_video_w, videoHeight);
-                }
-                // Alert flag 60 puts a border around the whole image.
-                if (irForm.ir_alert_flag[60])
-                {
-                    graphics.DrawRectangle(penSolidRed4, 0, 0, videoWidth, videoHeight);
-                    graphics.DrawRectangle(penSolidLime4, 0, 0, videoWidth, videoHeight);
-                }
-                if (irForm.ir_arry_point_len > 0)
-                {
-                    for (int i = 0; i < irForm.ir_arry_point_len; i++)
-                    {
-                        Point po = new Point(irForm.ir_arry_point[i].shape_points[0].X, irForm.ir_arry_point[i].shape_points[0].Y);
-                        po = rawShapeToVideo(po);
-                        // The marker icon is placed 6 px up and to the left of the measured point.
-                        Point pic_point = new Point(po.X - 6, po.Y - 6);
-                        // Temperatures are read row-major from the raw frame: index = Y *
-                        // irRawDataWidth + X. For example, with a width of 160, point (10, 2)
-                        // reads index 330. Points must lie inside the raw frame, or the index
-                        // falls outside the array.
-                        float temp = mLastThermImage_video[irForm.ir_arry_point[i].shape_points[0].Y * irForm.irRawDataWidth + irForm.ir_arry_point[i].shape_points[0].X];
-                        // With LensType 1 the reading is corrected in place, giving temp * 1.2826
-                        // - 5.8588. For example, 30.0 becomes 32.6.
-                        if (LensType == 1)
-                        {
-                            temp += temp * 0.2826f - 5.8588f;
-                        }
-                        String temp_str;
-                        // With TempUnit 1 the value is shown as read. Any other unit is first
-                        // passed through UnitConversion with mode 1. The same rule is used for
-                        // every temperature label below.
-                        if (mainData.TempUnit == 1)
-                        {
-                            temp_str = temp.ToString("0.0") + tempUnitStr;
-                        }
-                        else
-                        {
-                            temp_str = UnitConversion(1, temp).ToString("0.0") + tempUnitStr;
-                        }
-                        text_size = graphics.MeasureString(temp_str, tempTextFont);
-                        Point pi = M_DarwStringPoint(text_size, 6, po);
-
-                        graphics.DrawImage(bmpPointTemp, pic_point);
-                        System.Drawing.Brush color = System.Drawing.Brushes.White;
-
-                        // shape_flag is 1-based here: flag n selects alert slot n-1. A shape_flag
-                        // of 0 would index -1 and throw.
-                        if (irForm.ir_alert_flag[irForm.ir_arry_point[i].shape_flag - 1])
-                        {
-                            color = System.Drawing.Brushes.Red;
-                        }
-                        M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, color);
-
-                        // The point name is drawn 35 px to the left of the point and 20 px above
-                        // it.
-                        M_DarwString(graphics, tempTextFont, new Point(po.X - 35, po.Y - 20), "PT" + irForm.ir_arry_point[i].type_group_index, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
-
-                    }
-                }
-
-                for (int i = 0; i < irForm.ir_arry_arrow_len; i++)
-                {
-                    // Arrows whose is_draw is false are skipped, but they still count toward
-                    // ir_arry_arrow_len.
-                    if (irForm.ir_arry_arrow[i].is_draw)
-                    {
-                        Point o = irForm.ir_arry_arrow[i].start_point;
-                        Point e = irForm.ir_arry_arrow[i].end_point;
-
-                        o = rawShapeToVideo(o);
-                        e = rawShapeToVideo(e);
-
-                        DrawUArrowF(graphics, new Pen(irForm.ir_arry_arrow[i].arrow_color), o, e);
-
-                        // ir_m_fancy_num_arrow is 1-based, so the selected arrow gets a 15x15 box
-                        // with a cross drawn over it. The box sits 5 px right of and 5 px above
-                        // the arrow start.
-                        if (irForm.ir_is_select_arrow && irForm.ir_m_fancy_num_arrow - 1 == i)
-                        {
-                            graphics.DrawRectangle(penSolidWhite, o.X + 5, o.Y - 5, 15, 15);
-                            graphics.DrawRectangle(penSolidBlack_delete, o.X + 5, o.Y - 5, 15, 15);
-                            graphics.DrawLine(penSolidWhite, o.X + 5, o.Y - 5, o.X + 5 + 15, o.Y - 5 + 15); //绘制红线
-                            graphics.DrawLine(penSolidBlack_delete, o.X + 5, o.Y - 5, o.X + 5 + 15, o.Y - 5 + 15); //绘制红线
-                            graphics.DrawLine(penSolidWhite, o.X + 5 + 15, o.Y - 5, o.X + 5, o.Y - 5 + 15);
-                            graphics.DrawLine(penSolidBlack_delete, o.X + 5 + 15, o.Y - 5, o.X + 5, o.Y - 5 + 15);
-                        }
-                    }
-                }
-                Pen pen1 = penSolidWhite;
-                if (irForm.ir_arry_shape_len > 0)
-                {
-                    for (int i = 0; i < irForm.ir_arry_shape_len; i++)
-                    {
-                        // Shape outlines come from ir_arry_shape_video, while alert flags are read
-                        // from ir_arry_shape at the same index. Both arrays must stay in the same
-                        // order.
-                        Point[] p1 = rawShapeToVideo(irForm.ir_arry_shape_video[i].shape_points);
-
-                        switch (irForm.ir_arry_shape_video[i].shape_type)
-                        {
-                            case (int)SHAPE_TYPE.M_RECT:
-                                pen1 = penSolidWhite;
-                                if (irForm.ir_alert_flag[irForm.ir_arry_shape[i].shape_flag - 1])
-                                {
-                                    pen1 = penSolidRed;
-                                }
-                                // A rectangle or ellipse is stored as two corners, top-left then
-                                // bottom-right. Width and height are their differences, so
-                                // reversed corners give negative sizes.
-                                graphics.DrawRectangle(pen1, p1[0].X, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
-                                graphics.DrawRectangle(penSolidBlack, p1[0].X, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
-                                if (is_show_height_temp||is_show_low_temp|| is_show_avg_temp)
-                                {
-                                    // Region statistics are computed from the raw (unscaled) shape
-                                    // points. They are written into the shared *_video fields,
-                                    // which the max and min markers below then read.
-                                    MyShapeCompute.getRectTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, irForm.ir_arry_shape_video[i].shape_points[0], irForm.ir_arry_shape_video[i].shape_points[1].X - irForm.ir_arry_shape_video[i].shape_points[0].X, irForm.ir_arry_shape_video[i].shape_points[1].Y - irForm.ir_arry_shape_video[i].shape_points[0].Y,ref atemp_video,ref pmax_video,ref tmax_video,ref pmin_video,ref tmin_video, ref ctemp_video, LensType);
-                                }
-                                if (irForm.ir_arry_shape_video[i].shape_fun_code == 1)
-                                {
-                                    M_DarwString(graphics, tempTextFont, new Point(p1[1].X + 5, p1[0].Y - 5 + 18), "R" + irForm.ir_arry_shape_video[i].type_group_index, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
-                                }
-                                break;
-                            case (int)SHAPE_TYPE.M_ELIPSE:
-                                pen1 = penSolidWhite;
-                                if (irForm.ir_alert_flag[irForm.ir_arry_shape[i].shape_flag - 1])
-                                {
-                                    pen1 = penSolidRed;
-                                }
-                                graphics.DrawEllipse(pen1, p1[0].X, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
-                                graphics.DrawEllipse(penSolidBlack, p1[0].X, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
-                                if (is_show_height_temp|| is_show_low_temp || is_show_avg_temp)
-                                {
-                                    MyShapeCompute.getEllipseTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, irForm.ir_arry_shape_video[i].shape_points[0], irForm.ir_arry_shape_video[i].shape_points[1].X - irForm.ir_arry_shape_video[i].shape_points[0].X, irForm.ir_arry_shape_video[i].shape_points[1].Y - irForm.ir_arry_shape_video[i].shape_points[0].Y, ref atemp_video, ref pmax_video, ref tmax_video, ref pmin_video, ref tmin_video, LensType);
-                                }
-                                if (irForm.ir_arry_shape_video[i].shape_fun_code == 1)
-                                {
-                                    M_DarwString(graphics, tempTextFont, new Point(p1[1].X + 5, p1[0].Y - 5 + 18), "E" + irForm.ir_arry_shape_video[i].type_group_index, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
-
-                                }
-                                break;
-                            case (int)SHAPE_TYPE.M_POLYGON:
-                                pen1 = penSolidWhite;
-                                if (irForm.ir_alert_flag[irForm.ir_arry_shape[i].shape_flag - 1])
-                                {
-                                    pen1 = penSolidRed;
-                                }
-    
-                                graphics.DrawPolygon(pen1, p1);
-                                graphics.DrawPolygon(penSolidBlack, p1);
-
-                                if (is_show_height_temp||is_show_low_temp || is_show_avg_temp)
-                                {
-                                    MyShapeCompute.getPolygonTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, irForm.ir_arry_shape_video[i].shape_points, irForm.ir_arry_shape_video[i].min_p, irForm.ir_arry_shape_video[i].max_p, ref atemp_video, ref pmax_video, ref tmax_video, ref pmin_video, ref tmin_video, LensType);
-                                }
-                                break;
-                            case (int)SHAPE_TYPE.M_LINES:
-                                // A polyline needs at least two points for DrawLines. Only the
-                                // first points_len points are drawn, so points_len must not exceed
-                                // the stored point count.
-                                if (p1.Length >= 2)
-                                {
-                                    Point[] p2 = new Point[irForm.ir_arry_shape_video[i].points_len];
-                                    for (int j = 0; j < irForm.ir_arry_shape_video[i].points_len; j++)
-                                    {
-                                        p2[j].X = p1[j].X;
-                                        p2[j].Y = p1[j].Y;
-                                    }
-                                    pen1 = penSolidWhite;
-                                    if (irForm.ir_alert_flag[irForm.ir_arry_shape[i].shape_flag - 1])
-                                    {
-                                        pen1 = penSolidRed;
-                                    }
-                                    graphics.DrawLines(pen1, p2);
-                                    graphics.DrawLines(penSolidBlack, p2);
-                                    if (is_show_height_temp||is_show_low_temp || is_show_avg_temp)
-                                    {
-                                        MyShapeCompute.getLineTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.ir_arry_shape_video[i].shape_points, irForm.ir_arry_shape_video[i].points_len, ref atemp_video, ref pmax_video, ref tmax_video, ref pmin_video, ref tmin_video, LensType);
-                                    }
-                                }
-                                break;
-                        }
-                        // The max and min markers use whatever statistics the last computation
-                        // left behind. For a shape type with no case above, these are values from
-                        // an earlier shape.
-                        if (is_show_height_temp)//最高
-                        {
-                            Point p_temp = rawShapeToVideo(pmax_video);
-                            Point pic_point = new Point(p_temp.X - 6, p_temp.Y - 6);
-                            graphics.DrawImage(bmpMaxTemp, pic_point);
-
-                            String temp_str;
-                            if (mainData.TempUnit == 1)
-                            {
-                                temp_str = tmax_video.ToString("0.0") + tempUnitStr;
-                            }
-                            else
-                            {
-                                temp_str = UnitConversion(1, tmax_video).ToString("0.0") + tempUnitStr;
-                            }
-                            SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
-                            Point pi = M_DarwStringPoint(temp_text_size, 6, p_temp);
-                            M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
-                        }
-                        if (is_show_low_temp)
-                        {
-                            Point p_temp = rawShapeToVideo(pmin_video);
-                            Point pic_point = new Point(p_temp.X - 6, p_temp.Y - 6);
-                            graphics.DrawImage(bmpMinTemp, pic_point);
-                            String temp_str;
-                            if (mainData.TempUnit == 1)
-                            {
-                                temp_str = tmin_video.ToString("0.0") + tempUnitStr;
-                            }
-                            else
-                            {
-                                temp_str = UnitConversion(1, tmin_video).ToString("0.0") + tempUnitStr;
-                            }
-                            SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
-                            Point pi = M_DarwStringPoint(temp_text_size, 6, p_temp);
-                            M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
-                        }
-
-                        // The right-half copy of a shape is recomputed at the shifted raw
-                        // position. Its own max and min markers are then drawn from that result.
-                        if (irForm.ir_m_fun_model == FUN_MODEL.Compared)
-                        {
-                            switch (irForm.ir_arry_shape_video[i].shape_type)
-                            {
-                                case (int)SHAPE_TYPE.M_RECT:
-                                    graphics.DrawRectangle(penSolidWhite, p1[0].X + half_video_w, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
-                                    graphics.DrawRectangle(penSolidBlack, p1[0].X + half_video_w, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
-
-                                    if (is_show_height_temp|| is_show_low_temp || is_show_avg_temp)
-                                    {
-                                        Point o = new Point(irForm.ir_arry_shape_video[i].shape_points[0].X + half_raw_w, irForm.ir_arry_shape_video[i].shape_points[0].Y);
-                                        MyShapeCompute.getRectTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, o, irForm.ir_arry_shape_video[i].shape_points[1].X - irForm.ir_arry_shape_video[i].shape_points[0].X, irForm.ir_arry_shape_video[i].shape_points[1].Y - irForm.ir_arry_shape_video[i].shape_points[0].Y, ref atemp_video, ref pmax_video, ref tmax_video, ref pmin_video, ref tmin_video, ref ctemp_video, LensType);
-                                    }
-                                    break;
-                                case (int)SHAPE_TYPE.M_POLYGON:
-                                    // p3 is the shifted copy in video coordinates, used for
-                                    // drawing. p4 is the shifted copy in raw coordinates, used for
-                                    // statistics. The bounding box is shifted by the same
-                                    // half_raw_w.
-                                    Point[] p3 = new Point[p1.Length];
-                                    Point[] p4 = new Point[p1.Length];
-
-                                    for (int j = 0; j < p1.Length; j++)
-                                    {
-                                        p3[j] = new Point(p1[j].X + half_video_w, p1[j].Y);
-                                        p4[j] = new Point(irForm.ir_arry_shape_video[i].shape_points[j].X + half_raw_w, irForm.ir_arry_shape_video[i].shape_points[j].Y);
-                                    }
-                                    graphics.DrawPolygon(penSolidWhite, p3);
-                                    graphics.DrawPolygon(penSolidBlack, p3);
-
-                                    if (is_show_height_temp|| is_show_low_temp || is_show_avg_temp)
-                                    {
-                                        MyShapeCompute.getPolygonTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, p4, new Point(irForm.ir_arry_shape_video[i].min_p.X + half_raw_w, irForm.ir_arry_shape_video[i].min_p.Y), new Point(irForm.ir_arry_shape_video[i].max_p.X + half_raw_w, irForm.ir_arry_shape_video[i].max_p.Y), ref atemp_video, ref pmax_video, ref tmax_video, ref pmin_video, ref tmin_video, LensType);
-                                    }
-                                    break;
-                            }
-                            if (is_show_height_temp)//最高
-                            {
-                                Point p_temp = rawShapeToVideo(pmax_video);
-                                Point pic_point = new Point(p_temp.X - 6, p_temp.Y - 6);
-                                graphics.DrawImage(bmpMaxTemp, pic_point);
-                                String temp_str;
-                                if (mainData.TempUnit == 1)
-                                {
-                                    temp_str = tmax_video.ToString("0.0") + tempUnitStr;
-                                }
-                                else
-                                {
-                                    temp_str = UnitConversion(1, tmax_video).ToString("0.0") + tempUnitStr;
-                                }
-                                SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
-                                Point pi = M_DarwStringPoint(temp_text_size, 6, p_temp);
-                                M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
-                            }
-                            if (is_show_low_temp)
-                            {
-                                Point p_temp = rawShapeToVideo(pmin_video);
-                                Point pic_point = new Point(p_temp.X - 6, p_temp.Y - 6);
-                                graphics.DrawImage(bmpMinTemp, pic_point);
-                                String temp_str;
-                                if (mainData.TempUnit == 1)
-                                {
-                                    temp_str = tmin_video.ToString("0.0") + tempUnitStr;
-                                }
-                                else
-                                {
-                                    temp_str = UnitConversion(1, tmin_video).ToString("0.0") + tempUnitStr;
-                                }
-                                SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
-                                Point pi = M_DarwStringPoint(temp_text_size, 6, p_temp);
-                                M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
-                            }
-                        }
-                    }
-                }
-                // Whole-image hottest and coldest markers. In Compared mode they are computed
-                // separately for each half. Otherwise they come from m_tempPoint.
-                if (is_show_height_temp || is_show_low_temp || is_show_avg_temp)
-                {
-                    if (irForm.ir_m_fun_model == FUN_MODEL.Compared)
-                    {
-                        SHAPE_COM m_display_shape = new SHAPE_COM();
-                        m_display_shape.max_p = new Point(127, 95);
-                        m_display_shape.min_p = new Point(0, 0);
-                        m_display_shape.points_len = 2;
-                        m_display_shape.shape_type = (int)FormMain.SHAPE_TYPE.M_RECT;
-                        m_display_shape.shape_is_draw = true;
-                        Point[] p = new Point[2];
-                        p[0] = new Point(0, 0);
-                        p[1] = new Point(127, 95);
-
-
-                        m_display_shape.shape_points = p;
-                        switch (m_display_shape.shape_type)
-                        {
-                            case (int)FormMain.SHAPE_TYPE.M_RECT:
-                                // The two halves are measured as two rectangles. The second one
-                                // starts 128 raw columns to the right of the first. Each is
-                                // irRawDataWidth / 2 - 1 columns wide.
-                                MyShapeCompute.getRectTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, new Point(m_display_shape.shape_points[0].X, m_display_shape.shape_points[0].Y), irForm.irRawDataWidth / 2 - 1, irForm.irRawDataHeight, ref atemp, ref pmax, ref tmax, ref pmin, ref tmin, ref ctemp, LensType);
-
-                                MyShapeCompute.getRectTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, new Point(m_display_shape.shape_points[0].X + 128, m_display_shape.shape_points[0].Y), irForm.irRawDataWidth / 2 - 1, irForm.irRawDataHeight, ref atemp_2, ref pmax_2, ref tmax_2, ref pmin, ref tmin, ref ctemp_2, LensType);
-                                break;
-                        }
-
-                        // One hottest marker is drawn for each half. Its value is read again from
-                        // the frame at the found point, without the LensType correction.
-                        Point[] p_max_left = new Point[2];
-                        p_max_left[0] = pmax;
-                        p_max_left[1] = pmax_2;
-                        for (int j = 0; j < 2; j++)//最高和最低温度
-                        {
-                            Point po = new Point(p_max_left[j].X, p_max_left[j].Y);
-                            po = rawShapeToVideo(po);
-                            Point pic_max_point = new Point(po.X - 6, po.Y - 6);
-
-                            float temp = mLastThermImage_video[p_max_left[j].Y * irForm.irRawDataWidth + p_max_left[j].X];
-                            String temp_str;
-                            if (mainData.TempUnit == 1)
-                            {
-                                temp_str = temp.ToString("0.0") + tempUnitStr;
-                            }
-                            else
-                            {
-                                temp_str = UnitConversion(1, temp).ToString("0.0") + tempUnitStr;
-                            }
-                            text_size = graphics.MeasureString(temp_str, tempTextFont);
-                            Point pi = M_DarwStringPoint(text_size, 6, po);
-                            graphics.DrawImage(bmpMaxTemp, pic_max_point);
-                            M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
-                        }
-                    }
-                    else
-                    {
-                        if (is_show_height_temp)
-                        {
-                            // m_tempPoint holds float coordinates. They are truncated to whole raw
-                            // pixels before being mapped to video coordinates.
-                            Point o = rawShapeToVideo(new Point((int)m_tempPoint.max_X, (int)m_tempPoint.max_Y));
-                            Point pic_max_point = new Point(o.X - 6, o.Y - 6);
-                            graphics.DrawImage(bmpMaxTemp, pic_max_point);
-                            String temp_str;
-                            if (mainData.TempUnit == 1)
-                            {
-                                temp_str = m_tempPoint.maxTemp.ToString("0.0") + tempUnitStr;
-                            }
-                            else
-                            {
-                                temp_str = UnitConversion(1, m_tempPoint.maxTemp).ToString("0.0") + tempUnitStr;
-                            }
-                            SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
-                            Point pi = M_DarwStringPoint(temp_text_size, 6, o);
-                            M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
-                        }
-                        if (is_show_low_temp)
-                        {
-                            Point o = rawShapeToVideo(new Point((int)m_tempPoint.min_X, (int)m_tempPoint.min_Y));
-                            Point pic_min_point = new Point(o.X - 6, o.Y - 6);
-                            graphics.DrawImage(bmpMinTemp, pic_min_point);
-                            String temp_str;
-                            if (mainData.TempUnit == 1)
-                            {
-                                temp_str = m_tempPoint.minTemp.ToString("0.0") + tempUnitStr;
-                            }
-                            else
-                            {
-                                temp_str = UnitConversion(1, m_tempPoint.minTemp).ToString("0.0") + tempUnitStr;
-                            }
-                            SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
-                            Point pi = M_DarwStringPoint(temp_text_size, 6, o);
-                            M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
-                        }
-                    }
-                }
-                if (irForm.ir_arry_lable_len > 0)
-                {
-                    Point o = new Point(0, 0);
-                    for (int i = 0; i < irForm.ir_arry_lable_len; i++)
-                    {
-                        o = irForm.ir_arry_lable[i].point_location;
-                        o = rawShapeToVideo(o);
-                        // Labels keep their own font and colour. Only their anchor point is mapped
-                        // from raw to video coordinates.
-                        graphics.DrawString(irForm.ir_arry_lable[i].label_str, irForm.ir_arry_lable[i].label_font, new SolidBrush(irForm.ir_arry_lable[i].label_color), o);
-                    }
-                }
-                // The probe reading is drawn only for CSV captures. A NaN reading skips unit
-                // conversion and is printed as is.
-                if (irForm.ir_is_saveCSV)
-                {
-                    float temp_tem = 0;
-                    if (mainData.TempUnit != 1 && !float.IsNaN(planSensorTemps[0]))
-                    {
-                        temp_tem = UnitConversion(1, planSensorTemps[0]);
-                    }
-                    else
-                    {
-                        temp_tem = planSensorTemps[0];
-                    }
-                    String plan_s_temp_str = SensorTempStr + temp_tem.ToString("0.0") + tempUnitStr;
-                    SizeF plan_s_temp_text_size = graphics.MeasureString(plan_s_temp_str, tempProbeTextFont);
-                    System.Drawing.Brush color_plan_s = System.Drawing.Brushes.White;
-                    // Alert flag 61 turns the probe text red.
-                    if (irForm.ir_alert_flag[61])
-                    {
-                        color_plan_s = System.Drawing.Brushes.Red;
-                    }
-                    // The text is right-aligned using the measured width, ending 10 px from the
-                    // right edge and starting 5 px from the top.
-                    M_DarwString(graphics, tempProbeTextFont, new Point(videoWidth - (int)plan_s_temp_text_size.Width - 10, 5), tempProbeStr, System.Drawing.Brushes.Black, color_plan_s);
-                }
-
-                graphics.Dispose();
+                DrawVideoImage(bmp_save, bmp);
 
                 // All alert flags are cleared once they have been drawn, so each alert shows in
                 // this snapshot only and must be raised again for the next one.
@@ -813,6 +352,476 @@ namespace LormeVel
                 // so a failure does not block further captures.
                 is_pic_lock = false;
             }));
+        }
+
+        /// <summary>
+        /// Draws the frame bmp scaled onto bmp_save (videoWidth × videoHeight) with the
+        /// temperatures of the shapes, points, labels and arrows and the max and min markers.
+        /// </summary>
+        private void DrawVideoImage(Bitmap bmp_save, Bitmap bmp)
+        {
+            // All GDI+ drawing goes through this one Graphics object. It is disposed at the
+            // end of the delegate, before the bitmap is saved.
+            graphics = System.Drawing.Graphics.FromImage(bmp_save);
+            graphics.DrawImage(bmp, 0, 0, videoWidth, videoHeight);
+            // These modes are set after the frame has already been drawn, so they affect only
+            // the overlays drawn after this line, not the scaling of the frame.
+            graphics.InterpolationMode = InterpolationMode.High;
+            graphics.SmoothingMode = SmoothingMode.HighQuality;
+            graphics.InterpolationMode = InterpolationMode.HighQualityBilinear; //设置高质量双线形插值法。
+
+            int half_video_w = 0;
+            int half_raw_w = 0;
+            // In Compared mode the image holds two halves side by side. Shapes defined on the
+            // left half are repeated on the right half by adding half the width: half_video_w
+            // for drawing and half_raw_w for reading temperatures. Outside this mode both
+            // offsets stay 0.
+            if (irForm.ir_m_fun_model == FormMain.FUN_MODEL.Compared)
+            {
+                half_video_w = videoWidth >> 1;
+                half_raw_w = irForm.irRawDataWidth >> 1;
+                // Every outline in this method is drawn twice with the same geometry, first
+                // with one pen and then with a second pen on top. Reordering the two calls
+                // changes which pen ends up visible.
+                graphics.DrawLine(penSolidWhite, half_video_w, 0, half_video_w, videoHeight);
+                graphics.DrawLine(penSolidBlack, half_video_w, 0, half_video_w, videoHeight);
+            }
+            // Alert flag 60 puts a border around the whole image.
+            if (irForm.ir_alert_flag[60])
+            {
+                graphics.DrawRectangle(penSolidRed4, 0, 0, videoWidth, videoHeight);
+                graphics.DrawRectangle(penSolidLime4, 0, 0, videoWidth, videoHeight);
+            }
+            if (irForm.ir_arry_point_len > 0)
+            {
+                for (int i = 0; i < irForm.ir_arry_point_len; i++)
+                {
+                    Point po = new Point(irForm.ir_arry_point[i].shape_points[0].X, irForm.ir_arry_point[i].shape_points[0].Y);
+                    po = rawShapeToVideo(po);
+                    // The marker icon is placed 6 px up and to the left of the measured point.
+                    Point pic_point = new Point(po.X - 6, po.Y - 6);
+                    // Temperatures are read row-major from the raw frame: index = Y *
+                    // irRawDataWidth + X. For example, with a width of 160, point (10, 2)
+                    // reads index 330. Points must lie inside the raw frame, or the index
+                    // falls outside the array.
+                    float temp = mLastThermImage_video[irForm.ir_arry_point[i].shape_points[0].Y * irForm.irRawDataWidth + irForm.ir_arry_point[i].shape_points[0].X];
+                    // With LensType 1 the reading is corrected in place, giving temp * 1.2826
+                    // - 5.8588. For example, 30.0 becomes 32.6.
+                    if (LensType == 1)
+                    {
+                        temp += temp * 0.2826f - 5.8588f;
+                    }
+                    String temp_str;
+                    // With TempUnit 1 the value is shown as read. Any other unit is first
+                    // passed through UnitConversion with mode 1. The same rule is used for
+                    // every temperature label below.
+                    if (mainData.TempUnit == 1)
+                    {
+                        temp_str = temp.ToString("0.0") + tempUnitStr;
+                    }
+                    else
+                    {
+                        temp_str = UnitConversion(1, temp).ToString("0.0") + tempUnitStr;
+                    }
+                    text_size = graphics.MeasureString(temp_str, tempTextFont);
+                    Point pi = M_DarwStringPoint(text_size, 6, po);
+
+                    graphics.DrawImage(bmpPointTemp, pic_point);
+                    System.Drawing.Brush color = System.Drawing.Brushes.White;
+
+                    // shape_flag is 1-based here: flag n selects alert slot n-1. A shape_flag
+                    // of 0 would index -1 and throw.
+                    if (irForm.ir_alert_flag[irForm.ir_arry_point[i].shape_flag - 1])
+                    {
+                        color = System.Drawing.Brushes.Red;
+                    }
+                    M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, color);
+
+                    // The point name is drawn 35 px to the left of the point and 20 px above
+                    // it.
+                    M_DarwString(graphics, tempTextFont, new Point(po.X - 35, po.Y - 20), "PT" + irForm.ir_arry_point[i].type_group_index, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
+
+                }
+            }
+
+            for (int i = 0; i < irForm.ir_arry_arrow_len; i++)
+            {
+                // Arrows whose is_draw is false are skipped, but they still count toward
+                // ir_arry_arrow_len.
+                if (irForm.ir_arry_arrow[i].is_draw)
+                {
+                    Point o = irForm.ir_arry_arrow[i].start_point;
+                    Point e = irForm.ir_arry_arrow[i].end_point;
+
+                    o = rawShapeToVideo(o);
+                    e = rawShapeToVideo(e);
+
+                    DrawUArrowF(graphics, new Pen(irForm.ir_arry_arrow[i].arrow_color), o, e);
+
+                    // ir_m_fancy_num_arrow is 1-based, so the selected arrow gets a 15x15 box
+                    // with a cross drawn over it. The box sits 5 px right of and 5 px above
+                    // the arrow start.
+                    if (irForm.ir_is_select_arrow && irForm.ir_m_fancy_num_arrow - 1 == i)
+                    {
+                        graphics.DrawRectangle(penSolidWhite, o.X + 5, o.Y - 5, 15, 15);
+                        graphics.DrawRectangle(penSolidBlack_delete, o.X + 5, o.Y - 5, 15, 15);
+                        graphics.DrawLine(penSolidWhite, o.X + 5, o.Y - 5, o.X + 5 + 15, o.Y - 5 + 15); //绘制红线
+                        graphics.DrawLine(penSolidBlack_delete, o.X + 5, o.Y - 5, o.X + 5 + 15, o.Y - 5 + 15); //绘制红线
+                        graphics.DrawLine(penSolidWhite, o.X + 5 + 15, o.Y - 5, o.X + 5, o.Y - 5 + 15);
+                        graphics.DrawLine(penSolidBlack_delete, o.X + 5 + 15, o.Y - 5, o.X + 5, o.Y - 5 + 15);
+                    }
+                }
+            }
+            Pen pen1 = penSolidWhite;
+            if (irForm.ir_arry_shape_len > 0)
+            {
+                for (int i = 0; i < irForm.ir_arry_shape_len; i++)
+                {
+                    // Shape outlines come from ir_arry_shape_video, while alert flags are read
+                    // from ir_arry_shape at the same index. Both arrays must stay in the same
+                    // order.
+                    Point[] p1 = rawShapeToVideo(irForm.ir_arry_shape_video[i].shape_points);
+
+                    switch (irForm.ir_arry_shape_video[i].shape_type)
+                    {
+                        case (int)SHAPE_TYPE.M_RECT:
+                            pen1 = penSolidWhite;
+                            if (irForm.ir_alert_flag[irForm.ir_arry_shape[i].shape_flag - 1])
+                            {
+                                pen1 = penSolidRed;
+                            }
+                            // A rectangle or ellipse is stored as two corners, top-left then
+                            // bottom-right. Width and height are their differences, so
+                            // reversed corners give negative sizes.
+                            graphics.DrawRectangle(pen1, p1[0].X, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
+                            graphics.DrawRectangle(penSolidBlack, p1[0].X, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
+                            if (is_show_height_temp||is_show_low_temp|| is_show_avg_temp)
+                            {
+                                // Region statistics are computed from the raw (unscaled) shape
+                                // points. They are written into the shared *_video fields,
+                                // which the max and min markers below then read.
+                                MyShapeCompute.getRectTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, irForm.ir_arry_shape_video[i].shape_points[0], irForm.ir_arry_shape_video[i].shape_points[1].X - irForm.ir_arry_shape_video[i].shape_points[0].X, irForm.ir_arry_shape_video[i].shape_points[1].Y - irForm.ir_arry_shape_video[i].shape_points[0].Y,ref atemp_video,ref pmax_video,ref tmax_video,ref pmin_video,ref tmin_video, ref ctemp_video, LensType);
+                            }
+                            if (irForm.ir_arry_shape_video[i].shape_fun_code == 1)
+                            {
+                                M_DarwString(graphics, tempTextFont, new Point(p1[1].X + 5, p1[0].Y - 5 + 18), "R" + irForm.ir_arry_shape_video[i].type_group_index, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
+                            }
+                            break;
+                        case (int)SHAPE_TYPE.M_ELIPSE:
+                            pen1 = penSolidWhite;
+                            if (irForm.ir_alert_flag[irForm.ir_arry_shape[i].shape_flag - 1])
+                            {
+                                pen1 = penSolidRed;
+                            }
+                            graphics.DrawEllipse(pen1, p1[0].X, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
+                            graphics.DrawEllipse(penSolidBlack, p1[0].X, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
+                            if (is_show_height_temp|| is_show_low_temp || is_show_avg_temp)
+                            {
+                                MyShapeCompute.getEllipseTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, irForm.ir_arry_shape_video[i].shape_points[0], irForm.ir_arry_shape_video[i].shape_points[1].X - irForm.ir_arry_shape_video[i].shape_points[0].X, irForm.ir_arry_shape_video[i].shape_points[1].Y - irForm.ir_arry_shape_video[i].shape_points[0].Y, ref atemp_video, ref pmax_video, ref tmax_video, ref pmin_video, ref tmin_video, LensType);
+                            }
+                            if (irForm.ir_arry_shape_video[i].shape_fun_code == 1)
+                            {
+                                M_DarwString(graphics, tempTextFont, new Point(p1[1].X + 5, p1[0].Y - 5 + 18), "E" + irForm.ir_arry_shape_video[i].type_group_index, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
+
+                            }
+                            break;
+                        case (int)SHAPE_TYPE.M_POLYGON:
+                            pen1 = penSolidWhite;
+                            if (irForm.ir_alert_flag[irForm.ir_arry_shape[i].shape_flag - 1])
+                            {
+                                pen1 = penSolidRed;
+                            }
+
+                            graphics.DrawPolygon(pen1, p1);
+                            graphics.DrawPolygon(penSolidBlack, p1);
+
+                            if (is_show_height_temp||is_show_low_temp || is_show_avg_temp)
+                            {
+                                MyShapeCompute.getPolygonTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, irForm.ir_arry_shape_video[i].shape_points, irForm.ir_arry_shape_video[i].min_p, irForm.ir_arry_shape_video[i].max_p, ref atemp_video, ref pmax_video, ref tmax_video, ref pmin_video, ref tmin_video, LensType);
+                            }
+                            break;
+                        case (int)SHAPE_TYPE.M_LINES:
+                            // A polyline needs at least two points for DrawLines. Only the
+                            // first points_len points are drawn, so points_len must not exceed
+                            // the stored point count.
+                            if (p1.Length >= 2)
+                            {
+                                Point[] p2 = new Point[irForm.ir_arry_shape_video[i].points_len];
+                                for (int j = 0; j < irForm.ir_arry_shape_video[i].points_len; j++)
+                                {
+                                    p2[j].X = p1[j].X;
+                                    p2[j].Y = p1[j].Y;
+                                }
+                                pen1 = penSolidWhite;
+                                if (irForm.ir_alert_flag[irForm.ir_arry_shape[i].shape_flag - 1])
+                                {
+                                    pen1 = penSolidRed;
+                                }
+                                graphics.DrawLines(pen1, p2);
+                                graphics.DrawLines(penSolidBlack, p2);
+                                if (is_show_height_temp||is_show_low_temp || is_show_avg_temp)
+                                {
+                                    MyShapeCompute.getLineTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.ir_arry_shape_video[i].shape_points, irForm.ir_arry_shape_video[i].points_len, ref atemp_video, ref pmax_video, ref tmax_video, ref pmin_video, ref tmin_video, LensType);
+                                }
+                            }
+                            break;
+                    }
+                    // The max and min markers use whatever statistics the last computation
+                    // left behind. For a shape type with no case above, these are values from
+                    // an earlier shape.
+                    if (is_show_height_temp)//最高
+                    {
+                        Point p_temp = rawShapeToVideo(pmax_video);
+                        Point pic_point = new Point(p_temp.X - 6, p_temp.Y - 6);
+                        graphics.DrawImage(bmpMaxTemp, pic_point);
+
+                        String temp_str;
+                        if (mainData.TempUnit == 1)
+                        {
+                            temp_str = tmax_video.ToString("0.0") + tempUnitStr;
+                        }
+                        else
+                        {
+                            temp_str = UnitConversion(1, tmax_video).ToString("0.0") + tempUnitStr;
+                        }
+                        SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
+                        Point pi = M_DarwStringPoint(temp_text_size, 6, p_temp);
+                        M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
+                    }
+                    if (is_show_low_temp)
+                    {
+                        Point p_temp = rawShapeToVideo(pmin_video);
+                        Point pic_point = new Point(p_temp.X - 6, p_temp.Y - 6);
+                        graphics.DrawImage(bmpMinTemp, pic_point);
+                        String temp_str;
+                        if (mainData.TempUnit == 1)
+                        {
+                            temp_str = tmin_video.ToString("0.0") + tempUnitStr;
+                        }
+                        else
+                        {
+                            temp_str = UnitConversion(1, tmin_video).ToString("0.0") + tempUnitStr;
+                        }
+                        SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
+                        Point pi = M_DarwStringPoint(temp_text_size, 6, p_temp);
+                        M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
+                    }
+
+                    // The right-half copy of a shape is recomputed at the shifted raw
+                    // position. Its own max and min markers are then drawn from that result.
+                    if (irForm.ir_m_fun_model == FUN_MODEL.Compared)
+                    {
+                        switch (irForm.ir_arry_shape_video[i].shape_type)
+                        {
+                            case (int)SHAPE_TYPE.M_RECT:
+                                graphics.DrawRectangle(penSolidWhite, p1[0].X + half_video_w, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
+                                graphics.DrawRectangle(penSolidBlack, p1[0].X + half_video_w, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
+
+                                if (is_show_height_temp|| is_show_low_temp || is_show_avg_temp)
+                                {
+                                    Point o = new Point(irForm.ir_arry_shape_video[i].shape_points[0].X + half_raw_w, irForm.ir_arry_shape_video[i].shape_points[0].Y);
+                                    MyShapeCompute.getRectTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, o, irForm.ir_arry_shape_video[i].shape_points[1].X - irForm.ir_arry_shape_video[i].shape_points[0].X, irForm.ir_arry_shape_video[i].shape_points[1].Y - irForm.ir_arry_shape_video[i].shape_points[0].Y, ref atemp_video, ref pmax_video, ref tmax_video, ref pmin_video, ref tmin_video, ref ctemp_video, LensType);
+                                }
+                                break;
+                            case (int)SHAPE_TYPE.M_POLYGON:
+                                // p3 is the shifted copy in video coordinates, used for
+                                // drawing. p4 is the shifted copy in raw coordinates, used for
+                                // statistics. The bounding box is shifted by the same
+                                // half_raw_w.
+                                Point[] p3 = new Point[p1.Length];
+                                Point[] p4 = new Point[p1.Length];
+
+                                for (int j = 0; j < p1.Length; j++)
+                                {
+                                    p3[j] = new Point(p1[j].X + half_video_w, p1[j].Y);
+                                    p4[j] = new Point(irForm.ir_arry_shape_video[i].shape_points[j].X + half_raw_w, irForm.ir_arry_shape_video[i].shape_points[j].Y);
+                                }
+                                graphics.DrawPolygon(penSolidWhite, p3);
+                                graphics.DrawPolygon(penSolidBlack, p3);
+
+                                if (is_show_height_temp|| is_show_low_temp || is_show_avg_temp)
+                                {
+                                    MyShapeCompute.getPolygonTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, p4, new Point(irForm.ir_arry_shape_video[i].min_p.X + half_raw_w, irForm.ir_arry_shape_video[i].min_p.Y), new Point(irForm.ir_arry_shape_video[i].max_p.X + half_raw_w, irForm.ir_arry_shape_video[i].max_p.Y), ref atemp_video, ref pmax_video, ref tmax_video, ref pmin_video, ref tmin_video, LensType);
+                                }
+                                break;
+                        }
+                        if (is_show_height_temp)//最高
+                        {
+                            Point p_temp = rawShapeToVideo(pmax_video);
+                            Point pic_point = new Point(p_temp.X - 6, p_temp.Y - 6);
+                            graphics.DrawImage(bmpMaxTemp, pic_point);
+                            String temp_str;
+                            if (mainData.TempUnit == 1)
+                            {
+                                temp_str = tmax_video.ToString("0.0") + tempUnitStr;
+                            }
+                            else
+                            {
+                                temp_str = UnitConversion(1, tmax_video).ToString("0.0") + tempUnitStr;
+                            }
+                            SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
+                            Point pi = M_DarwStringPoint(temp_text_size, 6, p_temp);
+                            M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
+                        }
+                        if (is_show_low_temp)
+                        {
+                            Point p_temp = rawShapeToVideo(pmin_video);
+                            Point pic_point = new Point(p_temp.X - 6, p_temp.Y - 6);
+                            graphics.DrawImage(bmpMinTemp, pic_point);
+                            String temp_str;
+                            if (mainData.TempUnit == 1)
+                            {
+                                temp_str = tmin_video.ToString("0.0") + tempUnitStr;
+                            }
+                            else
+                            {
+                                temp_str = UnitConversion(1, tmin_video).ToString("0.0") + tempUnitStr;
+                            }
+                            SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
+                            Point pi = M_DarwStringPoint(temp_text_size, 6, p_temp);
+                            M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
+                        }
+                    }
+                }
+            }
+            // Whole-image hottest and coldest markers. In Compared mode they are computed
+            // separately for each half. Otherwise they come from m_tempPoint.
+            if (is_show_height_temp || is_show_low_temp || is_show_avg_temp)
+            {
+                if (irForm.ir_m_fun_model == FUN_MODEL.Compared)
+                {
+                    SHAPE_COM m_display_shape = new SHAPE_COM();
+                    m_display_shape.max_p = new Point(127, 95);
+                    m_display_shape.min_p = new Point(0, 0);
+                    m_display_shape.points_len = 2;
+                    m_display_shape.shape_type = (int)FormMain.SHAPE_TYPE.M_RECT;
+                    m_display_shape.shape_is_draw = true;
+                    Point[] p = new Point[2];
+                    p[0] = new Point(0, 0);
+                    p[1] = new Point(127, 95);
+
+
+                    m_display_shape.shape_points = p;
+                    switch (m_display_shape.shape_type)
+                    {
+                        case (int)FormMain.SHAPE_TYPE.M_RECT:
+                            // The two halves are measured as two rectangles. The second one
+                            // starts 128 raw columns to the right of the first. Each is
+                            // irRawDataWidth / 2 - 1 columns wide.
+                            MyShapeCompute.getRectTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, new Point(m_display_shape.shape_points[0].X, m_display_shape.shape_points[0].Y), irForm.irRawDataWidth / 2 - 1, irForm.irRawDataHeight, ref atemp, ref pmax, ref tmax, ref pmin, ref tmin, ref ctemp, LensType);
+
+                            MyShapeCompute.getRectTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, new Point(m_display_shape.shape_points[0].X + 128, m_display_shape.shape_points[0].Y), irForm.irRawDataWidth / 2 - 1, irForm.irRawDataHeight, ref atemp_2, ref pmax_2, ref tmax_2, ref pmin, ref tmin, ref ctemp_2, LensType);
+                            break;
+                    }
+
+                    // One hottest marker is drawn for each half. Its value is read again from
+                    // the frame at the found point, without the LensType correction.
+                    Point[] p_max_left = new Point[2];
+                    p_max_left[0] = pmax;
+                    p_max_left[1] = pmax_2;
+                    for (int j = 0; j < 2; j++)//最高和最低温度
+                    {
+                        Point po = new Point(p_max_left[j].X, p_max_left[j].Y);
+                        po = rawShapeToVideo(po);
+                        Point pic_max_point = new Point(po.X - 6, po.Y - 6);
+
+                        float temp = mLastThermImage_video[p_max_left[j].Y * irForm.irRawDataWidth + p_max_left[j].X];
+                        String temp_str;
+                        if (mainData.TempUnit == 1)
+                        {
+                            temp_str = temp.ToString("0.0") + tempUnitStr;
+                        }
+                        else
+                        {
+                            temp_str = UnitConversion(1, temp).ToString("0.0") + tempUnitStr;
+                        }
+                        text_size = graphics.MeasureString(temp_str, tempTextFont);
+                        Point pi = M_DarwStringPoint(text_size, 6, po);
+                        graphics.DrawImage(bmpMaxTemp, pic_max_point);
+                        M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
+                    }
+                }
+                else
+                {
+                    if (is_show_height_temp)
+                    {
+                        // m_tempPoint holds float coordinates. They are truncated to whole raw
+                        // pixels before being mapped to video coordinates.
+                        Point o = rawShapeToVideo(new Point((int)m_tempPoint.max_X, (int)m_tempPoint.max_Y));
+                        Point pic_max_point = new Point(o.X - 6, o.Y - 6);
+                        graphics.DrawImage(bmpMaxTemp, pic_max_point);
+                        String temp_str;
+                        if (mainData.TempUnit == 1)
+                        {
+                            temp_str = m_tempPoint.maxTemp.ToString("0.0") + tempUnitStr;
+                        }
+                        else
+                        {
+                            temp_str = UnitConversion(1, m_tempPoint.maxTemp).ToString("0.0") + tempUnitStr;
+                        }
+                        SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
+                        Point pi = M_DarwStringPoint(temp_text_size, 6, o);
+                        M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
+                    }
+                    if (is_show_low_temp)
+                    {
+                        Point o = rawShapeToVideo(new Point((int)m_tempPoint.min_X, (int)m_tempPoint.min_Y));
+                        Point pic_min_point = new Point(o.X - 6, o.Y - 6);
+                        graphics.DrawImage(bmpMinTemp, pic_min_point);
+                        String temp_str;
+                        if (mainData.TempUnit == 1)
+                        {
+                            temp_str = m_tempPoint.minTemp.ToString("0.0") + tempUnitStr;
+                        }
+                        else
+                        {
+                            temp_str = UnitConversion(1, m_tempPoint.minTemp).ToString("0.0") + tempUnitStr;
+                        }
+                        SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
+                        Point pi = M_DarwStringPoint(temp_text_size, 6, o);
+                        M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
+                    }
+                }
+            }
+            if (irForm.ir_arry_lable_len > 0)
+            {
+                Point o = new Point(0, 0);
+                for (int i = 0; i < irForm.ir_arry_lable_len; i++)
+                {
+                    o = irForm.ir_arry_lable[i].point_location;
+                    o = rawShapeToVideo(o);
+                    // Labels keep their own font and colour. Only their anchor point is mapped
+                    // from raw to video coordinates.
+                    graphics.DrawString(irForm.ir_arry_lable[i].label_str, irForm.ir_arry_lable[i].label_font, new SolidBrush(irForm.ir_arry_lable[i].label_color), o);
+                }
+            }
+            // The probe reading is drawn only for CSV captures. A NaN reading skips unit
+            // conversion and is printed as is.
+            if (irForm.ir_is_saveCSV)
+            {
+                float temp_tem = 0;
+                if (mainData.TempUnit != 1 && !float.IsNaN(planSensorTemps[0]))
+                {
+                    temp_tem = UnitConversion(1, planSensorTemps[0]);
+                }
+                else
+                {
+                    temp_tem = planSensorTemps[0];
+                }
+                String plan_s_temp_str = SensorTempStr + temp_tem.ToString("0.0") + tempUnitStr;
+                SizeF plan_s_temp_text_size = graphics.MeasureString(plan_s_temp_str, tempProbeTextFont);
+                System.Drawing.Brush color_plan_s = System.Drawing.Brushes.White;
+                // Alert flag 61 turns the probe text red.
+                if (irForm.ir_alert_flag[61])
+                {
+                    color_plan_s = System.Drawing.Brushes.Red;
+                }
+                // The text is right-aligned using the measured width, ending 10 px from the
+                // right edge and starting 5 px from the top.
+                M_DarwString(graphics, tempProbeTextFont, new Point(videoWidth - (int)plan_s_temp_text_size.Width - 10, 5), plan_s_temp_str, System.Drawing.Brushes.Black, color_plan_s);
+            }
+
+            graphics.Dispose();
         }
     }
 }

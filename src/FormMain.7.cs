@@ -49,6 +49,56 @@ namespace LormeVel
             UpdateLut(gLut, true);
             UpdateButImg(DOWN_CODE.None, DOWN_CODE.None);
             if (is_max_form) MaxForm(true);
+
+            open_dev_timer = new System.Timers.Timer(1000);
+            open_dev_timer.Elapsed += OpenDevTimer;
+            open_dev_timer.Start();
+            OpenDevTimer(null, null);
+        }
+
+        /// <summary>
+        /// 设备看门狗: opens the camera when it is found, and marks it disconnected when its frames
+        /// stop for more than watchdog_num_flag seconds, so that it is opened again when it is back.
+        /// The shutter (Baffle) runs once after an open and every shutterStandard seconds.
+        /// </summary>
+        private void OpenDevTimer(object source, System.Timers.ElapsedEventArgs e)
+        {
+            if (IsDisposed || !IsHandleCreated) return;
+            this.Invoke(new Action(() =>
+            {
+                if (!is_open)
+                {
+                    if (MyFindDev() == 1 && MyOpenDev(0))
+                    {
+                        UVCManage.DevGetTempToRaw(mainData.Fixed_temp_min, out irForm.ir_fixedStartRaw, out irForm.ir_fixedEndRaw, mainData.Fixed_temp_max - mainData.Fixed_temp_min);
+                        irForm.ir_fixedLen = irForm.ir_fixedEndRaw - irForm.ir_fixedStartRaw;
+                        UVCManage.SetUVC(0x8800, gLut);
+                        watchdog = true;
+                        watchdog_num = 0;
+                        initBaffle = false;
+                        is_open = true;
+                        SetMessage(resourceManager.GetString("OpenDev"));
+                    }
+                }
+                else if (!watchdog && ++watchdog_num > watchdog_num_flag)
+                {
+                    is_open = false;
+                    show_flag = false;
+                    SetMessage(resourceManager.GetString("DevDisconnect"));
+                }
+                else
+                {
+                    if (watchdog) watchdog_num = 0;
+                    watchdog = false;
+                    if (!initBaffle || ++shutterCounter >= shutterStandard)
+                    {
+                        shutterCounter = 0;
+                        Baffle();
+                    }
+                }
+                label_status.Text = resourceManager.GetString(is_open ? "DevConnection" : "DevDisconnect");
+                panel_dev_color.BackgroundImage = is_open ? Properties.Resources.status_green : Properties.Resources.status_red;
+            }));
         }
 
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
@@ -164,8 +214,9 @@ namespace LormeVel
 
         #region 图像刷新
         /// <summary>
-        /// Shows the frame displayCallback rendered into displayBuffer, turned as the picture is,
-        /// with the range of the palette, then lets the next frame in.
+        /// Shows the frame displayCallback rendered into displayBuffer with the temperatures of the
+        /// shapes and the max and min markers (DrawVideoImage), turned as the picture is, with the
+        /// range of the palette, then lets the next frame in.
         /// </summary>
         private void UpdatePictureBox()
         {
@@ -178,7 +229,8 @@ namespace LormeVel
                 }
                 bitmap.UnlockBits(bmpData);
 
-                Bitmap show = (Bitmap)bitmap.Clone();
+                Bitmap show = new Bitmap(videoWidth, videoHeight, PixelFormat.Format32bppArgb);
+                DrawVideoImage(show, bitmap);
                 switch (irForm.ir_RotateAngle)
                 {
                     case 90: show.RotateFlip(RotateFlipType.Rotate90FlipNone); break;
@@ -213,8 +265,30 @@ namespace LormeVel
         #endregion
 
         #region IrForm 事件
+        /// <summary>
+        /// 1 colour-scale mode: val 0 switches the fixed range on or off, val 1 the temperature
+        /// bands; 3 high-temperature mode.
+        /// </summary>
         private void IrInstruction(int code, bool bo, int val)
         {
+            switch (code)
+            {
+                case 1:
+                    if (val == 0)
+                    {
+                        if (!irForm.ir_is_fixed_temp_w)
+                        {
+                            UVCManage.DevGetTempToRaw(mainData.Fixed_temp_min, out irForm.ir_fixedStartRaw, out irForm.ir_fixedEndRaw, mainData.Fixed_temp_max - mainData.Fixed_temp_min);
+                            irForm.ir_fixedLen = irForm.ir_fixedEndRaw - irForm.ir_fixedStartRaw;
+                            fixed_raw_sub = irForm.ir_fixedLen;
+                        }
+                        irForm.IrUpdate_fixed_temp(irForm.ir_is_fixed_temp_w, m_tempPoint, mainData);
+                    }
+                    break;
+                case 3:
+                    is_highMode = bo ? 1 : 0;
+                    break;
+            }
         }
 
         private void IrPlanControl(int code, int val1, int val2, int val3)
@@ -345,21 +419,26 @@ namespace LormeVel
         private void lut_15_Click(object sender, EventArgs e) { UpdateLut(14, false); }
         private void lut_26_Click(object sender, EventArgs e) { UpdateLut(15, false); }
 
+        /// <summary>
+        /// 自动色标: the palette spans the frame again instead of the fixed range or bands.
+        /// </summary>
         private void but_auto_rec_Click(object sender, EventArgs e)
         {
+            if (!is_open) return;
+            irForm.CutoverLutModel(1);
         }
 
-        private void panel_img_1_Click(object sender, EventArgs e)
+        /// <summary>
+        /// 图像优化 grade 1–3 for ImageProcess; the grade in use switches it off.
+        /// </summary>
+        private void SetImageProcessing(int grade)
         {
+            ImageProcessingType = ImageProcessingType == grade ? 0 : grade;
         }
 
-        private void panel_img_2_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void panel_img_3_Click(object sender, EventArgs e)
-        {
-        }
+        private void panel_img_1_Click(object sender, EventArgs e) { SetImageProcessing(1); }
+        private void panel_img_2_Click(object sender, EventArgs e) { SetImageProcessing(2); }
+        private void panel_img_3_Click(object sender, EventArgs e) { SetImageProcessing(3); }
 
         private void toolStripMenuItem_spin_Click(object sender, EventArgs e)
         {
@@ -378,14 +457,25 @@ namespace LormeVel
 
         private void button_temp_h_Click(object sender, EventArgs e)
         {
+            is_show_height_temp = !is_show_height_temp;
+            panel_but_max_show.BackgroundImage = is_show_height_temp ? Properties.Resources.max_cursor_but : Properties.Resources.max_cursor;
+            temp_high.Image = is_show_height_temp ? Properties.Resources.select : null;
         }
 
         private void button_temp_l_Click(object sender, EventArgs e)
         {
+            is_show_low_temp = !is_show_low_temp;
+            panel_but_min_show.BackgroundImage = is_show_low_temp ? Properties.Resources.min_cursor_but : Properties.Resources.min_cursor;
+            temp_low.Image = is_show_low_temp ? Properties.Resources.select : null;
         }
 
+        /// <summary>
+        /// 滤镜: the wide-angle lens correction (LensType 1) on or off.
+        /// </summary>
         private void panel_but_filter_Click(object sender, EventArgs e)
         {
+            LensType = LensType == 1 ? 0 : 1;
+            filter_but.Image = LensType == 1 ? Properties.Resources.select : null;
         }
 
         private void panel_but_alert_Click(object sender, EventArgs e)

@@ -31,7 +31,7 @@ namespace LormeVel
         public float DevReflectedTemp;
         public float DevRegulate;
         public float DevDistance;
-        public float Fixed_temp_min;
-        public float Fixed_temp_max;
+        public float Fixed_temp_min = 20;
+        public float Fixed_temp_max = 60;
     }
 }

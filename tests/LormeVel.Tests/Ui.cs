@@ -50,6 +50,37 @@ namespace LormeVel.Tests
             Raise(control, "OnClick", EventArgs.Empty);
         }
 
+        /// <summary>Pumps the UI until cond holds or the seconds run out.</summary>
+        public static bool WaitFor(Func<bool> cond, double seconds = 8)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!cond())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        /// <summary>The main window as Program starts it, with the camera open and a frame shown.</summary>
+        public static FormMain StartLive()
+        {
+            FormMain f = StartMain();
+            IrForm ir = Get<IrForm>(f, "irForm");
+            Assert.True(WaitFor(() => FormMain.is_open && Get<PictureBox>(ir, "pictureBox_display").Image != null));
+            return f;
+        }
+
+        /// <summary>Waits for the next frame to be shown.</summary>
+        public static System.Drawing.Bitmap NextFrame(FormMain f)
+        {
+            PictureBox pic = Get<PictureBox>(Get<IrForm>(f, "irForm"), "pictureBox_display");
+            System.Drawing.Image old = pic.Image;
+            Assert.True(WaitFor(() => pic.Image != old));
+            return (System.Drawing.Bitmap)pic.Image;
+        }
+
         public static FormMain StartMain()
         {
             FormMain f = new FormMain();

@@ -1,0 +1,143 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LormeVel.Tests
+{
+    /// <summary>The live picture from the stand-in camera, through FormMain as Program starts it.</summary>
+    public class LiveTests
+    {
+        [Fact]
+        public void CameraOpensShowsFramesAndIsReopenedAfterUnplugging()
+        {
+            FormMain f = Ui.StartLive();
+            IrForm ir = Ui.Get<IrForm>(f, "irForm");
+            Label status = Ui.Get<Label>(f, "label_status");
+            Assert.Equal(FormMain.resourceManager.GetString("DevConnection"), status.Text);
+            Ui.NextFrame(f);
+            UVCManage.TEMP_MAX_MIN t = Ui.Get<UVCManage.TEMP_MAX_MIN>(f, "m_tempPoint");
+            Assert.True(t.maxTemp > t.minTemp);
+            Assert.Equal(t.maxTemp.ToString("0.0") + "°C", Ui.Get<Label>(ir, "label_max_fixed").Text);
+
+            UVCManage.Unplug();
+            Assert.True(Ui.WaitFor(() => !FormMain.is_open, 10));
+            Assert.Equal(FormMain.resourceManager.GetString("DevDisconnect"), status.Text);
+            UVCManage.Plug();
+            Assert.True(Ui.WaitFor(() => FormMain.is_open, 10));
+            Ui.NextFrame(f);
+            f.Close();
+        }
+
+        [Fact]
+        public void EachPaletteItemShowsItsOwnPalette()
+        {
+            FormMain f = Ui.StartLive();
+            foreach (string item in new[] { "lut_3", "lut_25", "lut_15" })
+            {
+                Ui.Click(Ui.Get<ToolStripMenuItem>(f, item));
+                byte[] lut = System.IO.File.ReadAllBytes(System.AppDomain.CurrentDomain.BaseDirectory + "/Luts/" + item + ".dat");
+                UVCManage.BGR_PIXEL top = FormMain.bgr_pixels[255];
+                Assert.Equal(new byte[] { lut[765], lut[766], lut[767] }, new[] { top.r, top.g, top.b });
+            }
+            // the hottest pixel of the shown frame takes the palette's top colour
+            Bitmap frame = Ui.NextFrame(f);
+            UVCManage.TEMP_MAX_MIN t = Ui.Get<UVCManage.TEMP_MAX_MIN>(f, "m_tempPoint");
+            Color hot = frame.GetPixel(t.max_X * frame.Width / 384, t.max_Y * frame.Height / 288);
+            UVCManage.BGR_PIXEL p = FormMain.bgr_pixels[255];
+            Assert.True(System.Math.Abs(hot.R - p.r) + System.Math.Abs(hot.G - p.g) + System.Math.Abs(hot.B - p.b) < 60);
+            f.Close();
+        }
+
+        [Fact]
+        public void FixedRangeOfThePaletteAndBackToAutomatic()
+        {
+            FormMain f = Ui.StartLive();
+            IrForm ir = Ui.Get<IrForm>(f, "irForm");
+            Ui.Click(Ui.Get<Panel>(ir, "panel_but_lut_ai"));
+            Assert.True(ir.ir_is_fixed_temp_w);
+            int start, end;
+            UVCManage.DevGetTempToRaw(FormMain.mainData.Fixed_temp_min, out start, out end, FormMain.mainData.Fixed_temp_max - FormMain.mainData.Fixed_temp_min);
+            Assert.Equal(start, ir.ir_fixedStartRaw);
+            Assert.Equal(end - start, ir.ir_fixedLen);
+            Ui.NextFrame(f);
+            Ui.Click(Ui.Get<Panel>(f, "but_auto_rec"));
+            Assert.False(ir.ir_is_fixed_temp_w);
+            f.Close();
+        }
+
+        [Fact]
+        public void EnhancementGradeChangesTheShownPicture()
+        {
+            FormMain f = Ui.StartLive();
+            UVCManage.Unplug();                       // hold one scene still
+            Assert.True(Ui.WaitFor(() => !FormMain.is_open, 10));
+            UVCManage.Plug();
+            Ui.Click(Ui.Get<Panel>(f, "panel_img_2"));
+            Assert.Equal(2, Ui.Get<int>(f, "ImageProcessingType"));
+            Bitmap equalised = (Bitmap)Ui.NextFrame(f).Clone();
+            Ui.Click(Ui.Get<Panel>(f, "panel_img_2"));
+            Assert.Equal(0, Ui.Get<int>(f, "ImageProcessingType"));
+            Bitmap plain = Ui.NextFrame(f);
+            // histogram equalisation spreads the background's grays apart
+            Color a = equalised.GetPixel(20, 20), b = equalised.GetPixel(equalised.Width - 20, equalised.Height - 20);
+            Color c = plain.GetPixel(20, 20), d = plain.GetPixel(plain.Width - 20, plain.Height - 20);
+            Assert.True(System.Math.Abs(a.R - b.R) > System.Math.Abs(c.R - d.R));
+            f.Close();
+        }
+
+        [Fact]
+        public void RotateAndFlipTurnThePicture()
+        {
+            FormMain f = Ui.StartLive();
+            IrForm ir = Ui.Get<IrForm>(f, "irForm");
+            Ui.Click(Ui.Get<ToolStripMenuItem>(f, "toolStripMenuItem_spin"));
+            Assert.Equal(90, ir.ir_RotateAngle);
+            Bitmap turned = Ui.NextFrame(f);
+            Assert.True(turned.Height > turned.Width);
+            Ui.Click(Ui.Get<ToolStripMenuItem>(f, "toolStripMenuItem_roll_x"));
+            Assert.True(ir.ir_isXRoll);
+            Ui.Click(Ui.Get<Panel>(f, "but_reset"));
+            Assert.Equal(0, ir.ir_RotateAngle);
+            Assert.True(Ui.NextFrame(f).Width > Ui.NextFrame(f).Height);
+            f.Close();
+        }
+
+        [Fact]
+        public void MaxMarkerShowsWhereTheHottestPointIs()
+        {
+            FormMain f = Ui.StartLive();
+            Ui.Set(f, "is_show_height_temp", false);
+            Ui.Click(Ui.Get<Panel>(f, "panel_but_max_show"));
+            Assert.True(Ui.Get<bool>(f, "is_show_height_temp"));
+            Ui.NextFrame(f);
+            UVCManage.Unplug();
+            Assert.True(Ui.WaitFor(() => !FormMain.is_open, 10));
+            Bitmap frame = (Bitmap)Ui.Get<PictureBox>(Ui.Get<IrForm>(f, "irForm"), "pictureBox_display").Image;
+            UVCManage.TEMP_MAX_MIN t = Ui.Get<UVCManage.TEMP_MAX_MIN>(f, "m_tempPoint");
+            Point o = new Point(t.max_X * frame.Width / 384, t.max_Y * frame.Height / 288);
+            bool red = false;
+            for (int dx = -6; dx <= 6; dx++)
+                for (int dy = -6; dy <= 6; dy++)
+                {
+                    Color c = frame.GetPixel(o.X + dx, o.Y + dy);
+                    red |= c.R > 180 && c.G < 80 && c.B < 80;
+                }
+            Assert.True(red);
+            UVCManage.Plug();
+            f.Close();
+        }
+
+        [Fact]
+        public void FilterSwitchesTheLensCorrectionAndTheShutterRuns()
+        {
+            int shutter = UVCManage.ShutterCount;
+            FormMain f = Ui.StartLive();
+            Assert.True(Ui.WaitFor(() => UVCManage.ShutterCount > shutter, 5));
+            Ui.Click(Ui.Get<Panel>(f, "panel_but_filter"));
+            Assert.Equal(1, FormMain.LensType);
+            Ui.Click(Ui.Get<Panel>(f, "panel_but_filter"));
+            Assert.Equal(0, FormMain.LensType);
+            f.Close();
+        }
+    }
+}
