@@ -290,15 +290,6 @@ namespace LormeVel
                     break;
             }
         }
-
-        private void IrPlanControl(int code, int val1, int val2, int val3)
-        {
-        }
-
-        private int IrShowComparedForm(int chart_flag, int chart_type, int shape_type, int type_group_index, int fun_code)
-        {
-            return 0;
-        }
         #endregion
 
         #region 工具栏
@@ -342,10 +333,6 @@ namespace LormeVel
             ShowMenu(contextMenuStrip_spin, but_img_vary);
         }
 
-        private void contextMenuStrip_tool_VisibleChanged(object sender, EventArgs e)
-        {
-        }
-
         private void panel_top_Paint(object sender, PaintEventArgs e)
         {
         }
@@ -382,22 +369,6 @@ namespace LormeVel
         {
             UpdateButImg(irForm.ir_down_code, DOWN_CODE.None);
             irForm.IrResetView(m_tempPoint, mainData);
-        }
-
-        private void box_analyze_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void max_temp_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void min_temp_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void avg_temp_Click(object sender, EventArgs e)
-        {
         }
         #endregion
 
@@ -477,88 +448,7 @@ namespace LormeVel
             LensType = LensType == 1 ? 0 : 1;
             filter_but.Image = LensType == 1 ? Properties.Resources.select : null;
         }
-
-        private void panel_but_alert_Click(object sender, EventArgs e)
-        {
-        }
         #endregion
 
-        #region 工具窗口
-        private void panel_but_sett_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void but_dev_MouseUp(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void form_data_collection_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void form_line_temp_analysis_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void form_zoom_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void form_video_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void form_msg_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void form_3d_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void form_temp_block_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void form_par_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void tool_file_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void tool_video_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void save_form_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void save_as_form_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void ModelManage_Click(object sender, EventArgs e)
-        {
-        }
-        #endregion
-
-        #region 图片与视频
-        public static Bitmap Example_GetThumb(string path, Bitmap bmp)
-        {
-            return bmp;
-        }
-
-        public static Bitmap GetVideoImg(string path, Bitmap bmp)
-        {
-            return bmp;
-        }
-
-        private void SaveRallefenJPEG(string path)
-        {
-        }
-        #endregion
     }
 }
