@@ -260,7 +260,7 @@ namespace LormeVel
                     if (index_3d_frame % 3 == 0)
                     {
 
-                        rallefen3DForm.UpdateGL(raws, 0, 0, false);
+                        rallefen3DForm?.UpdateGL(raws, 0, 0, false);
 
                     }
 

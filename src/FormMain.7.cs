@@ -239,6 +239,7 @@ namespace LormeVel
                 }
                 if (irForm.ir_isXRoll) show.RotateFlip(RotateFlipType.RotateNoneFlipX);
                 if (irForm.ir_isYRoll) show.RotateFlip(RotateFlipType.RotateNoneFlipY);
+                if (imgZoomForm != null) UpdateZoomImg(show);
 
                 Bitmap old = showBit;
                 showBit = show;
@@ -283,6 +284,10 @@ namespace LormeVel
                             fixed_raw_sub = irForm.ir_fixedLen;
                         }
                         irForm.IrUpdate_fixed_temp(irForm.ir_is_fixed_temp_w, m_tempPoint, mainData);
+                    }
+                    else if (val == 1)
+                    {
+                        TempBlockOn();
                     }
                     break;
                 case 3:

@@ -95,7 +95,7 @@ namespace LormeVel
             // elements.
             data = new short[w * (h+4)];
             this.grid = new GridElement(imgWidth, imgHight, this.data,FormMain.bgr_pixels);
-            this.grid.UpdateGLPar(0, 0, 0, 3);
+            this.grid.UpdateGLPar(0, 0, 0, FormMain.mainData.SmoothGrade3D);
             this.folder.AddChild(this.grid);
             this.grid.GridInit(imgWidth, imgHight, this.data);
             Thread.Sleep(50);
@@ -415,7 +415,7 @@ namespace LormeVel
             // The grid gets the current imgWidth and imgHight, which default to 256 and 192. Its
             // folder is kept so UpdateDataLen can replace the grid later.
             this.grid = new GridElement(imgWidth, imgHight, this.data,FormMain.bgr_pixels);
-            this.grid.UpdateGLPar(0, 0, 0, 3);
+            this.grid.UpdateGLPar(0, 0, 0, FormMain.mainData.SmoothGrade3D);
             this.folder.AddChild(this.grid);
         }
         /// <summary>

@@ -8,7 +8,7 @@ namespace LormeVel
     {
         public int AutoExamineUpdate;
         public int TempUnit = 1;
-        public int SmoothGrade3D;
+        public int SmoothGrade3D = 3;
         public int TaskTempMode = 1;
         public bool[] TaskShowNum;
         public string Language1;
