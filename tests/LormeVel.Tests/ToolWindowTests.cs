@@ -100,6 +100,12 @@ namespace LormeVel.Tests
             tb.Close();
             Ui.Click(Ui.Get<Panel>(f, "but_auto_rec"));
             Assert.False(FormMain.is_tempBlock);
+            // the picture's band button turns the kept bands back on
+            Ui.Set(f, "temp_block_list", new TEMP_COLOR_BLOCK[60]);
+            Ui.Click(Ui.Get<Panel>(ir, "panel_but_iut_block"));
+            Assert.True(FormMain.is_tempBlock && FormMain.tempBlockLen == 1);
+            Assert.Equal(Color.Lime.ToArgb(), Ui.Get<TEMP_COLOR_BLOCK[]>(f, "temp_block_list")[0].Color.ToArgb());
+            Ui.Click(Ui.Get<Panel>(f, "but_auto_rec"));
             f.Close();
         }
 
