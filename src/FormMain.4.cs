@@ -118,13 +118,10 @@ namespace LormeVel {
             {
                 File.Create(pathDat).Close();
             }
-            // Language settings are read from the _hide file only when it exists. Otherwise
-            // m_configLogo is not set by this call, and the reads below either throw and fall back
-            // to the defaults or read a file set up earlier.
-            if (File.Exists(pathDat_LogoHide)){
-                m_configLogo = new INIhelp();
-                m_configLogo.SetName(pathDat_LogoHide);
-            }
+            // Language settings are kept in the _hide file; it is written by WriteIniFile, and a
+            // missing one gives the defaults.
+            m_configLogo = new INIhelp();
+            m_configLogo.SetName(pathDat_LogoHide);
             if (File.Exists(pathDat_blockLut))
             {
                 m_blockLut = new INIhelp();
@@ -154,6 +151,17 @@ namespace LormeVel {
                 mainData.AutoExamineUpdate = 1;
             }
             settData.AutoExamineUpdate = mainData.AutoExamineUpdate;
+            try
+            {
+                // 更新服务器 as address:port; missing or unreadable keeps http_address and http_port.
+                str = m_config.GetValue("CONFIG", "UpdateServer");
+                int colon = str.LastIndexOf(':');
+                http_port = int.Parse(str.Substring(colon + 1));
+                http_address = str.Substring(0, colon + 1);
+            }
+            catch (Exception)
+            {
+            }
 
             try
             {
@@ -669,12 +677,13 @@ namespace LormeVel {
             {
                 return;
             }
-            // The encrypted language goes only to the _hide file, which ReadInitFile reads. The
-            // plain LanguageCode key written to the main file is never read back there.
+            // The encrypted language and its lock go only to the _hide file, which ReadInitFile
+            // reads. The plain LanguageCode key written to the main file is never read back there.
             string Language = RallefenUtils.Crypt.EncryptDES(mainData.Language1, encryptKey);
             if (m_configLogo != null)
             {
                 m_configLogo.SetValue("CONFIG", "LanCode", Language);
+                m_configLogo.SetValue("CONFIG", "LanLock", RallefenUtils.Crypt.EncryptDES(mainData.LanLock1, encryptKey));
             }
             m_config.SetValue("CONFIG", "LanguageCode", mainData.Language1);
 
@@ -980,6 +989,12 @@ namespace LormeVel {
                 // open.
                 UVCManage.DevGetFixParam(out emiss, out refltmp, out airtmp,
                     out Humi, out Distance, out Fix);//得到初始默认参数
+                mainData.DevEmissivity = settData.DevEmissivity = emiss;
+                mainData.DevReflectedTemp = settData.DevReflectedTemp = refltmp;
+                mainData.DevAmbientTemp = settData.DevAmbientTemp = airtmp;
+                mainData.DevHumidity = settData.DevHumidity = Humi;
+                mainData.DevDistance = settData.DevDistance = Distance;
+                mainData.DevRegulate = settData.DevRegulate = Fix;
 
             }
             else
@@ -999,7 +1014,7 @@ namespace LormeVel {
         /// <summary>
         /// Copies changed values from settData into mainData and pushes each change to the device
         /// and the open windows. A section runs only when its value differs, except for the sound
-        /// interval and the three paths, which are always copied.
+        /// interval, the three paths and the two task values, which are always copied.
         /// </summary>
         private void UpdateSetting()
         {
@@ -1107,6 +1122,16 @@ namespace LormeVel {
                     parForm.Size = Sz;
                 }
 
+                foreach (Form f in new Form[] { m_ModelForm, m_DevForm, m_ChartForm_1, m_ChartForm_2, m_ChartForm_3, urf })
+                {
+                    if (f == null || f.IsDisposed) continue;
+                    Local = f.Location;
+                    Sz = f.Size;
+                    SetLang(mainData.Language1, f);
+                    f.Location = Local;
+                    f.Size = Sz;
+                }
+
                 if (is_open)
                 {
                     label_status.Text = FormMain.resourceManager.GetString("DevConnection");
@@ -1210,6 +1235,8 @@ namespace LormeVel {
             mainData.PicPath = settData.PicPath;
             mainData.VideoPath = settData.VideoPath;
             mainData.TaskPath = settData.TaskPath;
+            mainData.TaskFrequency = settData.TaskFrequency;
+            mainData.TempPicVal = settData.TempPicVal;
 
             //环境参数设置了
             if (mainData.DevEmissivity != settData.DevEmissivity ||

@@ -65,7 +65,7 @@ namespace LormeVel
 
         public static string softwareVersion = "2.1.0";
 
-        public static string versionUrl = "http://203.0.113.10:8080/updates/getVersion?objPath=files/CA10";
+        public static string versionUrl = "http://127.0.0.1:8080/updates/getVersion?objPath=files/CA10";
         public static string fileDownPath = "CA10XX/CA10_";
         public static string fileUpdatePath = "Version";
         public static string Website = "";

@@ -23,6 +23,7 @@ namespace LormeVel
             settData = new SettingObject();
             ReadInitFile(devicenum);
             SetLang(mainData.Language1, this);
+            if (mainData.AutoExamineUpdate == 1) CheckUpdate();
             label_version.Text = "LormeVel V" + softwareVersion;
 
             // 伪彩文件, in the order of UpdateLut's button images
@@ -208,6 +209,7 @@ namespace LormeVel
                 {
                     AppLang(menu.Items, resources);
                 }
+                toolTip_hint.SetToolTip(but_draw_point, resources.GetString("but_draw_point.ToolTip"));
             }
         }
         #endregion

@@ -43,7 +43,7 @@ namespace LormeVel
         ModelForm m_ModelForm = null;
         TempBlockForm m_TempBlockForm = null;
         DevForm m_DevForm = null;
-        string http_address = "203.0.113.10:";
+        string http_address = "127.0.0.1:";
         int http_port = 8080;
         UpdateRemindForm urf = null;
         bool isUrf = false;
