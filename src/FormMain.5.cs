@@ -706,11 +706,11 @@ namespace LormeVel
                     {
                         case (int)FormMain.SHAPE_TYPE.M_RECT:
                             // The two halves are measured as two rectangles. The second one
-                            // starts 128 raw columns to the right of the first. Each is
+                            // starts half_raw_w raw columns to the right of the first. Each is
                             // irRawDataWidth / 2 - 1 columns wide.
                             MyShapeCompute.getRectTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, new Point(m_display_shape.shape_points[0].X, m_display_shape.shape_points[0].Y), irForm.irRawDataWidth / 2 - 1, irForm.irRawDataHeight, ref atemp, ref pmax, ref tmax, ref pmin, ref tmin, ref ctemp, LensType);
 
-                            MyShapeCompute.getRectTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, new Point(m_display_shape.shape_points[0].X + 128, m_display_shape.shape_points[0].Y), irForm.irRawDataWidth / 2 - 1, irForm.irRawDataHeight, ref atemp_2, ref pmax_2, ref tmax_2, ref pmin, ref tmin, ref ctemp_2, LensType);
+                            MyShapeCompute.getRectTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, new Point(m_display_shape.shape_points[0].X + half_raw_w, m_display_shape.shape_points[0].Y), irForm.irRawDataWidth / 2 - 1, irForm.irRawDataHeight, ref atemp_2, ref pmax_2, ref tmax_2, ref pmin, ref tmin, ref ctemp_2, LensType);
                             break;
                     }
 

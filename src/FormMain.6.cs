@@ -59,7 +59,7 @@ namespace LormeVel
         /// 箭头: a line from start to end with a filled head at end in the pen's colour. The head is
         /// 12 px long and 10 px wide, shortened for arrows shorter than that.
         /// </summary>
-        private void DrawUArrowF(Graphics g, Pen pen, Point start, Point end)
+        public static void DrawUArrowF(Graphics g, Pen pen, Point start, Point end)
         {
             g.DrawLine(pen, start, end);
             double dx = end.X - start.X;

@@ -351,9 +351,20 @@ namespace LormeVel
         #endregion
 
         #region 测温工具
+        /// <summary>
+        /// Picks a tool, or drops it when it is picked again. A polyline or polygon being drawn is
+        /// finished first. IrForm draws with ir_cursor_code, whose DRAW_CODE numbers differ from
+        /// DOWN_CODE's.
+        /// </summary>
         private void SelectTool(DOWN_CODE code)
         {
-            UpdateButImg(irForm.ir_down_code, irForm.ir_down_code == code ? DOWN_CODE.None : code);
+            DOWN_CODE next = irForm.ir_down_code == code ? DOWN_CODE.None : code;
+            irForm.irDrawEnd();
+            UpdateButImg(irForm.ir_down_code, next);
+            DRAW_CODE[] draw = { DRAW_CODE.None, DRAW_CODE.Point, DRAW_CODE.Line, DRAW_CODE.Lines, DRAW_CODE.Rect, DRAW_CODE.Ellipse,
+                DRAW_CODE.Polygon, DRAW_CODE.Line, DRAW_CODE.Rect, DRAW_CODE.Polygon, DRAW_CODE.Label, DRAW_CODE.Arrow };
+            irForm.ir_cursor_code = draw[(int)next];
+            irForm.setPictureBoxDisplayCursor(next == DOWN_CODE.None ? Cursors.Default : Cursors.Cross);
         }
 
         private void but_draw_point_Click(object sender, EventArgs e) { SelectTool(DOWN_CODE.Point); }

@@ -191,6 +191,7 @@ namespace LormeVel
             this.pictureBox_display.MouseLeave += new System.EventHandler(this.pictureBox_display_MouseLeave);
             this.pictureBox_display.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox_display_MouseMove);
             this.pictureBox_display.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox_display_MouseUp);
+            this.pictureBox_display.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBox_display_Paint);
             // 
             // panel_lut
             // 

@@ -135,6 +135,13 @@ namespace LormeVel
             }
             else
             {
+                // A new drawing ends the shape selection, whose copy (often 2 points) the drawing
+                // buffer holds, and writes up to 10 points into the buffer.
+                if (ir_m_show_point_len == 0 && ir_cursor_code >= FormMain.DRAW_CODE.Point && ir_cursor_code <= FormMain.DRAW_CODE.Arrow)
+                {
+                    shapeCancelSelect();
+                    ir_draw_shape.shape_points = new Point[15];
+                }
                 switch (ir_cursor_code)
                 {
                     //绘制***********************
@@ -394,28 +401,19 @@ namespace LormeVel
                             {
                                 #region
                                 // Later vertices must be at least 5 pixels from the previous one
-                                // on each axis, as for lines.
+                                // on each axis, as for lines. The stored vertices have no centring
+                                // margin, so the press is compared without it.
                                 if (ir_m_show_point_len > 0)
                                 {
                                     int X, Y;
-                                    X = Math.Abs(ir_draw_shape.shape_points[ir_m_show_point_len - 1].X - (int)e.X);
-                                    Y = Math.Abs(ir_draw_shape.shape_points[ir_m_show_point_len - 1].Y - (int)e.Y);
+                                    X = Math.Abs(ir_draw_shape.shape_points[ir_m_show_point_len - 1].X - ((int)e.X - ((pictureBox_display.Width - imgShowWidth) >> 1)));
+                                    Y = Math.Abs(ir_draw_shape.shape_points[ir_m_show_point_len - 1].Y - ((int)e.Y - ((pictureBox_display.Height - imgShowHeight) >> 1)));
                                     if (X < 5)
                                     {//碎点
                                         return;
                                     }
                                     else if (Y < 5)
                                     {
-                                        return;
-                                    }
-                                }
-                                else if (ir_m_selected_num > 0)
-                                {
-                                    int X, Y;
-                                    X = Math.Abs(ir_m_shapes_draw[ir_m_show_point_len - 1].X - (int)e.X);
-                                    Y = Math.Abs(ir_m_shapes_draw[ir_m_show_point_len - 1].Y - (int)e.Y);
-                                    if (X < 5 || Y < 5)
-                                    {//碎点
                                         return;
                                     }
                                 }
@@ -442,7 +440,9 @@ namespace LormeVel
                     case FormMain.DRAW_CODE.Label:
                         {
                             // The label editor remembers the control-space press point, separate
-                            // from where the editor box is placed.
+                            // from where the editor box is placed. A label hovered earlier is not
+                            // the one being edited, so OK adds a new label (AddLable(0)).
+                            ir_m_fancy_num_label = 0;
                             pureLabelEdit1.label_location = e.Location;
                             tmpPoint = ShowToBit(e.Location);
                             if (tmpPoint.X < 0 || tmpPoint.X > irMatrixRawDataWidth || tmpPoint.Y < 0 || tmpPoint.Y > irMatrixRawDataHeight)
@@ -576,9 +576,8 @@ namespace LormeVel
                     //放下选择的图形,限制在图像范围内
                     case FormMain.DRAW_CODE.SelectShape:
                         {
-                            // ir_m_selected_num is used as a 1-based index into ir_arry_shape
-                            // here, so it must be non-zero in this state.
-                            SHAPE_COM tmpSelectShape = ir_arry_shape[ir_m_selected_num - 1];
+                            // ir_m_fancy_num is the 1-based slot of the copied shape.
+                            SHAPE_COM tmpSelectShape = ir_arry_shape[ir_m_fancy_num - 1];
                             m_MouseDownPoint_move = e.Location;
                             rawShapeToShow(tmpSelectShape.shape_points);
                             ir_m_show_point_len = ir_draw_shape.points_len;

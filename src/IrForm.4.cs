@@ -22,21 +22,11 @@ namespace LormeVel
             {
                 System.Drawing.Point[] shape_points, points;
 
-                // ir_m_selected_num is 1-based, and 0 means no shape is selected.
-                if (ir_m_selected_num != 0)
+                // ir_m_selected_num is the selected shape's shape_flag, and 0 means none. The shape
+                // is found by that flag, because slot order and flag need not match.
+                if (SelectedShapeIndex() >= 0)
                 {
-                    // This starts from the array slot as a fallback, then prefers the shape whose
-                    // shape_flag equals the selection number, because slot order and flag need not
-                    // match.
-                    SHAPE_COM nowOpsShape = ir_arry_shape[ir_m_selected_num - 1];
-                    for (int i = 0; i < ir_arry_shape_len; i++)
-                    {
-                        if (ir_arry_shape[i].shape_flag == ir_m_selected_num)
-                        {
-                            nowOpsShape = ir_arry_shape[i];
-                            break;
-                        }
-                    }
+                    SHAPE_COM nowOpsShape = ir_arry_shape[SelectedShapeIndex()];
                     // list_points collects handle positions in data coordinates. They are
                     // converted to screen coordinates together further down.
                     List<Point> list_points = new List<Point>();
@@ -76,12 +66,12 @@ namespace LormeVel
                                 ir_cursor_code = FormMain.DRAW_CODE.None;
                             }
                             break;
-                        case (int)FormMain.SHAPE_TYPE.M_RECT:
+                        case (int)FormMain.SHAPE_TYPE.M_ELIPSE:
 
                             shape_points = rawToShowPic(nowOpsShape.shape_points, nowOpsShape.points_len);
-                            // The rectangle's delete icon is drawn near its top-right corner. For
-                            // example, screen corners (40,20)-(100,60) give an icon centre of
-                            // (93,28).
+                            // The ellipse's delete icon is drawn inside the top-right corner of its
+                            // box. For example, screen corners (40,20)-(100,60) give an icon centre
+                            // of (93,28).
                             Point p1 = new Point(shape_points[1].X - 15 + 8, shape_points[0].Y + 8);
                             size = Math.Abs(e.X - p1.X);
 
@@ -98,8 +88,8 @@ namespace LormeVel
                             int size_x = (nowOpsShape.max_p.X - nowOpsShape.min_p.X) >> 1;
                             int size_y = (nowOpsShape.max_p.Y - nowOpsShape.min_p.Y) >> 1;
                             // Four edge-midpoint handles in data coordinates, in this order: 0
-                            // top, 1 right, 2 bottom, 3 left. The cursor switch below depends on
-                            // this order.
+                            // top, 1 right, 2 bottom, 3 left, as MouseMove and MouseUp number the
+                            // ellipse's. The cursor switch below depends on this order.
                             Point cp = new Point(nowOpsShape.shape_points[0].X + size_x, nowOpsShape.shape_points[0].Y);
                             list_points.Add(cp);
                             cp = new Point(nowOpsShape.shape_points[1].X, nowOpsShape.shape_points[0].Y + size_y);
@@ -137,10 +127,10 @@ namespace LormeVel
                                 ir_cursor_code = FormMain.DRAW_CODE.None;
                             }
                             break;
-                        case (int)FormMain.SHAPE_TYPE.M_ELIPSE:
+                        case (int)FormMain.SHAPE_TYPE.M_RECT:
                             shape_points = rawToShowPic(nowOpsShape.shape_points, nowOpsShape.points_len);
-                            // The ellipse's delete icon sits just outside the right edge of its
-                            // bounding box, offset by (+13, +3) from (right, top).
+                            // The rectangle's delete icon sits just outside its right edge, offset
+                            // by (+13, +3) from (right, top).
                             Point p2 = new Point(shape_points[1].X + 5 + 8, shape_points[0].Y - 5 + 8);
                             size = Math.Abs(e.X - p2.X);
 
@@ -155,8 +145,8 @@ namespace LormeVel
                             size_x = (nowOpsShape.max_p.X - nowOpsShape.min_p.X) >> 1;
                             size_y = (nowOpsShape.max_p.Y - nowOpsShape.min_p.Y) >> 1;
                             // Eight handles going clockwise from the top-left corner: 0 TL, 1 top,
-                            // 2 TR, 3 right, 4 BR, 5 bottom, 6 BL, 7 left. Opposite handles share
-                            // a resize cursor.
+                            // 2 TR, 3 right, 4 BR, 5 bottom, 6 BL, 7 left, as MouseMove and MouseUp
+                            // number the rectangle's. Opposite handles share a resize cursor.
                             cp = new Point(nowOpsShape.shape_points[0].X, nowOpsShape.shape_points[0].Y);
                             list_points.Add(cp);
                             cp = new Point(nowOpsShape.shape_points[0].X + size_x, nowOpsShape.shape_points[0].Y);

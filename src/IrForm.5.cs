@@ -8,16 +8,20 @@ namespace LormeVel
     public partial class IrForm : Form
     {
         /// <summary>
-        /// Deletes the shape whose shape_flag equals ir_m_selected_num. The first test reads
-        /// ir_arry_shape[ir_m_selected_num - 1], so ir_m_selected_num must be at least 1 whenever
-        /// this runs.
+        /// Deletes the shape whose shape_flag equals ir_m_selected_num. With no such shape (a
+        /// second press on the icon after the delete) nothing is deleted.
         /// </summary>
         private void DeleteSelectShape()
         {
+            if (SelectedShapeIndex() < 0)
+            {
+                pictureBox_display.Cursor = Cursors.Default;
+                return;
+            }
             // In Ordinary mode, a shape with function code 1 takes a different path from shapes
             // with other codes or other modes. It has no IrInstruction call, and deletion can be
             // refused.
-            if (ir_m_fun_model == FormMain.FUN_MODEL.Ordinary && ir_arry_shape[ir_m_selected_num - 1].shape_fun_code == 1)
+            if (ir_m_fun_model == FormMain.FUN_MODEL.Ordinary && ir_arry_shape[SelectedShapeIndex()].shape_fun_code == 1)
             {
                 // While the plan is showing and CSV saving is active, the delete is refused and
                 // only a message box is shown. No flag or array is touched in that case.
@@ -330,9 +334,9 @@ namespace LormeVel
             }
         }
         /// <summary>
-        /// Finishes the drawing in progress. Rectangles and ellipses are kept only with at least 2
-        /// points, and polygons only with at least 3. Any other case, or too few points, is
-        /// dropped.
+        /// Finishes the drawing in progress. Rectangles, ellipses and polylines are kept only with
+        /// at least 2 points, and polygons only with at least 3. Any other case, or too few points,
+        /// is dropped.
         /// </summary>
         private void DrawEnd()
         {
@@ -352,6 +356,12 @@ namespace LormeVel
                     break;
                 case FormMain.DRAW_CODE.Polygon:
                     if (ir_m_show_point_len >= 3)
+                    {
+                        AddShape(ir_draw_shape.shape_type, ir_draw_shape.shape_points, ir_m_show_point_len);
+                    }
+                    break;
+                case FormMain.DRAW_CODE.Lines:
+                    if (ir_m_show_point_len >= 2)
                     {
                         AddShape(ir_draw_shape.shape_type, ir_draw_shape.shape_points, ir_m_show_point_len);
                     }
@@ -425,6 +435,8 @@ namespace LormeVel
         /// </summary>
         private void pictureBox_display_MouseMove(object sender, MouseEventArgs e)
         {
+            // The live layer (pictureBox_display_Paint) follows the mouse also between frames.
+            pictureBox_display.Invalidate();
             // While frames are being read and no tool is active, hovering over the bottom-centre
             // band shows the video panel and skips all other handling.
             if (FormMain.is_readFrame && ir_cursor_code == FormMain.DRAW_CODE.None)
@@ -760,7 +772,7 @@ namespace LormeVel
                             int move_x = e.X - m_MouseDownPoint.X;
                             int move_y = e.Y - m_MouseDownPoint.Y;
 
-                            SHAPE_COM temp_shape = ir_arry_shape[ir_m_selected_num - 1];
+                            SHAPE_COM temp_shape = ir_arry_shape[SelectedShapeIndex()];
 
                             //获得原始坐标在显示坐标系的坐标数据
                             System.Drawing.Point[] temp_points_show = rawShapeToShow(temp_shape.shape_points);

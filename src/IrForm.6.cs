@@ -42,11 +42,12 @@ namespace LormeVel
                                 end_p.X = e.X;
                                 end_p.Y = e.Y;
                                 // A line counts as too short from its horizontal span alone; a
-                                // vertical drag under 10 px wide is discarded. The break also
-                                // skips the reset at the end of the switch, so draw mode stays
-                                // active.
+                                // vertical drag under 10 px wide is discarded. The break leaves the
+                                // switch, so the tool is dropped as after a drawn line, and the
+                                // next drawing starts again at point 0.
                                 if (Math.Abs(end_p.X - start_p.X) < 10)
                                 {
+                                    ir_m_show_point_len = 0;
                                     if (ir_m_fun_code == 1)
                                         IrUpdateButImg(FormMain.DOWN_CODE.LineAnalysis, FormMain.DOWN_CODE.None);
                                     else
@@ -177,8 +178,7 @@ namespace LormeVel
                         ir_is_move_down = false;
 
                         // Move runs on the pointer-down snapshot: the entry at ir_m_fancy_num - 1
-                        // is moved here, while the video copy below is rebuilt from
-                        // ir_m_selected_num - 1, so both indices must name the same shape.
+                        // (its slot) is moved here, and its video copy is rebuilt below.
                         SHAPE_COM s_temp_com = ir_arry_shape[ir_m_fancy_num - 1];
                         ir_cursor_code = FormMain.DRAW_CODE.fancyShape;
                         // 获得移动距离
@@ -338,7 +338,7 @@ namespace LormeVel
                         // carries the centred copy.
                         ir_draw_shape.shape_points = rawShapeToShow(s_temp_com.shape_points);
 
-                        VideoReductionShape(ir_arry_shape_video, ir_arry_shape, ir_m_selected_num - 1);
+                        VideoReductionShape(ir_arry_shape_video, ir_arry_shape, ir_m_fancy_num - 1);
 
                         // All selections are cleared after a move, so the next click must select
                         // again before another drag.
@@ -363,8 +363,9 @@ namespace LormeVel
                         ir_is_stretch_down = false;
 
                         ir_cursor_code = FormMain.DRAW_CODE.fancyShape;
-                        // Stretch uses ir_m_selected_num, while move used ir_m_fancy_num.
-                        SHAPE_COM s_temp_com = ir_arry_shape[ir_m_selected_num - 1];
+                        // Stretch finds the selected shape by its flag, ir_m_selected_num.
+                        int index_stretch = SelectedShapeIndex();
+                        SHAPE_COM s_temp_com = ir_arry_shape[index_stretch];
 
                         int p_x_s = (m_MouseDownPoint_move.X - m_MouseDownPoint.X) * irMatrixRawDataWidth / imgShowWidth;
                         int p_y_s = (m_MouseDownPoint_move.Y - m_MouseDownPoint.Y) * irMatrixRawDataHeight / imgShowHeight;
@@ -587,11 +588,11 @@ namespace LormeVel
                                         s_temp_com.min_p.X += p_x_s;
                                         break;
                                 }
-                                VideoReductionShape(ir_arry_shape_video, ir_arry_shape, ir_m_selected_num - 1);
+                                VideoReductionShape(ir_arry_shape_video, ir_arry_shape, index_stretch);
                                 break;
                             case 3:
-                                // Shape type 3 has four handles, one per side: 0 top, 1 bottom, 2
-                                // right, 3 left. Each keeps the same 5 pixel minimum size against
+                                // Shape type 3 has four handles, one per side: 0 top, 1 right, 2
+                                // bottom, 3 left. Each keeps the same 5 pixel minimum size against
                                 // the opposite side.
                                 switch (ir_stretch_point_index)
                                 {
@@ -609,7 +610,20 @@ namespace LormeVel
                                         s_temp_com.shape_points[0].Y = s_temp_com.shape_points[0].Y + p_y_s;
                                         s_temp_com.min_p.Y = s_temp_com.min_p.Y + p_y_s;
                                         break;
-                                    case 1: // max_p
+                                    case 1: // max_p.x
+                                        p_temp = s_temp_com.max_p;
+                                        if (p_x_s > 0 && p_temp.X + p_x_s >= ir_Width)
+                                        {
+                                            p_x_s = p_x_s - ((p_temp.X + p_x_s) - (ir_Width - 1));
+                                        }
+                                        else if ((p_temp.X + p_x_s) < s_temp_com.min_p.X + 5)
+                                        {
+                                            p_x_s = p_x_s + ((s_temp_com.min_p.X + 5) - (p_temp.X + p_x_s));
+                                        }
+                                        s_temp_com.shape_points[1].X = s_temp_com.shape_points[1].X + p_x_s;
+                                        s_temp_com.max_p.X += p_x_s;
+                                        break;
+                                    case 2: // max_p.y
                                         p_temp = s_temp_com.max_p;
                                         if (p_y_s > 0 && p_temp.Y + p_y_s >= ir_HIGHT)
                                         {
@@ -619,28 +633,15 @@ namespace LormeVel
                                         {
                                             p_y_s = p_y_s + ((s_temp_com.min_p.Y + 5) - (p_temp.Y + p_y_s));
                                         }
-                                        s_temp_com.shape_points[1].X = s_temp_com.shape_points[1].X + p_x_s;
-                                        s_temp_com.max_p.X += p_x_s;
-                                        break;
-                                    case 2: // (min.x,max.y)
-                                        p_temp = new Point(s_temp_com.min_p.X, s_temp_com.max_p.Y);
-                                        if (p_x_s > 0 && p_temp.X + p_x_s >= ir_Width)
-                                        {
-                                            p_x_s = p_x_s - ((p_temp.X + p_x_s) - (ir_Width - 1));
-                                        }
-                                        else if ((p_temp.X + p_x_s) < s_temp_com.min_p.X + 5)
-                                        {
-                                            p_x_s = p_x_s + ((s_temp_com.min_p.X + 5) - (p_temp.X + p_x_s));
-                                        }
 
                                         s_temp_com.shape_points[1].Y = s_temp_com.shape_points[1].Y + p_y_s;
                                         s_temp_com.max_p.Y += p_y_s;
                                         break;
                                     case 3: // min_p.x
                                         p_temp = new Point(s_temp_com.min_p.X, s_temp_com.max_p.Y);
-                                        if (p_x_s > 0 && p_temp.X + p_x_s >= ir_Width)
+                                        if (p_x_s > 0 && p_temp.X + p_x_s >= s_temp_com.max_p.X - 5)
                                         {
-                                            p_x_s = p_x_s - ((p_temp.X + p_x_s) - (ir_Width - 5));
+                                            p_x_s = p_x_s - ((p_temp.X + p_x_s) - (s_temp_com.max_p.X - 5));
                                         }
                                         else if ((p_temp.X + p_x_s) < 0)
                                         {
@@ -660,6 +661,7 @@ namespace LormeVel
                                         s_temp_com.min_p.X += p_x_s;
                                         break;
                                 }
+                                VideoReductionShape(ir_arry_shape_video, ir_arry_shape, index_stretch);
                                 break;
 
                             // Free-form shapes (types 1 and 4) move one vertex and then rebuild
@@ -700,10 +702,11 @@ namespace LormeVel
                                 s_temp_com.max_p.X = maxX;
                                 s_temp_com.min_p.Y = minY;
                                 s_temp_com.max_p.Y = maxY;
-                                VideoReductionShape(ir_arry_shape_video, ir_arry_shape, ir_m_selected_num - 1);
+                                VideoReductionShape(ir_arry_shape_video, ir_arry_shape, index_stretch);
                                 break;
                         }
-
+                        // The shape stays selected; its drawn copy takes the clamped result.
+                        ir_draw_shape.shape_points = rawShapeToShow(s_temp_com.shape_points);
 
                     }
                     else

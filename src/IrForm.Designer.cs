@@ -794,7 +794,7 @@ FormMain.form_color_border, 0, System.Windows.Forms.ButtonBorderStyle.Solid);
             }
             ir_cursor_code = FormMain.DRAW_CODE.SelectShape;
             ir_m_selected_num = ir_arry_shape[ir_m_fancy_num - 1].shape_flag;
-            SHAPE_COM shapeCom = ir_arry_shape[ir_m_selected_num - 1];
+            SHAPE_COM shapeCom = ir_arry_shape[ir_m_fancy_num - 1];
             ir_draw_shape.points_len = shapeCom.points_len;
             ir_draw_shape.max_p = shapeCom.max_p;
             ir_draw_shape.min_p = shapeCom.min_p;

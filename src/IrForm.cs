@@ -784,11 +784,10 @@ namespace LormeVel
                     p[1].X = imgShowWidth / 2 + imgShowWidth / 6;
                     p[1].Y = imgShowHeight / 2 + imgShowHeight / 6;
                     AddShape(2, p, 2);
-                    ir_m_fancy_num = shape_flag;
+                    // The new rectangle is the last slot; ir_m_fancy_num is its 1-based slot.
+                    ir_m_fancy_num = ir_arry_shape_len;
                     ir_cursor_code = FormMain.DRAW_CODE.None;
-                    // The shape is read with ir_m_selected_num, not with the new shape_flag. That
-                    // number must already be 1 or more when a new rectangle is added here.
-                    SHAPE_COM shapeTemp = ir_arry_shape[ir_m_selected_num - 1];
+                    SHAPE_COM shapeTemp = ir_arry_shape[ir_m_fancy_num - 1];
                     int shape_flag1 = shapeTemp.shape_flag;
                     ir_m_selected_num = shape_flag1;
                     IrPlanControl(3, shape_flag1, 0, 0);
@@ -807,6 +806,14 @@ namespace LormeVel
         /// <param name="mainData">最大温度和最小温度</param>
         public void IrResetView(UVCManage.TEMP_MAX_MIN m_tempPoint, SettingObject mainData)
         {
+            // A drawing in progress ends with the tool, and no selection or hover number is left
+            // pointing into the emptied tables.
+            DrawEnd();
+            shapeCancelSelect();
+            labelCancelSelect();
+            PointCancelSelect();
+            ArrowCancelSelect();
+            ir_m_fancy_num = ir_m_fancy_num_label = ir_m_fancy_num_point = ir_m_fancy_num_arrow = 0;
             ir_is_draw_select = false;
             irMatrixRawDataHeight = irRawDataHeight;
             irMatrixRawDataWidth = irRawDataWidth;
