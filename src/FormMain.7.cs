@@ -77,6 +77,7 @@ namespace LormeVel
                         watchdog = true;
                         watchdog_num = 0;
                         initBaffle = false;
+                        show_flag = false;
                         is_open = true;
                         SetMessage(resourceManager.GetString("OpenDev"));
                     }
