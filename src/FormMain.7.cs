@@ -231,6 +231,7 @@ namespace LormeVel
 
                 Bitmap show = new Bitmap(videoWidth, videoHeight, PixelFormat.Format32bppArgb);
                 DrawVideoImage(show, bitmap);
+                DrawLineChartPoint(show);
                 switch (irForm.ir_RotateAngle)
                 {
                     case 90: show.RotateFlip(RotateFlipType.Rotate90FlipNone); break;

@@ -404,8 +404,8 @@ namespace LormeVel
         public void UpdateArryValue(float maxTemp,float minTemp, List<float> temps,int tempunit,Point point)
         {
             // Promotes the request made in panel_play_status_Click on the next incoming profile,
-            // even one dropped by the check below. is_activation is never cleared here, so the
-            // request goes out only once.
+            // even one dropped by the check below. ChangeLine clears is_activation when the shown
+            // line goes, so a line can be asked for again then.
             if (is_to_activation) {
                 is_to_activation = false;
                 is_activation = true;
@@ -652,7 +652,7 @@ namespace LormeVel
                                 int minVal = ((max_y_v - 25) / 10) * 10;
                                 chart1.ChartAreas[0].AxisY.Maximum = minVal + 50;
                                 chart1.ChartAreas[0].AxisY.Minimum = minVal;
-                                center_y_1 = minVal + 50 + 25;
+                                center_y_1 = minVal + 25;
                             }
                         }
                     }
@@ -742,23 +742,21 @@ namespace LormeVel
                     {
                         if (temp2 > (center_y_2 + 15))
                         {
-                            // Worked: temp2 60 with center_y_2 25 gives MaxVal 80 and an axis of
-                            // 30..80. center_y_2 becomes 80 >> 1 = 40, half the upper bound, so
-                            // the next comparison is against 40.
+                            // Worked: temp2 60 with center_y_2 25 gives MaxVal 80, an axis of
+                            // 30..80 and a centre of 55.
                             int MaxVal = ((temp2 + 25) / 10) * 10;
                             this.chart2.ChartAreas[0].AxisY.Maximum = (double)MaxVal;
                             this.chart2.ChartAreas[0].AxisY.Minimum = (double)(MaxVal - 50);
-                            this.center_y_2 = MaxVal >> 1;
+                            this.center_y_2 = MaxVal - 25;
                         }
                         else
                         {
                             int MinVal = ((temp2 - 25) / 10) * 10;
                             this.chart2.ChartAreas[0].AxisY.Maximum = (double)(MinVal + 50);
                             this.chart2.ChartAreas[0].AxisY.Minimum = (double)MinVal;
-                            // + binds tighter than >>, so this is (MinVal + 50) >> 1. For example,
-                            // temp2 0 with center 25 gives MinVal -20, an axis of -20..30 and a
-                            // centre of 15.
-                            this.center_y_2 = MinVal + 50 >> 1;
+                            // For example, temp2 0 with center 25 gives MinVal -20, an axis of
+                            // -20..30 and a centre of 5.
+                            this.center_y_2 = MinVal + 25;
                         }
                     }
                     abs_3 = Math.Abs(temp3 - this.center_y_3);
@@ -769,14 +767,14 @@ namespace LormeVel
                             int MaxVal = ((temp3 + 25) / 10) * 10;
                             this.chart3.ChartAreas[0].AxisY.Maximum = (double)MaxVal;
                             this.chart3.ChartAreas[0].AxisY.Minimum = (double)(MaxVal - 50);
-                            this.center_y_3 = MaxVal >> 1;
+                            this.center_y_3 = MaxVal - 25;
                         }
                         else
                         {
                             int MinVal = ((temp3 - 25) / 10) * 10;
                             this.chart3.ChartAreas[0].AxisY.Maximum = (double)(MinVal + 50);
                             this.chart3.ChartAreas[0].AxisY.Minimum = (double)MinVal;
-                            this.center_y_3 = MinVal + 50 >> 1;
+                            this.center_y_3 = MinVal + 25;
                         }
                     }
                     switch (this.show_temp_mode)
@@ -954,8 +952,8 @@ namespace LormeVel
             if (!FormMain.is_open) {
                 return;
             }
-            // Sends the request only once; later clicks do nothing after the next profile sets
-            // is_activation.
+            // Later clicks do nothing once the next profile sets is_activation, until the shown
+            // line goes.
             if (!is_activation) {
                 flag = -1;
                 // MydrawPoint is raised without a null check and needs a subscriber.
@@ -1535,6 +1533,7 @@ namespace LormeVel
             }
             if (index == chart_flag - 1) {
                 chart_flag = -1;
+                is_activation = false;
                 comboBox_line_name.SelectedIndex = -1;
                 chart1.Series[0].Points.Clear();
             }
@@ -1570,7 +1569,7 @@ namespace LormeVel
             }
             // Mode 2 passes the new slot and the previous slot, both 0-based. The previous slot is
             // -1 when none was selected.
-            MydrawPoint(2,after_index, chart_flag-1);
+            MydrawPoint(2,after_index, chart_flag > 0 ? chart_flag - 1 : -1);
             chart_flag = after_index+1;
         }
 

@@ -346,8 +346,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
         private void Rebuild(Graphics g)
         {
             Z.GraphPane pane = GraphPane;
-            MasterPane.Fill = ToFill(BackColor);
-            pane.Fill = ToFill(BackColor);
+            Color back = ShownBackColor(this);
+            MasterPane.Fill = ToFill(back);
+            pane.Fill = ToFill(back);
             pane.CurveList.Clear();
             pane.GraphObjList.Clear();
             seriesCurves.Clear();
@@ -364,6 +365,22 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 seriesCurves.Add(s.AddTo(pane));
             }
             pane.AxisChange(g);
+        }
+
+        /// <summary>
+        /// The opaque color a control shows: its back color laid over its parents' (a TabControl
+        /// reports a fixed color, so its parent's counts). Mono paints a see-through control over
+        /// its last picture, so the chart paints this itself.
+        /// </summary>
+        private static Color ShownBackColor(Control c)
+        {
+            Color back = c is TabControl ? Color.Transparent : c.BackColor;
+            if (back.A == 255 || c.Parent == null) {
+                return Color.FromArgb(255, back);
+            }
+            Color under = ShownBackColor(c.Parent);
+            float a = back.A / 255f;
+            return Color.FromArgb((int)(back.R * a + under.R * (1 - a)), (int)(back.G * a + under.G * (1 - a)), (int)(back.B * a + under.B * (1 - a)));
         }
 
         internal static Z.Fill ToFill(Color color)
