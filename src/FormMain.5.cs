@@ -319,7 +319,8 @@ namespace LormeVel
             {
                 // If saving fails, saveFilePath is kept, so the next capture writes to the same
                 // file name. saveFilePath_ls also keeps its previous value.
-                bmp_save.Save(saveFilePath, ImageFormat.Jpeg); //image.Save(绝对路径（包括图片名称和后缀名）,ImageFormat.Jpeg);
+                // GDI+ takes the path as given, so its \ separators become the system's.
+                bmp_save.Save(saveFilePath.Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg); //image.Save(绝对路径（包括图片名称和后缀名）,ImageFormat.Jpeg);
                 bmp_save.Dispose();
                 bmp.Dispose();
 

@@ -31,7 +31,11 @@ namespace LormeVel
             foreach (string lut in luts) lutNames.Add(lut + ".dat");
             for (int i = 0; i < colors.Length; i++)
             {
-                colors[i] = Color.FromArgb(255, (i * 97 + 60) % 256, (i * 53 + 160) % 256, (i * 151 + 30) % 256);
+                // Curve colours: light hues the golden angle apart, none near the red of a
+                // highlighted curve, all clear on the charts' dark blue.
+                double hue = 30 + i * 137.508 % 300;
+                Func<int, int> c = n => (int)(255 * (1 - 0.6 * Math.Max(0, Math.Min(1, Math.Min((n + hue / 60) % 6, 4 - (n + hue / 60) % 6)))));
+                colors[i] = Color.FromArgb(c(5), c(3), c(1));
             }
 
             irForm = new IrForm();
@@ -113,6 +117,7 @@ namespace LormeVel
             if (open_dev_timer != null) open_dev_timer.Stop();
             if (VADataTimer != null) VADataTimer.Stop();
             if (VideoTimer != null) VideoTimer.Stop();
+            if (planChartForm != null) planChartForm.Close();
             is_open = false;
             WriteIniFile();
         }

@@ -229,6 +229,8 @@ namespace LormeVel
             // points.
             show_data_index = queueNum - 1;
             panel_but_close.Visible = true;
+            // SetPlanLang takes the mode from the radios, so they show the saved one first.
+            radioButton_avg.Checked = FormMain.mainData.TaskTempMode != 1;
             SetPlanLang(FormMain.mainData.Language1);
             if (FormMain.mainData.TaskTempMode == 1)
             {
@@ -264,6 +266,7 @@ namespace LormeVel
             {
                 taskPath = @"D:\Test";
             }
+            m_taskPath = taskPath;
             // Only the parent directory of taskPath is created; the last path segment is treated
             // as a file name.
             FileInfo imgFile = new FileInfo(taskPath);

@@ -43,6 +43,7 @@ namespace LormeVel
             
             isUpdateIng = true;               
             is_update_chart = false;
+            bool alarmPic = jpgName != "";
             double mark_max = double.NaN;
             double mark_min = double.NaN;
             double firstMax = double.NaN;
@@ -177,11 +178,12 @@ namespace LormeVel
                             }
                         }
                     }
-                    // This header loop adds a column for every sensor, but the row loop below
-                    // writes only the shown sensors.
                     for (int j = 0; j < FormMain.externalSensorCount; j++)
                     {
-                        csvText += shapeSaveNames[(int)TYPE_NUM.Sensor_Num + j] + ",";
+                        if (m_show_shapeFlag[(int)TYPE_NUM.Sensor_Num + j])
+                        {
+                            csvText += shapeSaveNames[(int)TYPE_NUM.Sensor_Num + j] + ",";
+                        }
                     }
                     csvText += FormMain.resourceManager.GetString("MaxiTempPic") + "," + FormMain.resourceManager.GetString("AvgiTempPic") + ",";
                     csvText += FormMain.resourceManager.GetString("TaskPic") + "," + FormMain.resourceManager.GetString("TaskInfo");
@@ -506,6 +508,46 @@ namespace LormeVel
             // Rescaling and the repaint are done on the UI thread because ZedGraph controls belong
             // to it.
             this.Invoke(new Action(delegate {
+                // 自适应: the temperature axis spans the ranked marks with 5 to spare.
+                if (m_isMarkAuto && markMaxLen > 0 && markMinLen > 0)
+                {
+                    autoAxisMax = (int)Math.Ceiling(y_markMax[0]) + 5;
+                    autoAxisMin = (int)Math.Floor(y_markMin[0]) - 5;
+                    myPane.YAxis.Scale.Max = autoAxisMax;
+                    myPane.YAxis.Scale.Min = autoAxisMin;
+                    myPane.YAxis.Scale.MajorStep = (autoAxisMax - autoAxisMin) / 5;
+                    myPane.YAxis.Scale.MinorStep = (autoAxisMax - autoAxisMin) / 5;
+                }
+                // Alarm marks move left with their samples; an alarm picture marks each curve
+                // over its threshold at the newest sample.
+                GraphObjList objList = myPane.GraphObjList;
+                for (int j = objList.Count - 1; j >= 0; j--)
+                {
+                    if (objList[j] is TextObj && "Temp".Equals(objList[j].Tag) && --objList[j].Location.X < 1)
+                    {
+                        objList.RemoveAt(j);
+                    }
+                }
+                for (int i = 0; alarmPic && i < m_alertTemps.Length; i++)
+                {
+                    if (m_show_picFlag[i] && SlotTemp(planTemps, i) > FormMain.UnitConversion(1, m_alertTemps[i]))
+                    {
+                        DrawAlertMark(SlotTemp(planTemps, i), queueNum, SlotTemp(planTemps, i));
+                    }
+                }
+                // The readouts show each curve's sample at show_data_index (the last one, or
+                // the one clicked on the chart).
+                int n = 0;
+                for (int i = 0; i < data_labels.Length; i++)
+                {
+                    if (!m_show_shapeFlag[i]) continue;
+                    if (data_labels[i] != null && n < lineItems.Count && show_data_index < lineItems[n].Points.Count)
+                    {
+                        double y = lineItems[n].Points[show_data_index].Y;
+                        data_labels[i].Text = double.IsNaN(y) ? "" : y.ToString("0.0");
+                    }
+                    n++;
+                }
                 myPane.AxisChange();
                 zedGraphControl_plan.Invalidate();
             }));
@@ -516,12 +558,24 @@ namespace LormeVel
         }
 
         /// <summary>
+        /// The newest value of curve slot i in planTemps, as its curve plots it.
+        /// </summary>
+        public float SlotTemp(float[] planTemps, int i)
+        {
+            if (i < shapeNum) return planTemps[i * 2 + compared_mode];
+            if (i < shapeTotalNum) return planTemps[i + shapeNum];
+            if (i == Global_Num) return planTemps[FormMain.maxGlobalIndex + compared_mode];
+            if (i < Sensor_Num) return planTemps[FormMain.VDataIndex + i - V_Num];
+            return planTemps[FormMain.planTempIndex + i - Sensor_Num];
+        }
+
+        /// <summary>
         /// Draws a temperature label at an axis position, rotated 50 degrees. The "Temp" tag lets
         /// these labels be found and removed as a group.
         /// </summary>
         private void DrawAlertMark(double Temp, double x, double y)
         {
-            ZedGraph.TextObj text = new ZedGraph.TextObj(Temp.ToString("0.0"), x, y, CoordType.AxisXY2Scale, AlignH.Left, AlignV.Center);
+            ZedGraph.TextObj text = new ZedGraph.TextObj(Temp.ToString("0.0"), x, y, CoordType.AxisXYScale, AlignH.Left, AlignV.Center);
             text.ZOrder = ZOrder.A_InFront;
             text.FontSpec.FontColor = Color.White;
             text.FontSpec.Size = 18;

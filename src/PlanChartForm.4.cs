@@ -786,16 +786,16 @@ namespace LormeVel
                 // A per-minute entry is stored per second, e.g. 30/min becomes 0.5/s.
                 FormMain.mainData.TaskFrequency = m_taskFrequency  / 60;
             }
+            if (FormMain.mainData.TaskFrequency > 20)
+            {
+                FormMain.mainData.TaskFrequency = 20;
+            }
 
             // queueNum is the number of points in the window. For example, 2/s × 60 × chartTime 1
             // gives 120 points, and integer division gives a major step of 12.
             queueNum = (int)(FormMain.mainData.TaskFrequency * 60 * chartTime);
             myPane.XAxis.Scale.MajorStep = queueNum / 10;
             EmptyChartQueue(queueNum);
-            if (FormMain.mainData.TaskFrequency > 20)
-            {
-                FormMain.mainData.TaskFrequency = 20;
-            }
 
             // Higher rates redraw the chart less often: 2 for rates between 7 and 12, 3 for rates
             // between 12 and 17, and 4 above 17.

@@ -623,8 +623,8 @@ namespace LormeVel
 				but_30M.BackColor = color_select;
 				is_updateChartLen = true;
 				Thread.Sleep(10);
-				// Unlike the shorter spans, the X major step is left unchanged here.
 				queueNum = (int)((float)FormMain.mainData.TaskFrequency * 60f * 30f);
+				((Axis)myPane.XAxis).Scale.MajorStep = queueNum / 10;
 				EmptyChartQueue(queueNum);
 				showIntervalTime = queueNum / FormMain.mainData.TaskFrequency;
 				is_updateChartLen = false;

@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using ZedGraph;
 using System.Timers;
+using System.Threading;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using SyviRel;
@@ -30,6 +31,22 @@ namespace LormeVel
         {
             // ZoomOutAll restores the scale from before the first zoom step.
             zedGraphControl_plan.ZoomOutAll(myPane);    // 放大所有图线使立即适应图形界面
+            // Then the one-hour span, as the shorter spans do theirs.
+            if (FormMain.is_open && chartTime != 60)
+            {
+                Button[] spans = { but_1M, but_5M, but_10M, but_30M };
+                int[] times = { 1, 5, 10, 30 };
+                spans[Array.IndexOf(times, chartTime)].BackColor = color_default;
+                chartTime = 60;
+                but_60M.BackColor = color_select;
+                is_updateChartLen = true;
+                Thread.Sleep(10);
+                queueNum = (int)((float)FormMain.mainData.TaskFrequency * 60f * 60f);
+                ((Axis)myPane.XAxis).Scale.MajorStep = queueNum / 10;
+                EmptyChartQueue(queueNum);
+                showIntervalTime = queueNum / FormMain.mainData.TaskFrequency;
+                is_updateChartLen = false;
+            }
         }
 
         private void panel_but_axis_Click(object sender, EventArgs e)

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Text;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Timers;
 using System.Runtime.InteropServices;
@@ -113,7 +114,7 @@ namespace LormeVel
         private int axisVMax = 20;
         private int axisAMax = 10;
         private string m_taskPath = "";
-        private float[] m_alertTemps = new float[70];
+        private float[] m_alertTemps = Enumerable.Repeat(float.NaN, 70).ToArray();
         private bool m_isMarkAuto = true;
         /// <summary>
         /// There are five NaN slots for markers. NaN means no value has been set yet.

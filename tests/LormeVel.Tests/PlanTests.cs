@@ -1,0 +1,126 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using ZedGraph;
+
+namespace LormeVel.Tests
+{
+    /// <summary>The plan chart window (tool menu, data collection) and its task recording.</summary>
+    public class PlanTests
+    {
+        /// <summary>A rectangle R1 on the picture, as the drawing tool adds it.</summary>
+        static void AddRect(IrForm ir)
+        {
+            int w = Ui.Get<int>(ir, "imgShowWidth"), h = Ui.Get<int>(ir, "imgShowHeight");
+            Ui.Call(ir, "AddShape", 2, new[] { new Point(w / 4, h / 4), new Point(w / 3, h / 3) }, 2);
+        }
+
+        static PlanChartForm OpenPlan(FormMain f)
+        {
+            Ui.Click(Ui.Get<ToolStripMenuItem>(f, "form_data_collection"));
+            PlanChartForm plan = Ui.Get<PlanChartForm>(f, "planChartForm");
+            Assert.True(Ui.WaitFor(() => Ui.Get<bool>(plan, "is_load")));
+            return plan;
+        }
+
+        static string StartTask(PlanChartForm plan)
+        {
+            Ui.Click(Ui.Get<Panel>(plan, "panel_save"));
+            string name = "plan" + DateTime.Now.Ticks;
+            Ui.Get<TextBox>(plan, "textBox_task_name").Text = name;
+            Ui.Click(Ui.Get<Button>(plan, "button_task_ok"));
+            return Path.Combine(FormMain.mainData.TaskPath.Replace('\\', '/'), name);
+        }
+
+        [Fact]
+        public void TaskRecordsTheShapesTemperaturesAndItsSnapshot()
+        {
+            FormMain f = Ui.StartLive();
+            IrForm ir = Ui.Get<IrForm>(f, "irForm");
+            AddRect(ir);
+            PlanChartForm plan = OpenPlan(f);
+            string folder = StartTask(plan), name = Path.GetFileName(folder);
+            Assert.True(ir.ir_is_saveCSV);
+            Assert.True(Ui.WaitFor(() => Ui.Get<int>(plan, "saveNum") > 3));
+
+            UVCManage.Unplug();                       // the last frame stays for the last rows
+            Assert.True(Ui.WaitFor(() => !FormMain.is_open, 10));
+            float[] img = Ui.Get<float[]>(f, "mLastThermImage_video");
+            Point[] p = ir.ir_arry_shape_video[0].shape_points;
+            float avg = 0, max = 0, min = 0, c = 0;
+            Point pmax = Point.Empty, pmin = Point.Empty;
+            MyShapeCompute.getRectTemp(img, 384, 288, p[0], p[1].X - p[0].X, p[1].Y - p[0].Y, ref avg, ref pmax, ref max, ref pmin, ref min, ref c, 0);
+            Ui.Click(Ui.Get<Panel>(plan, "panel_but_close"));
+            UVCManage.Plug();
+
+            string[] rows = File.ReadAllLines(Path.Combine(folder, name + "_1.csv"));
+            string[] head = rows[0].Split(',');
+            string[] last = rows[rows.Length - 1].Split(',');
+            Assert.True(rows.Length > 4);
+            Assert.Equal(head.Length, rows[1].Split(',').Length);          // the first row has the task picture and info
+            Assert.Equal(head.Length - 2, last.Length);
+            Assert.Equal(max.ToString("0.0"), last[Array.IndexOf(head, "R1Max")]);
+            Assert.Equal(avg.ToString("0.0"), last[Array.IndexOf(head, "R1Avg")]);
+            Assert.True(Ui.WaitFor(() => Directory.GetFiles(folder, "*.jpg").Length == 1));
+            Assert.Equal(Path.GetFileName(Directory.GetFiles(folder, "*.jpg")[0]), rows[1].Split(',')[head.Length - 2]);
+            Assert.False(ir.ir_is_saveCSV);
+            Directory.Delete(folder, true);
+            f.Close();
+        }
+
+        [Fact]
+        public void ACurveFollowsAShapeAddedAndRemoved()
+        {
+            FormMain f = Ui.StartLive();
+            IrForm ir = Ui.Get<IrForm>(f, "irForm");
+            PlanChartForm plan = OpenPlan(f);
+            CurveList curves = Ui.Get<ZedGraphControl>(plan, "zedGraphControl_plan").GraphPane.CurveList;
+            Assert.Equal(new[] { "Global" }, curves.Select(c => c.Label.Text));
+            AddRect(ir);
+            CurveItem r1 = curves["R1"];
+            Assert.NotNull(r1);
+            Assert.True(Ui.WaitFor(() => !double.IsNaN(r1.Points[r1.Points.Count - 1].Y)));
+            Assert.Equal(3, Ui.Get<Panel>(plan, "panel_boxs").Controls.Count);
+
+            ir.ir_m_selected_num = ir.ir_arry_shape[0].shape_flag;
+            Ui.Call(ir, "DeleteSelectShape");
+            Assert.Equal(new[] { "Global" }, curves.Select(c => c.Label.Text));
+            Assert.Equal(2, Ui.Get<Panel>(plan, "panel_boxs").Controls.Count);
+            f.Close();
+            Assert.Null(Ui.Get<PlanChartForm>(f, "planChartForm"));
+        }
+    
+        [Fact]
+        public void AShapeOverItsThresholdIsMarkedAndPicturedOnceInATask()
+        {
+            FormMain f = Ui.StartLive();
+            IrForm ir = Ui.Get<IrForm>(f, "irForm");
+            AddRect(ir);
+            PlanChartForm plan = OpenPlan(f);
+            Ui.Click(Ui.Get<System.Windows.Forms.Label>(plan, "label_but_sett"));
+            Panel row = Ui.Get<Panel>(plan, "panel_boxs").Controls.Cast<Panel>().First(p => "0".Equals(p.Tag.ToString()));
+            ((CheckBox)row.Controls[2]).Checked = true;
+            row.Controls[3].Text = "5";
+            Ui.Click(Ui.Get<Button>(plan, "but_ok"));
+            Assert.True(Ui.WaitFor(() => ir.ir_alert_flag[0]));
+            string folder = StartTask(plan);
+            Assert.True(Ui.WaitFor(() => Directory.Exists(folder) && Directory.GetFiles(folder, "*.jpg").Length == 2));
+            Assert.True(Ui.WaitFor(() => Ui.Get<int>(plan, "saveNum") > 8));
+            GraphObjList marks = Ui.Get<ZedGraphControl>(plan, "zedGraphControl_plan").GraphPane.GraphObjList;
+            Assert.Single(marks.OfType<TextObj>().Where(t => "Temp".Equals(t.Tag)));
+            Ui.Click(Ui.Get<Panel>(plan, "panel_but_close"));
+            Assert.False(ir.ir_alert_flag[0]);
+
+            string[] rows = File.ReadAllLines(Path.Combine(folder, Path.GetFileName(folder) + "_1.csv"));
+            int maxPic = Array.IndexOf(rows[0].Split(','), FormMain.resourceManager.GetString("MaxiTempPic"));
+            string[] pictures = rows.Skip(2).Select(r => r.Split(',')[maxPic]).Where(n => n != "").ToArray();
+            Assert.Single(pictures);
+            Assert.True(File.Exists(Path.Combine(folder, pictures[0])));
+            Directory.Delete(folder, true);
+            f.Close();
+        }
+    }
+}
