@@ -796,9 +796,9 @@ namespace LormeVel
                     graphics.DrawString(irForm.ir_arry_lable[i].label_str, irForm.ir_arry_lable[i].label_font, new SolidBrush(irForm.ir_arry_lable[i].label_color), o);
                 }
             }
-            // The probe reading is drawn only for CSV captures. A NaN reading skips unit
-            // conversion and is printed as is.
-            if (irForm.ir_is_saveCSV)
+            // The probe reading is drawn only for CSV captures with the sensor connected. A NaN
+            // reading skips unit conversion and is printed as is.
+            if (irForm.ir_is_saveCSV && is_sensor_temp_c)
             {
                 float temp_tem = 0;
                 if (mainData.TempUnit != 1 && !float.IsNaN(planSensorTemps[0]))
@@ -812,8 +812,8 @@ namespace LormeVel
                 String plan_s_temp_str = SensorTempStr + temp_tem.ToString("0.0") + tempUnitStr;
                 SizeF plan_s_temp_text_size = graphics.MeasureString(plan_s_temp_str, tempProbeTextFont);
                 System.Drawing.Brush color_plan_s = System.Drawing.Brushes.White;
-                // Alert flag 61 turns the probe text red.
-                if (irForm.ir_alert_flag[61])
+                // The alert flag of the first probe's curve turns the probe text red.
+                if (irForm.ir_alert_flag[Sensor_show_Num])
                 {
                     color_plan_s = System.Drawing.Brushes.Red;
                 }

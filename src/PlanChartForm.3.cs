@@ -789,14 +789,17 @@ namespace LormeVel
             }
             else if (seriesIndex < (int)TYPE_NUM.Sensor_Num)
             {
-                // The V and A slots reuse the prebuilt curves instead of making new ones.
+                // The V and A slots reuse the prebuilt curves instead of making new ones, on the
+                // lists of the current time span.
                 if (seriesIndex == (int)TYPE_NUM.V_Num)
                 {
                     curve = Curve1_V;
+                    curve.Points = Rolling_V;
                 }
                 else
                 {
                     curve = Curve1_A;
+                    curve.Points = Rolling_A;
                 }
             }
             else

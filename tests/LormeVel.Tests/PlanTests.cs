@@ -20,6 +20,7 @@ namespace LormeVel.Tests
 
         static PlanChartForm OpenPlan(FormMain f)
         {
+            FormMain.mainData.TaskPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Task");   // not another run's
             Ui.Click(Ui.Get<ToolStripMenuItem>(f, "form_data_collection"));
             PlanChartForm plan = Ui.Get<PlanChartForm>(f, "planChartForm");
             Assert.True(Ui.WaitFor(() => Ui.Get<bool>(plan, "is_load")));
@@ -32,7 +33,7 @@ namespace LormeVel.Tests
             string name = "plan" + DateTime.Now.Ticks;
             Ui.Get<TextBox>(plan, "textBox_task_name").Text = name;
             Ui.Click(Ui.Get<Button>(plan, "button_task_ok"));
-            return Path.Combine(FormMain.mainData.TaskPath.Replace('\\', '/'), name);
+            return Path.Combine(FormMain.mainData.TaskPath, name);
         }
 
         [Fact]
