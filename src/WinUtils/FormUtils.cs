@@ -4,7 +4,6 @@
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace WinUtils
@@ -39,8 +38,8 @@ namespace WinUtils
         private static readonly bool useUser32 =
             Environment.OSVersion.Platform == PlatformID.Win32NT && Type.GetType("Mono.Runtime") == null;
 
-        // Set while the managed loop runs, so MouseMove handlers that call back in are ignored.
-        private static bool tracking;
+        // The drag in progress, so MouseMove handlers that call back in are ignored.
+        private static Tracker tracking;
 
         /// <summary>拖动窗口 (left button held)</summary>
         public static void DragWindow(IntPtr hwnd)
@@ -77,45 +76,58 @@ namespace WinUtils
             }
             Control c = Control.FromHandle(hwnd);
             Form form = c as Form ?? c?.FindForm();
-            if (form == null || tracking || Control.MouseButtons != MouseButtons.Left)
+            if (form == null || tracking != null || Control.MouseButtons != MouseButtons.Left)
             {
                 return;
             }
-            bool left = edge == 1 || edge == 4 || edge == 7;
-            bool right = edge == 2 || edge == 5 || edge == 8;
-            bool top = edge >= 3 && edge <= 5;
-            bool bottom = edge >= 6;
-            int minW = Math.Max(1, form.MinimumSize.Width);
-            int minH = Math.Max(1, form.MinimumSize.Height);
-            Point start = Control.MousePosition;
-            Rectangle b0 = form.Bounds;
-            tracking = true;
-            try
+            tracking = new Tracker(form, edge);
+            Application.AddMessageFilter(tracking);
+        }
+
+        /// <summary>
+        /// Follows the mouse until the left button is released, without taking the messages, so a
+        /// control pressed inside the form still gets its click.
+        /// </summary>
+        private class Tracker : IMessageFilter
+        {
+            private readonly Form form;
+            private readonly int edge;
+            private readonly Point start = Control.MousePosition;
+            private readonly Rectangle b0;
+
+            public Tracker(Form form, int edge)
             {
-                while (Control.MouseButtons == MouseButtons.Left && !form.IsDisposed)
+                this.form = form;
+                this.edge = edge;
+                b0 = form.Bounds;
+            }
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                if (m.Msg == 0x0202 || Control.MouseButtons != MouseButtons.Left || form.IsDisposed)   // WM_LBUTTONUP
                 {
+                    Application.RemoveMessageFilter(this);
+                    tracking = null;
+                }
+                else if (m.Msg == 0x0200)   // WM_MOUSEMOVE
+                {
+                    bool left = edge == 1 || edge == 4 || edge == 7;
+                    bool right = edge == 2 || edge == 5 || edge == 8;
+                    bool top = edge >= 3 && edge <= 5;
+                    bool bottom = edge >= 6;
+                    int minW = Math.Max(1, form.MinimumSize.Width);
+                    int minH = Math.Max(1, form.MinimumSize.Height);
                     Point p = Control.MousePosition;
                     int dx = p.X - start.X, dy = p.Y - start.Y;
                     Rectangle b = b0;
-                    if (edge == 0)
-                    {
-                        b.Offset(dx, dy);
-                    }
+                    if (edge == 0) b.Offset(dx, dy);
                     if (right) b.Width = Math.Max(minW, b0.Width + dx);
                     if (left) { b.Width = Math.Max(minW, b0.Width - dx); b.X = b0.Right - b.Width; }
                     if (bottom) b.Height = Math.Max(minH, b0.Height + dy);
                     if (top) { b.Height = Math.Max(minH, b0.Height - dy); b.Y = b0.Bottom - b.Height; }
-                    if (b != form.Bounds)
-                    {
-                        form.Bounds = b;
-                    }
-                    Application.DoEvents();
-                    Thread.Sleep(10);
+                    if (b != form.Bounds) form.Bounds = b;
                 }
-            }
-            finally
-            {
-                tracking = false;
+                return false;
             }
         }
     }
