@@ -32,6 +32,7 @@ namespace LormeVel.Tests
         public void EachPaletteItemShowsItsOwnPalette()
         {
             FormMain f = Ui.StartLive();
+            Ui.Set(f, "is_show_height_temp", false);
             foreach (string item in new[] { "lut_3", "lut_25", "lut_15" })
             {
                 Ui.Click(Ui.Get<ToolStripMenuItem>(f, item));
@@ -69,20 +70,29 @@ namespace LormeVel.Tests
         public void EnhancementGradeChangesTheShownPicture()
         {
             FormMain f = Ui.StartLive();
-            UVCManage.Unplug();                       // hold one scene still
-            Assert.True(Ui.WaitFor(() => !FormMain.is_open, 10));
-            UVCManage.Plug();
+            Ui.Set(f, "is_show_height_temp", false);
+            Ui.Set(f, "is_show_low_temp", false);
+            double plain = Spread(Ui.NextFrame(f));
             Ui.Click(Ui.Get<Panel>(f, "panel_img_2"));
             Assert.Equal(2, Ui.Get<int>(f, "ImageProcessingType"));
-            Bitmap equalised = (Bitmap)Ui.NextFrame(f).Clone();
+            Ui.NextFrame(f);
+            // histogram equalisation spreads the picture's grays over the whole range
+            Assert.True(Spread(Ui.NextFrame(f)) > plain * 1.5);
             Ui.Click(Ui.Get<Panel>(f, "panel_img_2"));
             Assert.Equal(0, Ui.Get<int>(f, "ImageProcessingType"));
-            Bitmap plain = Ui.NextFrame(f);
-            // histogram equalisation spreads the background's grays apart
-            Color a = equalised.GetPixel(20, 20), b = equalised.GetPixel(equalised.Width - 20, equalised.Height - 20);
-            Color c = plain.GetPixel(20, 20), d = plain.GetPixel(plain.Width - 20, plain.Height - 20);
-            Assert.True(System.Math.Abs(a.R - b.R) > System.Math.Abs(c.R - d.R));
             f.Close();
+        }
+
+        static double Spread(Bitmap frame)
+        {
+            double sum = 0, sq = 0; int n = 0;
+            for (int x = 4; x < frame.Width; x += 16)
+                for (int y = 4; y < frame.Height; y += 16)
+                {
+                    int r = frame.GetPixel(x, y).R;
+                    sum += r; sq += r * r; n++;
+                }
+            return System.Math.Sqrt(sq / n - (sum / n) * (sum / n));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -83,6 +84,10 @@ namespace LormeVel.Tests
 
         public static FormMain StartMain()
         {
+            // a test that failed may have left its windows open or the camera unplugged
+            foreach (Form old in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
+                old.Close();
+            UVCManage.Plug();
             FormMain f = new FormMain();
             f.Show();
             Application.DoEvents();
