@@ -22,9 +22,9 @@ namespace LormeVel {
 
         private void but_ok_Click(object sender, EventArgs e) {
             modelName = textBox_name.Text.Trim();
-            // The comparison is exact and case-sensitive on the trimmed name. A match with an
-            // official model or a stored custom model turns the name red.
-            if (FormMain.officialModels.Contains(modelName))
+            // The comparison is exact and case-sensitive on the trimmed name. An empty name, or a
+            // match with an official model or a stored custom model, turns the name red.
+            if (modelName.Equals("") || FormMain.officialModels.Contains(modelName))
             {
                 textBox_name.ForeColor = Color.Red;
                 return;

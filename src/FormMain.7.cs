@@ -22,6 +22,7 @@ namespace LormeVel
             mainData = new SettingObject();
             settData = new SettingObject();
             ReadInitFile(devicenum);
+            LoadModels();
             SetLang(mainData.Language1, this);
             label_version.Text = "LormeVel V" + softwareVersion;
 
@@ -77,6 +78,7 @@ namespace LormeVel
                         watchdog_num = 0;
                         initBaffle = false;
                         is_open = true;
+                        StartModel();
                         SetMessage(resourceManager.GetString("OpenDev"));
                     }
                 }

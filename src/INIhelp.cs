@@ -35,7 +35,8 @@ namespace LormeVel
         }
 
         /// <summary>
-        /// Writes key=value into section, adding the section or key when missing.
+        /// Writes key=value into section, adding the section or key when missing. A null value
+        /// removes the key, as WritePrivateProfileString does.
         /// </summary>
         public void SetValue(string section, string key, string value)
         {
@@ -52,11 +53,12 @@ namespace LormeVel
                 int eq = lines[end].IndexOf('=');
                 if (eq > 0 && string.Equals(lines[end].Substring(0, eq).Trim(), key, StringComparison.OrdinalIgnoreCase))
                 {
-                    lines[end] = key + "=" + value;
+                    if (value == null) lines.RemoveAt(end); else lines[end] = key + "=" + value;
                     File.WriteAllLines(path, lines, Encoding.UTF8);
                     return;
                 }
             }
+            if (value == null) return;
             lines.Insert(end, key + "=" + value);
             File.WriteAllLines(path, lines, Encoding.UTF8);
         }
