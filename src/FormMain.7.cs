@@ -22,6 +22,7 @@ namespace LormeVel
             mainData = new SettingObject();
             settData = new SettingObject();
             ReadInitFile(devicenum);
+            LoadModels();
             SetLang(mainData.Language1, this);
             if (mainData.AutoExamineUpdate == 1) CheckUpdate();
             label_version.Text = "LormeVel V" + softwareVersion;
@@ -83,6 +84,7 @@ namespace LormeVel
                         initBaffle = false;
                         show_flag = false;
                         is_open = true;
+                        StartModel();
                         SetMessage(resourceManager.GetString("OpenDev"));
                     }
                 }
