@@ -319,7 +319,7 @@ namespace LormeVel
             {
                 // If saving fails, saveFilePath is kept, so the next capture writes to the same
                 // file name. saveFilePath_ls also keeps its previous value.
-                bmp_save.Save(saveFilePath, ImageFormat.Jpeg); //image.Save(绝对路径（包括图片名称和后缀名）,ImageFormat.Jpeg);
+                using (FileStream fs = File.Create(saveFilePath)) bmp_save.Save(fs, ImageFormat.Jpeg); // a stream, so MONO_IOMAP maps the path; image.Save(绝对路径（包括图片名称和后缀名）,ImageFormat.Jpeg);
                 bmp_save.Dispose();
                 bmp.Dispose();
 
@@ -343,7 +343,7 @@ namespace LormeVel
             {
                 // The thumbnail shows saveFilePath_ls. After a failed save this is the last
                 // successful file, not the one just attempted.
-                if (isPicMoving)
+                if (isPicMoving && videoForm != null)
                 {
                     videoForm.setVideoPicImg(1, saveFilePath_ls); // 进行缩略图抓拍显示效果 
                 }

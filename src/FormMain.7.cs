@@ -22,6 +22,7 @@ namespace LormeVel
             mainData = new SettingObject();
             settData = new SettingObject();
             ReadInitFile(devicenum);
+            UpdateAlertBut();
             SetLang(mainData.Language1, this);
             label_version.Text = "LormeVel V" + softwareVersion;
 
@@ -229,6 +230,7 @@ namespace LormeVel
                 }
                 bitmap.UnlockBits(bmpData);
 
+                HighWarnCheck();
                 Bitmap show = new Bitmap(videoWidth, videoHeight, PixelFormat.Format32bppArgb);
                 DrawVideoImage(show, bitmap);
                 switch (irForm.ir_RotateAngle)

@@ -196,10 +196,11 @@ namespace LormeVel
         }
 
         /// <summary>
-        /// Changes only the button image and the input's enabled state; is_alert is left as it was.
+        /// Follows the owner's alarm switch: the button image, the input's enabled state and is_alert.
         /// </summary>
         public void UpdatePar(bool bo)
         {
+            this.is_alert = bo;
             if (bo)
             {
                 this.panel_but_alert.BackgroundImage = Properties.Resources.temp_alert_but;
@@ -222,7 +223,7 @@ namespace LormeVel
             // switch doesn't change the accepted decimal separator.
             if (!float.TryParse(this.num_alarm_val.Text, out value))
             {
-                this.num_alarm_val.Text = FormMain.mainData.GfHighWarnTemp.ToString();
+                this.UpdateTempUnit();
             }
             else if (FormMain.mainData.TempUnit == 1)
             {
