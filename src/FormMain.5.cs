@@ -344,7 +344,7 @@ namespace LormeVel
             {
                 // The thumbnail shows saveFilePath_ls. After a failed save this is the last
                 // successful file, not the one just attempted.
-                if (isPicMoving)
+                if (isPicMoving && videoForm != null)
                 {
                     videoForm.setVideoPicImg(1, saveFilePath_ls); // 进行缩略图抓拍显示效果 
                 }

@@ -23,6 +23,7 @@ namespace LormeVel
             settData = new SettingObject();
             ReadInitFile(devicenum);
             LoadModels();
+            UpdateAlertBut();
             SetLang(mainData.Language1, this);
             if (mainData.AutoExamineUpdate == 1) CheckUpdate();
             label_version.Text = "LormeVel V" + softwareVersion;
@@ -239,6 +240,7 @@ namespace LormeVel
                 }
                 bitmap.UnlockBits(bmpData);
 
+                HighWarnCheck();
                 Bitmap show = new Bitmap(videoWidth, videoHeight, PixelFormat.Format32bppArgb);
                 DrawVideoImage(show, bitmap);
                 DrawLineChartPoint(show);
