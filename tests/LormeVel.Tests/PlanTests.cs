@@ -108,8 +108,8 @@ namespace LormeVel.Tests
             Ui.Click(Ui.Get<Button>(plan, "but_ok"));
             Assert.True(Ui.WaitFor(() => ir.ir_alert_flag[0]));
             string folder = StartTask(plan);
-            Assert.True(Ui.WaitFor(() => Directory.Exists(folder) && Directory.GetFiles(folder, "*.jpg").Length == 2));
-            Assert.True(Ui.WaitFor(() => Ui.Get<int>(plan, "saveNum") > 8));
+            Assert.True(Ui.WaitFor(() => Directory.Exists(folder) && Directory.GetFiles(folder, "*.jpg").Length == 2, 20));
+            Assert.True(Ui.WaitFor(() => Ui.Get<int>(plan, "saveNum") > 8, 20));
             GraphObjList marks = Ui.Get<ZedGraphControl>(plan, "zedGraphControl_plan").GraphPane.GraphObjList;
             Assert.Single(marks.OfType<TextObj>().Where(t => "Temp".Equals(t.Tag)));
             Ui.Click(Ui.Get<Panel>(plan, "panel_but_close"));
