@@ -24,8 +24,9 @@ namespace LormeVel
         /// <returns></returns>
         public int displayCallback(IntPtr data, IntPtr temp, UVCManage.TEMP_MAX_MIN tempPoint, int type)
         {
-            // Frames are refused with -1 until the device is open.
-            if (!is_open) return -1;
+            // Frames are refused with -1 until the device is open. While a saved picture or video
+            // is read (is_readFrame), only its frames (readRawPtr) are taken, not the camera's.
+            if (is_readFrame ? data != readRawPtr : !is_open) return -1;
 
 
             // Every callback sets the watchdog flag, including ones dropped by show_flag.

@@ -319,7 +319,9 @@ namespace LormeVel
             {
                 // If saving fails, saveFilePath is kept, so the next capture writes to the same
                 // file name. saveFilePath_ls also keeps its previous value.
-                bmp_save.Save(saveFilePath, ImageFormat.Jpeg); //image.Save(绝对路径（包括图片名称和后缀名）,ImageFormat.Jpeg);
+                // Saved through a stream, so the path is taken as System.IO takes it (Mono's GDI+
+                // would take Windows separators as part of the file name).
+                using (FileStream fs = File.Create(saveFilePath)) bmp_save.Save(fs, ImageFormat.Jpeg); //image.Save(绝对路径（包括图片名称和后缀名）,ImageFormat.Jpeg);
                 bmp_save.Dispose();
                 bmp.Dispose();
 

@@ -113,6 +113,7 @@ namespace LormeVel
             if (open_dev_timer != null) open_dev_timer.Stop();
             if (VADataTimer != null) VADataTimer.Stop();
             if (VideoTimer != null) VideoTimer.Stop();
+            StopRead();
             is_open = false;
             WriteIniFile();
         }
@@ -267,7 +268,7 @@ namespace LormeVel
         #region IrForm 事件
         /// <summary>
         /// 1 colour-scale mode: val 0 switches the fixed range on or off, val 1 the temperature
-        /// bands; 3 high-temperature mode.
+        /// bands; 3 high-temperature mode; 5 the video bar (ReadInstruction).
         /// </summary>
         private void IrInstruction(int code, bool bo, int val)
         {
@@ -287,6 +288,9 @@ namespace LormeVel
                     break;
                 case 3:
                     is_highMode = bo ? 1 : 0;
+                    break;
+                case 5:
+                    ReadInstruction(bo, val);
                     break;
             }
         }

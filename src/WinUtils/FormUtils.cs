@@ -81,6 +81,14 @@ namespace WinUtils
             {
                 return;
             }
+            // Followed once the press that asked for it is handled: a child's press reaches the form
+            // first (WM_PARENTNOTIFY), and a loop run inside it leaves Mono giving that child the
+            // mouse capture again after the release, so every later click would go to it.
+            form.BeginInvoke(new Action(() => Track(form, edge)));
+        }
+
+        private static void Track(Form form, int edge)
+        {
             bool left = edge == 1 || edge == 4 || edge == 7;
             bool right = edge == 2 || edge == 5 || edge == 8;
             bool top = edge >= 3 && edge <= 5;
