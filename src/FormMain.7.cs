@@ -123,6 +123,7 @@ namespace LormeVel
             if (VADataTimer != null) VADataTimer.Stop();
             if (VideoTimer != null) VideoTimer.Stop();
             if (planChartForm != null) planChartForm.Close();
+            StopRead();
             is_open = false;
             WriteIniFile();
         }
@@ -281,7 +282,7 @@ namespace LormeVel
         #region IrForm 事件
         /// <summary>
         /// 1 colour-scale mode: val 0 switches the fixed range on or off, val 1 the temperature
-        /// bands; 3 high-temperature mode.
+        /// bands; 3 high-temperature mode; 5 the video bar (ReadInstruction).
         /// </summary>
         private void IrInstruction(int code, bool bo, int val)
         {
@@ -305,6 +306,9 @@ namespace LormeVel
                     break;
                 case 3:
                     is_highMode = bo ? 1 : 0;
+                    break;
+                case 5:
+                    ReadInstruction(bo, val);
                     break;
             }
         }
