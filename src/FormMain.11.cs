@@ -6,6 +6,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+using static LormeVel.VideoExtManage;
 
 namespace LormeVel
 {
@@ -13,7 +14,7 @@ namespace LormeVel
     public partial class FormMain : Form
     {
         /// <summary>
-        /// The frame of a saved picture while it is read (is_readFrame): raw
+        /// The frame of a saved picture or temperature video while it is read (is_readFrame): raw
         /// AD with the four trailing rows, as the camera gives them, and each pixel's temperature.
         /// readTimer hands it to displayCallback through readRawPtr and readTempPtr, which point at
         /// the pinned arrays. They are kept for the frame size and never freed, as a tick may still
@@ -23,8 +24,14 @@ namespace LormeVel
         float[] readTemps;
         IntPtr readRawPtr = IntPtr.Zero;
         IntPtr readTempPtr = IntPtr.Zero;
+        IntPtr readHeadPtr = IntPtr.Zero;
         UVCManage.TEMP_MAX_MIN readTempPoint;
         System.Timers.Timer readTimer = null;
+        bool is_readVideo = false;
+        int readSeek = -1;      // 要跳到的帧, -1: none
+        int readIndex = 0;      // 下一个要读的帧
+        int readFrameRate = 25;
+        string recordName = "";  // 最近的录像文件
 
         delegate int JpegRecord(ref IntPtr dataBuf, ref IntPtr record);
 
@@ -41,7 +48,9 @@ namespace LormeVel
         }
 
         /// <summary>
-        /// VideoForm's orders: 1 snapshot, 3 open the last picture (val 1), 4 closing.
+        /// VideoForm's orders: 1 snapshot, 2 record the picture, 3 open the last picture (val 1)
+        /// or temperature video (val 2), 4 closing, 5 record temperature video at val frames a
+        /// second.
         /// </summary>
         private void VideoFormOrder(int code, int val)
         {
@@ -53,13 +62,113 @@ namespace LormeVel
                     is_pic_lock = true;
                     new Thread(ab) { IsBackground = true }.Start();
                     break;
+                case 2:
+                    RecordVideo();
+                    break;
                 case 3:
                     if (val == 1) OpenPicture(saveFilePath_ls);
+                    else OpenVideo(videoName);
                     break;
                 case 4:
+                    if (is_record) RecordVideo();
+                    if (is_record_ad) RecordTempVideo(frameRate_ad);
                     videoForm = null;
                     break;
+                case 5:
+                    RecordTempVideo(val);
+                    break;
             }
+        }
+
+        /// <summary>
+        /// 录像: records the picture as irForm shows it to VideoPath, frameRate frames a second,
+        /// until the next order.
+        /// </summary>
+        private void RecordVideo()
+        {
+            if (!is_record)
+            {
+                recordName = mainData.VideoPath + "\\" + DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss") + ".avi";
+                Control pic = irForm.Controls.Find("pictureBox_display", true)[0];
+                Rectangle r = pic.RectangleToScreen(new Rectangle((pic.Width - irForm.imgShowWidth) / 2, (pic.Height - irForm.imgShowHeight) / 2, irForm.imgShowWidth, irForm.imgShowHeight));
+                videoFile = new Accord.Video.FFMPEG.VideoFileWriter();
+                videoFile.Open(recordName, videoWidth, videoHeight, frameRate, Accord.Video.FFMPEG.VideoCodec.MPEG4);
+                screenShot = new Accord.Video.ScreenCaptureStream(r, 1000 / frameRate);
+                screenShot.NewFrame += (s, e) => videoFile.WriteVideoFrame(e.Frame);
+                screenShot.Start();
+            }
+            else
+            {
+                screenShot.Stop();
+                videoFile.Close();
+            }
+            is_record = !is_record;
+            RecordTime(is_record, 2);
+        }
+
+        /// <summary>
+        /// 温度录像: displayCallback writes the camera's raw frames at rate frames a second to
+        /// VideoPath through Videoext until the next order, which shows the video's thumbnail.
+        /// </summary>
+        private void RecordTempVideo(int rate)
+        {
+            if (!is_record_ad)
+            {
+                string path = mainData.VideoPath + "\\" + DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss") + ".irv";
+                D_VIDEO_HEAD head = new D_VIDEO_HEAD();
+                head.rallefenName = "DYT\0".ToCharArray();
+                head.version = 1;
+                head.offset = (ushort)Marshal.SizeOf(head);
+                head.imgWidth = (ushort)irForm.irRawDataWidth;
+                head.imgHight = (ushort)irForm.irRawDataHeight;
+                head.frameRate = (byte)rate;
+                head.parseType = (byte)videoParseType;
+                IntPtr p = Zeroed(head.offset);
+                Marshal.StructureToPtr(head, p, false);
+                int ok = D_CreateVideo(path, p, head.offset);
+                Marshal.FreeHGlobal(p);
+                if (ok != 0) return;
+                if (frameHeadPtr == IntPtr.Zero || frameDataLen != raws.Length * 2)
+                {
+                    frameHeadLen = Marshal.SizeOf(typeof(D_VIDEO_FRAME_HEAD));
+                    frameDataLen = raws.Length * 2;
+                    frameHeadPtr = Zeroed(frameHeadLen);
+                    frameDataPtr = Marshal.AllocHGlobal(frameDataLen);
+                }
+                videoName = path;
+                frameRate_ad = rate;
+                frameIndexNum = 0;
+                is_record_ad = true;
+            }
+            else
+            {
+                is_record_ad = false;
+                D_WriteClose();
+                videoForm.setVideoPicImg(2, videoName);
+            }
+            RecordTime(is_record_ad, 5);
+        }
+
+        /// <summary>
+        /// The recording's time in VideoForm, counted by VideoTimer each second, its button and a
+        /// message.
+        /// </summary>
+        private void RecordTime(bool on, int code)
+        {
+            if (VideoTimer == null)
+            {
+                VideoTimer = new System.Timers.Timer(1000);
+                VideoTimer.Elapsed += (s, e) => BeginInvoke(new Action(() =>
+                {
+                    TimeSpan t = new TimeSpan(0, 0, ++seconds);
+                    if (videoForm != null) videoForm.setTiemText(t.Hours.ToString("00") + ":" + t.Minutes.ToString("00") + ":" + t.Seconds.ToString("00"));
+                }));
+            }
+            seconds = 0;
+            VideoTimer.Enabled = on;
+            if (on) videoForm.setTiemText("00:00:00");
+            videoForm.UpdateVideoImg(on, code);
+            SetMessage(resourceManager.GetString(on ? "RecordStart" : "RecordStop"));
         }
 
         private void tool_file_Click(object sender, EventArgs e)
@@ -70,6 +179,8 @@ namespace LormeVel
 
         private void tool_video_Click(object sender, EventArgs e)
         {
+            OpenFileDialog dialog = new OpenFileDialog { Filter = "IR video|*.irv", InitialDirectory = mainData.VideoPath };
+            if (dialog.ShowDialog(this) == DialogResult.OK) OpenVideo(dialog.FileName);
         }
 
         /// <summary>
@@ -99,18 +210,54 @@ namespace LormeVel
                 readRaws[Datalength + 7] = (short)par.raw_min;
                 ReadTempPoint();
                 irForm.ProgressBarInit(0);
-                StartRead(100);
+                StartRead(false, 100);
             }
             Marshal.FreeHGlobal(dataBuf);
             return ok;
         }
 
         /// <summary>
-        /// IrInstruction 5, from irForm's video bar: bo false closes the picture being read.
+        /// 看视频: plays a temperature video in irForm, measured as the live picture is, with the
+        /// video bar to pause, seek and close it. A video of another frame size than the camera's
+        /// is refused.
+        /// </summary>
+        private bool OpenVideo(string path)
+        {
+            D_VIDEO_HEAD head = new D_VIDEO_HEAD();
+            int headLen = Marshal.SizeOf(head);
+            IntPtr headPtr = Zeroed(headLen), p = headPtr;
+            StopRead();
+            bool ok = File.Exists(path) && D_Open(path, ref p, headLen, ref videoFileLen) == 0;
+            if (ok) head = (D_VIDEO_HEAD)Marshal.PtrToStructure(p, typeof(D_VIDEO_HEAD));
+            Marshal.FreeHGlobal(headPtr);
+            ok = ok && head.imgWidth == irForm.irRawDataWidth && head.imgWidth * head.imgHight == Datalength && head.frameRate > 0;
+            if (ok)
+            {
+                ReadBuffers();
+                videoFrameNum = (int)((videoFileLen - head.offset) / (Marshal.SizeOf(typeof(D_VIDEO_FRAME_HEAD)) + readRaws.Length * 2));
+                readIndex = 0;
+                readSeek = -1;
+            }
+            if (!ok || videoFrameNum <= 0 || !ReadNextFrame())
+            {
+                D_OpenClose();
+                return false;
+            }
+            readFrameRate = head.frameRate;
+            videoTimeLen = (videoFrameNum + readFrameRate - 1) / readFrameRate;
+            irForm.ProgressBarInit(videoTimeLen);
+            StartRead(true, 1000 / readFrameRate);
+            return true;
+        }
+
+        /// <summary>
+        /// IrInstruction 5, from irForm's video bar: bo false closes the picture or video being
+        /// read, true seeks the video to val seconds.
         /// </summary>
         private void ReadInstruction(bool bo, int val)
         {
             if (!bo) StopRead();
+            else readSeek = val * readFrameRate;
         }
 
         private void ReadBuffers()
@@ -120,22 +267,24 @@ namespace LormeVel
             readTemps = new float[Datalength];
             readRawPtr = GCHandle.Alloc(readRaws, GCHandleType.Pinned).AddrOfPinnedObject();
             readTempPtr = GCHandle.Alloc(readTemps, GCHandleType.Pinned).AddrOfPinnedObject();
+            if (readHeadPtr == IntPtr.Zero) readHeadPtr = Zeroed(Marshal.SizeOf(typeof(D_VIDEO_FRAME_HEAD)));
         }
 
-        private void StartRead(int interval)
+        private void StartRead(bool video, int interval)
         {
             if (readTimer == null)
             {
                 readTimer = new System.Timers.Timer { AutoReset = false };
                 readTimer.Elapsed += ReadTimerOut;
             }
+            is_readVideo = video;
             is_readFrame = true;
             readTimer.Interval = interval;
             readTimer.Start();
         }
 
         /// <summary>
-        /// Ends the reading of a picture: displayCallback takes the camera's frames again.
+        /// Ends the reading of a picture or video: displayCallback takes the camera's frames again.
         /// </summary>
         private void StopRead()
         {
@@ -143,24 +292,63 @@ namespace LormeVel
             is_readFrame = false;
             is_videoPlay = false;
             readTimer.Stop();
+            if (is_readVideo) D_OpenClose();
             irForm.ProgressBarInit(0);
             irForm.Controls.Find("panel_video", true)[0].Visible = false;
         }
 
         /// <summary>
-        /// Hands the frame being read to displayCallback as the camera hands its frames.
+        /// Hands the frame being read to displayCallback as the camera hands its frames. A video
+        /// moves a frame on while it plays, or to the frame asked for (readSeek), once the last
+        /// one is shown; its bar moves a step for each second played and stops at the end.
         /// </summary>
         private void ReadTimerOut(object source, System.Timers.ElapsedEventArgs e)
         {
             if (!is_readFrame) return;
             try
             {
+                if (is_readVideo && !show_flag)
+                {
+                    int seek = Interlocked.Exchange(ref readSeek, -1);
+                    if (seek >= 0 && D_ReadOffset(seek) == 0) readIndex = seek;
+                    if (seek >= 0 || is_videoPlay)
+                    {
+                        if (ReadNextFrame())
+                        {
+                            if (is_videoPlay && readIndex % readFrameRate == 0) irForm.AddProVal();
+                        }
+                        else if (is_videoPlay)
+                        {
+                            is_videoPlay = false;
+                            if (readIndex % readFrameRate != 0) irForm.AddProVal();
+                            BeginInvoke(new Action(() => irForm.VideoState(false)));
+                        }
+                    }
+                }
                 displayCallback(readRawPtr, readTempPtr, readTempPoint, 4);
             }
             finally
             {
                 if (is_readFrame) readTimer.Start();
             }
+        }
+
+        /// <summary>
+        /// Reads the video's next frame into readRaws, with the camera's temperature of each raw
+        /// AD.
+        /// </summary>
+        private bool ReadNextFrame()
+        {
+            IntPtr head = readHeadPtr, raw = readRawPtr;
+            if (D_Next(ref head, Marshal.SizeOf(typeof(D_VIDEO_FRAME_HEAD)), ref raw, readRaws.Length * 2) != 0) return false;
+            if (raw != readRawPtr) Marshal.Copy(raw, readRaws, 0, readRaws.Length);
+            for (int i = 0; i < readTemps.Length; i++)
+            {
+                UVCManage.DevGetTempTable(readRaws[i], out readTemps[i]);
+            }
+            ReadTempPoint();
+            readIndex++;
+            return true;
         }
 
         /// <summary>
@@ -188,9 +376,41 @@ namespace LormeVel
             }
         }
 
+        /// <summary>
+        /// 缩略图 of a temperature video, the size of bmp: its first frame in the palette over the
+        /// frame's AD range. bmp while a video is read (Videoext reads one at a time) or there is
+        /// none.
+        /// </summary>
         public static Bitmap GetVideoImg(string path, Bitmap bmp)
         {
-            return bmp;
+            D_VIDEO_HEAD head = new D_VIDEO_HEAD();
+            int headLen = Marshal.SizeOf(head), parLen = Marshal.SizeOf(typeof(D_VIDEO_FRAME_HEAD));
+            long fileLen = 0;
+            IntPtr headPtr = Zeroed(headLen), p = headPtr;
+            bool open = !is_readFrame && File.Exists(path) && D_Open(path, ref p, headLen, ref fileLen) == 0;
+            if (open) head = (D_VIDEO_HEAD)Marshal.PtrToStructure(p, typeof(D_VIDEO_HEAD));
+            int w = head.imgWidth, n = w * head.imgHight;
+            short[] frame = new short[n + 4 * w];
+            IntPtr parPtr = Marshal.AllocHGlobal(parLen), dataPtr = Marshal.AllocHGlobal(frame.Length * 2), q = parPtr, r = dataPtr;
+            bool ok = open && n > 0 && D_Next(ref q, parLen, ref r, frame.Length * 2) == 0;
+            if (ok) Marshal.Copy(r, frame, 0, frame.Length);
+            if (open) D_OpenClose();
+            Marshal.FreeHGlobal(headPtr);
+            Marshal.FreeHGlobal(parPtr);
+            Marshal.FreeHGlobal(dataPtr);
+            if (!ok) return bmp;
+            int min = frame[n + 7], span = Math.Max(1, frame[n + 4] - min);
+            Bitmap thumb = new Bitmap(bmp.Width, bmp.Height, PixelFormat.Format24bppRgb);
+            for (int y = 0; y < thumb.Height; y++)
+            {
+                for (int x = 0; x < thumb.Width; x++)
+                {
+                    int v = 255 * (frame[y * head.imgHight / thumb.Height * w + x * w / thumb.Width] - min) / span;
+                    UVCManage.BGR_PIXEL c = bgr_pixels[Math.Max(0, Math.Min(255, v))];
+                    thumb.SetPixel(x, y, Color.FromArgb(c.r, c.g, c.b));
+                }
+            }
+            return thumb;
         }
 
         /// <summary>

@@ -113,6 +113,7 @@ namespace LormeVel
             if (open_dev_timer != null) open_dev_timer.Stop();
             if (VADataTimer != null) VADataTimer.Stop();
             if (VideoTimer != null) VideoTimer.Stop();
+            if (videoForm != null) videoForm.Close();
             StopRead();
             is_open = false;
             WriteIniFile();

@@ -807,15 +807,20 @@ FormMain.form_color_border, 0, System.Windows.Forms.ButtonBorderStyle.Solid);
             panel_video.Visible = false;
         }
 
+        // A step seeks as a drag of the slider does (ValueChanged acts while is_bar_down).
         private void button_q_Click(object sender, System.EventArgs e)
         {
             int vel = (int)multidropSlideBarExt_video.Items[0].Value;
+            is_bar_down = true;
             multidropSlideBarExt_video.Items[0].UpdateValue(vel - 1);
+            is_bar_down = false;
         }
         private void button_h_Click(object sender, System.EventArgs e)
         {
             int vel = (int)multidropSlideBarExt_video.Items[0].Value;
+            is_bar_down = true;
             multidropSlideBarExt_video.Items[0].UpdateValue(vel + 1);
+            is_bar_down = false;
         }
 
         private void panel_video_close_Click(object sender, System.EventArgs e)
@@ -874,7 +879,6 @@ FormMain.form_color_border, 0, System.Windows.Forms.ButtonBorderStyle.Solid);
             if (is_bar_down)
             {
                 int vel = (int)multidropSlideBarExt_video.Items[0].Value;
-                checkBoxEx_model_h.Text = vel+"";
                 modernVideoTime = vel;
                 System.TimeSpan time = new System.TimeSpan(0, 0, modernVideoTime);
                 label_video_time_start.Text = time.Hours.ToString("00") + ":" + time.Minutes.ToString("00") + ":" + time.Seconds.ToString("00");
