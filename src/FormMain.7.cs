@@ -123,6 +123,7 @@ namespace LormeVel
             if (VADataTimer != null) VADataTimer.Stop();
             if (VideoTimer != null) VideoTimer.Stop();
             if (planChartForm != null) planChartForm.Close();
+            if (videoForm != null) videoForm.Close();
             StopRead();
             is_open = false;
             WriteIniFile();
