@@ -661,74 +661,15 @@ namespace LormeVel
             }
             return s_point;
         }
-        /// <summary>
-        /// Maps points from the displayed orientation back to raw data orientation. Without any
-        /// rotation or mirror, each point is copied unchanged. For 90 and 270 degrees, width and
-        /// height are passed swapped, because the displayed frame is transposed. Only the first
-        /// points_len entries are used.
-        /// </summary>
-        private Point[] RevertPoints(Point[] points, int points_len)
-        {
-            Point[] spoint = new Point[points_len];
-            for (int i = 0; i < points_len; i++)
-            {
-                spoint[i].X = (int)points[i].X;
-                spoint[i].Y = (int)points[i].Y;
-                if (ir_isYRoll)
-                {
-                    spoint[i] = RallefenUtils.MyMatrixVary.RotatePoint(points[i], irMatrixRawDataWidth, irMatrixRawDataHeight, 5);
-                }
-                else if (ir_isXRoll)
-                {
-                    spoint[i] = RallefenUtils.MyMatrixVary.RotatePoint(points[i], irMatrixRawDataWidth, irMatrixRawDataHeight , 4);
-                }
-                switch (ir_RotateAngle)
-                {
-                    case 90:
-                        // The inverse rotation for 90 is mode 3. Mode 1 is used for 270.
-                        spoint[i] = RallefenUtils.MyMatrixVary.RotatePoint(points[i], irMatrixRawDataHeight, irMatrixRawDataWidth, 3);
-                        break;
-                    case 180:
-                        spoint[i] = RallefenUtils.MyMatrixVary.RotatePoint(points[i], irMatrixRawDataWidth, irMatrixRawDataHeight, 2);
-                        break;
-                    case 270:
-                        spoint[i] = RallefenUtils.MyMatrixVary.RotatePoint(points[i], irMatrixRawDataHeight, irMatrixRawDataWidth, 1);
-                        break;
-                }
-                if (ir_isXRoll)
-                {
-                    //垂直翻转
-                    if (ir_RotateAngle == 90 || ir_RotateAngle == 270)
-                    {
-                        spoint[i].Y = irRawDataHeight - spoint[i].Y;
-                    }
-                }
-                else if (ir_isYRoll)
-                {
-                    //水平翻转
-                    if (ir_RotateAngle == 90 || ir_RotateAngle == 270)
-                    {
-                        spoint[i].X = irRawDataWidth - spoint[i].X; 
-                    }
-                }
-            }
-
-            return spoint;
-        }
         private void AddArrow(System.Drawing.Point start_pi, System.Drawing.Point end_pi)
         {
             // When the arrow array is full, the request is dropped without any error. The array is
             // never grown.
             if (ir_arry_arrow_len >= ir_arry_arrow_total) return;
-            Point[] point = new Point[2];
             // The start and end points arrive as image-relative display positions. They are scaled
             // to data pixels and then un-rotated and un-mirrored, so that the stored arrow follows
             // later view changes.
-            start_pi = rawToBit(start_pi);
-            end_pi = rawToBit(end_pi);
-            point[0] = start_pi;
-            point[1] = end_pi;
-            Point[] p = RevertPoints(point, 2);
+            Point[] p = { ReductionPoint(rawToBit(start_pi)), ReductionPoint(rawToBit(end_pi)) };
             ARROW_COM arrow = new ARROW_COM();
             //一阶贝塞尔曲线
             arrow.start_point = new Point(p[0].X, p[0].Y);
@@ -860,13 +801,6 @@ namespace LormeVel
             // The sensor-orientation copy goes into ir_arry_shape_video at the same index.
             VideoReductionShape(ir_arry_shape_video, ir_arry_shape, ir_arry_shape_len);
             ir_arry_shape_len++;
-
-            // Several places replace the drawing buffer with a copy sized to a stored shape (often
-            // 2 points); the next drawing writes up to 10 points into it, so it is made full-size.
-            if (ir_draw_shape.shape_points == null || ir_draw_shape.shape_points.Length < 15)
-            {
-                ir_draw_shape.shape_points = new Point[15];
-            }
 
             // The plan chart gets the new item (DeleteSelectShape sends code 1 when it goes).
             IrPlanControl?.Invoke(2, shape.shape_flag, shape.shape_type, shape.type_group_index);

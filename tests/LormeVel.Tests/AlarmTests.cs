@@ -55,8 +55,8 @@ namespace LormeVel.Tests
             Assert.Null(Ui.Get<ParForm>(f, "parForm"));
             INIhelp ini = new INIhelp();
             ini.SetName(Application.StartupPath + "/Data/CA10.dat");
-            Assert.Equal("True", ini.GetValue("CONFIG", "HighWarn"));
-            Assert.Equal("100.0", ini.GetValue("CONFIG", "HighWarnTemp"));
+            // another run may be rewriting the shared file just now
+            Assert.True(Ui.WaitFor(() => ini.GetValue("CONFIG", "HighWarn") == "True" && ini.GetValue("CONFIG", "HighWarnTemp") == "100.0", 2));
             Ui.Click(Ui.Get<Panel>(f, "panel_but_alert"));     // off again
             Assert.False(FormMain.mainData.GbHighWarn);
             f.Close();

@@ -113,8 +113,6 @@ namespace LormeVel.Tests
             Assert.Equal(new Point(0, 1), MyMatrixVary.RotatePoint(new Point(1, 0), 2, 3, 3)); // 270: index 2
             Assert.Equal(new Point(1, 0), MyMatrixVary.RotatePoint(new Point(1, 0), 3, 2, 4));
             Assert.Equal(new Point(1, 1), MyMatrixVary.RotatePoint(new Point(1, 0), 3, 2, 5));
-            // IrForm reaches the same code as RallefenUtils.MyMatrixVary
-            Assert.Equal(new Point(1, 1), RallefenUtils.MyMatrixVary.RotatePoint(new Point(1, 0), 3, 2, 5));
         }
     }
 

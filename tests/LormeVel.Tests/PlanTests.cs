@@ -63,8 +63,8 @@ namespace LormeVel.Tests
             Assert.True(rows.Length > 4);
             Assert.Equal(head.Length, rows[1].Split(',').Length);          // the first row has the task picture and info
             Assert.Equal(head.Length - 2, last.Length);
-            Assert.Equal(max.ToString("0.0"), last[Array.IndexOf(head, "R1Max")]);
-            Assert.Equal(avg.ToString("0.0"), last[Array.IndexOf(head, "R1Avg")]);
+            Assert.Equal(FormMain.UnitConversion(1, max).ToString("0.0"), last[Array.IndexOf(head, "R1Max")]);   // in the unit the shared Data gave
+            Assert.Equal(FormMain.UnitConversion(1, avg).ToString("0.0"), last[Array.IndexOf(head, "R1Avg")]);
             Assert.True(Ui.WaitFor(() => Directory.GetFiles(folder, "*.jpg").Length == 1));
             Assert.Equal(Path.GetFileName(Directory.GetFiles(folder, "*.jpg")[0]), rows[1].Split(',')[head.Length - 2]);
             Assert.False(ir.ir_is_saveCSV);

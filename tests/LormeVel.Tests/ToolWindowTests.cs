@@ -56,6 +56,7 @@ namespace LormeVel.Tests
             FormMain f = Ui.StartLive();
             IrForm ir = Ui.Get<IrForm>(f, "irForm");
             FormMain.mainData.Fixed_temp_max = 80;            // bands are scaled over 20..80 °C
+            FormMain.mainData.TempUnit = 1;                   // whatever the shared Data gave
             Ui.Set(f, "is_show_height_temp", false);          // no max marker over the warm spot
             Ui.Click(Ui.Get<ToolStripMenuItem>(f, "form_temp_block"));
             TempBlockForm tb = Ui.Get<TempBlockForm>(f, "m_TempBlockForm");
