@@ -29,15 +29,6 @@ namespace LormeVel
                     // Label indices are 1-based, so ir_m_fancy_num_label must be at least 1 here,
                     // or the index becomes -1.
                     point_location_show = ir_arry_lable[ir_m_fancy_num_label - 1].point_location;
-                    //调试图片是否颠倒
-                    if (ir_isYRoll)
-                    {
-                        point_location_show = RallefenUtils.MyMatrixVary.RotatePoint(point_location_show, irMatrixRawDataWidth, irMatrixRawDataHeight, 5);
-                    }
-                    else if (ir_isXRoll)
-                    {
-                        point_location_show = RallefenUtils.MyMatrixVary.RotatePoint(point_location_show, irMatrixRawDataWidth, irMatrixRawDataHeight, 4);
-                    }
                     switch (ir_RotateAngle)
                     {
                         case 90:
@@ -49,6 +40,15 @@ namespace LormeVel
                         case 270:
                             point_location_show = RallefenUtils.MyMatrixVary.RotatePoint(point_location_show, irMatrixRawDataWidth, irMatrixRawDataHeight, 3);
                             break;
+                    }
+                    //调试图片是否颠倒
+                    if (ir_isYRoll)
+                    {
+                        point_location_show = RallefenUtils.MyMatrixVary.RotatePoint(point_location_show, irMatrixRawDataWidth, irMatrixRawDataHeight, 5);
+                    }
+                    else if (ir_isXRoll)
+                    {
+                        point_location_show = RallefenUtils.MyMatrixVary.RotatePoint(point_location_show, irMatrixRawDataWidth, irMatrixRawDataHeight, 4);
                     }
                     point_location_show = rawMPointToPic(point_location_show);
                     // Keep the editor inside the picture box. If it would run past the right or
