@@ -27,7 +27,7 @@ namespace LormeVel
                 officialModels.Add("默认");
                 officialModelVals.Add("");
             }
-            formModelNames = m_configLogo == null ? new List<string>() : m_configLogo.ReadKeys("Model");
+            formModelNames = m_configLogo.ReadKeys("Model");
             int index = formModelNames.IndexOf(mainData.FormModelName);
             if (index >= 0)
             {
@@ -60,26 +60,13 @@ namespace LormeVel
         }
 
         /// <summary>
-        /// The _hide file, set up here when ReadInitFile found none.
-        /// </summary>
-        private INIhelp ModelIni()
-        {
-            if (m_configLogo == null)
-            {
-                m_configLogo = new INIhelp();
-                m_configLogo.SetName(System.Windows.Forms.Application.StartupPath + "\\Data\\" + devicenum + "_hide.dat");
-            }
-            return m_configLogo;
-        }
-
-        /// <summary>
         /// Writes the layout into user model index; official models stay as they are.
         /// </summary>
         private void SaveModel(int index)
         {
             if (index < officialModels.Count) return;
             string key = formModelNames[index - officialModels.Count];
-            ModelIni().SetValue("Model", key, ModelValue(ModelManual(m_configLogo.GetValue("Model", key))));
+            m_configLogo.SetValue("Model", key, ModelValue(ModelManual(m_configLogo.GetValue("Model", key))));
             LoadModels();
         }
 
@@ -100,7 +87,6 @@ namespace LormeVel
         /// </summary>
         private void save_as_form_Click(object sender, EventArgs e)
         {
-            ModelIni();
             using (DataCollector dc = new DataCollector())
             {
                 dc.StartPosition = FormStartPosition.CenterParent;
@@ -114,7 +100,6 @@ namespace LormeVel
         private void ModelManage_Click(object sender, EventArgs e)
         {
             if (m_ModelForm != null) return;
-            ModelIni();
             m_ModelForm = new ModelForm(formModelNames, mainData.FormModelName);
             m_ModelForm.MyModelFormOrder += ModelFormOrder;
             m_ModelForm.StartPosition = FormStartPosition.Manual;

@@ -362,7 +362,7 @@ namespace LormeVel
         private void DrawVideoImage(Bitmap bmp_save, Bitmap bmp)
         {
             // All GDI+ drawing goes through this one Graphics object. It is disposed at the
-            // end of the delegate, before the bitmap is saved.
+            // end of this method.
             graphics = System.Drawing.Graphics.FromImage(bmp_save);
             graphics.DrawImage(bmp, 0, 0, videoWidth, videoHeight);
             // These modes are set after the frame has already been drawn, so they affect only
