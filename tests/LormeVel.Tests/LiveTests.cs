@@ -17,7 +17,9 @@ namespace LormeVel.Tests
             Ui.NextFrame(f);
             UVCManage.TEMP_MAX_MIN t = Ui.Get<UVCManage.TEMP_MAX_MIN>(f, "m_tempPoint");
             Assert.True(t.maxTemp > t.minTemp);
-            Assert.Equal(FormMain.UnitConversion(1, t.maxTemp).ToString("0.0") + Ui.Get<string>(f, "tempUnitStr"), Ui.Get<Label>(ir, "label_max_fixed").Text);
+            // the palette bar shows the maximum of the frame on the picture (a newer frame may be in processing)
+            Assert.True(Ui.WaitFor(() => FormMain.UnitConversion(1, Ui.Get<UVCManage.TEMP_MAX_MIN>(f, "m_tempPoint").maxTemp).ToString("0.0")
+                + Ui.Get<string>(f, "tempUnitStr") == Ui.Get<Label>(ir, "label_max_fixed").Text));
 
             UVCManage.Unplug();
             Assert.True(Ui.WaitFor(() => !FormMain.is_open, 10));
