@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
-using System.IO;
 using System.Windows.Forms;
 
 namespace LormeVel
@@ -74,10 +73,8 @@ namespace LormeVel
         {
             if (FormMain.m_blockLut == null)
             {
-                string path = Application.StartupPath + "\\Data\\block_lut.dat";
-                File.Create(path).Close();
                 FormMain.m_blockLut = new INIhelp();
-                FormMain.m_blockLut.SetName(path);
+                FormMain.m_blockLut.SetName(Application.StartupPath + "\\Data\\block_lut.dat");
             }
             FormMain.m_blockLut.SetValue("BLOCK", "Count", cols.Count.ToString());
             for (int i = 0; i < cols.Count; i++)

@@ -7,8 +7,8 @@
 //     the code is regenerated.
 // </auto-generated>
 //------------------------------------------------------------------------------
-// Stand-in: strongly-typed class for Properties/Resources.resx (the original was missing).
-// Every image is a blank transparent placeholder PNG under Resources/.
+// Written anew (the first commit lacks it): strongly-typed class for Properties/Resources.resx.
+// The images are placeholder PNGs under Resources/: blank, or plain colour for the status lights.
 
 namespace LormeVel.Properties {
     using System;

@@ -1,4 +1,5 @@
-// Stand-in for the missing WinUtils.FormUtils: moving and edge-resizing of the borderless forms.
+// WinUtils.FormUtils (missing from the first commit, written anew): moving and edge-resizing of
+// the borderless forms.
 // On Windows (.NET) the drag is handed to the system (ReleaseCapture + WM_SYSCOMMAND). Under Mono,
 // where user32 does not exist, the form follows the mouse until the left button is released.
 using System;
@@ -13,14 +14,6 @@ namespace WinUtils
     /// </summary>
     public enum HTResult
     {
-        Left = 0xF001,
-        Right = 0xF002,
-        Top = 0xF003,
-        TopLeft = 0xF004,
-        TopRight = 0xF005,
-        Bottom = 0xF006,
-        BottomLeft = 0xF007,
-        BottomRight = 0xF008
     }
 
     public static class FormUtils

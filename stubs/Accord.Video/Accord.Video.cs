@@ -94,14 +94,14 @@ namespace Accord.Video
 
 namespace Accord.Video.FFMPEG
 {
-    public enum VideoCodec { Default, MPEG4, H264 }
+    public enum VideoCodec { MPEG4 }
 
     /// <summary>
     /// Writes a video file through ffmpeg: Open starts ffmpeg reading raw BGR24 frames from its
     /// standard input, WriteVideoFrame sends one frame (scaled to the video size if needed) and
-    /// Close ends the input and waits for ffmpeg to finish the file.
+    /// Close ends the input and waits for ffmpeg to finish the file. The codec is MPEG-4.
     /// </summary>
-    public class VideoFileWriter : IDisposable
+    public class VideoFileWriter
     {
         private readonly object sync = new object();
         private Process ffmpeg;
@@ -124,11 +124,9 @@ namespace Accord.Video.FFMPEG
                 // ffmpeg is not under MONO_IOMAP, so Windows separators are turned round here.
                 if (Path.DirectorySeparatorChar == '/')
                     fileName = fileName.Replace('\\', '/');
-                string encoder = codec == VideoCodec.MPEG4 ? "-c:v mpeg4 -q:v 4 "
-                    : codec == VideoCodec.H264 ? "-c:v libx264 " : "";
                 ProcessStartInfo info = new ProcessStartInfo("ffmpeg",
                     "-y -loglevel error -f rawvideo -pix_fmt bgr24 -s " + width + "x" + height
-                    + " -r " + frameRate + " -i - " + encoder + "-pix_fmt yuv420p \""
+                    + " -r " + frameRate + " -i - -c:v mpeg4 -q:v 4 -pix_fmt yuv420p \""
                     + fileName.Replace("\"", "\\\"") + "\"");
                 info.UseShellExecute = false;
                 info.RedirectStandardInput = true;
@@ -192,11 +190,6 @@ namespace Accord.Video.FFMPEG
                     scratch = null;
                 }
             }
-        }
-
-        public void Dispose()
-        {
-            Close();
         }
     }
 }

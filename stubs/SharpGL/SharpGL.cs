@@ -143,19 +143,13 @@ namespace SharpGL.SceneGraph.Effects
 
     public class ArcBallEffect : Effect
     {
-        /// <param name="eyeX">Camera position, target and up vector, as given to the camera.</param>
+        /// <param name="eyeX">Camera position, target and up vector, as given to the camera (unused: no view is drawn).</param>
         public ArcBallEffect(float eyeX, float eyeY, float eyeZ, float targetX, float targetY, float targetZ,
             float upX, float upY, float upZ)
         {
-            Eye = new Vertex(eyeX, eyeY, eyeZ);
-            Target = new Vertex(targetX, targetY, targetZ);
-            Up = new Vertex(upX, upY, upZ);
         }
 
         public ArcBall ArcBall { get; } = new ArcBall();
-        public Vertex Eye { get; }
-        public Vertex Target { get; }
-        public Vertex Up { get; }
     }
 }
 
@@ -170,7 +164,7 @@ namespace SharpGL.SceneGraph.Primitives
 
     /// <summary>
     /// Surface of w × h raw values coloured through the palette. Keeps the latest data and
-    /// drawing parameters. is_update is set by the owner while it swaps the grid.
+    /// smoothing grade. is_update is set by the owner while it swaps the grid.
     /// </summary>
     public class GridElement : SceneElement
     {
@@ -187,13 +181,7 @@ namespace SharpGL.SceneGraph.Primitives
         public int GridHeight { get; private set; }
         public short[] Data { get; private set; }
         public global::UVCManage.BGR_PIXEL[] Palette { get; private set; }
-        public float Max { get; private set; }
-        public float Min { get; private set; }
-        public bool Is2D { get; private set; }
-        /// <summary>Last UpdateGLPar arguments; Smooth is the 3D smoothing grade.</summary>
-        public int ParType { get; private set; }
-        public int ParStart { get; private set; }
-        public int ParEnd { get; private set; }
+        /// <summary>The 3D smoothing grade of the last UpdateGLPar.</summary>
         public int Smooth { get; private set; }
 
         public void GridInit(int w, int h, short[] data)
@@ -205,18 +193,12 @@ namespace SharpGL.SceneGraph.Primitives
 
         public void UpdateGLPar(int type, int start, int end, int dj)
         {
-            ParType = type;
-            ParStart = start;
-            ParEnd = end;
             Smooth = dj;
         }
 
         public void UpdateGL(short[] data, float max, float min, bool is2d)
         {
             Data = data;
-            Max = max;
-            Min = min;
-            Is2D = is2d;
         }
 
         public void CloseGrid()

@@ -1,6 +1,6 @@
 // Stand-in for the camera SDK class UVCManage. It is NOT the maker's SDK and talks to no hardware:
 // it simulates one USB thermal camera so the program can run without the device or native DLL.
-// Only the members that src/ calls are here, plus Unplug()/Plug() for tests.
+// Only the members that src/ calls are here, plus Unplug()/Plug() and a few counters for tests.
 //  - FindDevs lists one camera named "vid_1514&pid_0001"; OpenDev reports 384×288 and starts a
 //    background thread that calls the display callback about 25 times a second with type 4 frames.
 //  - data -> W×(H+4) shorts of raw AD; the image is the first W×H, and in the trailing rows
@@ -57,8 +57,7 @@ public class UVCManage
     public const int RawZero = 5000;        // raw AD of 0 °C (before fix)
     public const float RawPerDegree = 100f; // 0.01 °C per AD step
 
-    // Last commands seen by SetUVC, readable by tests.
-    public static int LastCmd = -1, LastValue;
+    // Commands seen by SetUVC, readable by tests.
     public static int Palette = -1;        // value of the last 0x8800 (palette) command
     public static int ShutterCount;        // number of 0x8000 (shutter) commands
     public static int FramesDelivered;     // frames handed to the callback since start
@@ -194,7 +193,6 @@ public class UVCManage
 
     public static int SetUVC(int cmd, int newValue)
     {
-        LastCmd = cmd; LastValue = newValue;
         if (cmd == 0x8800) Palette = newValue;
         else if (cmd == 0x8000) ShutterCount++;
         return 0;

@@ -101,7 +101,6 @@ static int put(unsigned char **dataBuf, void **in, int at, int size)
 }
 
 int D_getIrDataPar(unsigned char **d, void **o) { return get(d, o, 24, 24); }
-int D_getImageInfo(unsigned char **d, void **o) { return get(d, o, 404, 44); }
 int D_updateFileHead(unsigned char **d, void **i) { return put(d, i, 0, 24); }
 int D_updateIrDataPar(unsigned char **d, void **i) { return put(d, i, 24, 24); }
 int D_updateCameraPar(unsigned char **d, void **i) { return put(d, i, 320, 84); }
