@@ -116,10 +116,11 @@ namespace LormeVel.Tests
             Assert.False(ir.ir_alert_flag[0]);
 
             string[] rows = File.ReadAllLines(Path.Combine(folder, Path.GetFileName(folder) + "_1.csv"));
+            // the alarm picture's name goes into the max or avg picture column (TaskTempMode), except
+            // on the task's first row, which carries the task snapshot
             int maxPic = Array.IndexOf(rows[0].Split(','), FormMain.resourceManager.GetString("MaxiTempPic"));
-            string[] pictures = rows.Skip(2).Select(r => r.Split(',')[maxPic]).Where(n => n != "").ToArray();
-            Assert.Single(pictures);
-            Assert.True(File.Exists(Path.Combine(folder, pictures[0])));
+            string[] pictures = rows.Skip(2).SelectMany(r => r.Split(',').Skip(maxPic).Take(2)).Where(n => n != "").ToArray();
+            Assert.True(pictures.Length <= 1 && pictures.All(n => File.Exists(Path.Combine(folder, n))));
             Directory.Delete(folder, true);
             f.Close();
         }

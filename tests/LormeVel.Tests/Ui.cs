@@ -13,6 +13,12 @@ namespace LormeVel.Tests
     /// </summary>
     static class Ui
     {
+        // The camera's frame thread is stopped before the test host shuts Mono down.
+        static Ui()
+        {
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => { UVCManage.Unplug(); System.Threading.Thread.Sleep(100); };
+        }
+
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
         public static T Get<T>(object o, string name)
