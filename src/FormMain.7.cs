@@ -112,6 +112,12 @@ namespace LormeVel
 
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // A picture being saved (ab) draws through Invoke: let it finish before the window goes.
+            for (int i = 0; i < 300 && is_pic_lock; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
             timeLineTimer.Stop();
             timeLineTimer_1.Stop();
             timeLineTimer_2.Stop();
