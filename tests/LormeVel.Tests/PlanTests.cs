@@ -21,6 +21,7 @@ namespace LormeVel.Tests
         static PlanChartForm OpenPlan(FormMain f)
         {
             FormMain.mainData.TaskPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Task");   // not another run's
+            FormMain.mainData.TaskFrequency = 5;
             Ui.Click(Ui.Get<ToolStripMenuItem>(f, "form_data_collection"));
             PlanChartForm plan = Ui.Get<PlanChartForm>(f, "planChartForm");
             Assert.True(Ui.WaitFor(() => Ui.Get<bool>(plan, "is_load")));
