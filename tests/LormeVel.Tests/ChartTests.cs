@@ -62,10 +62,13 @@ namespace LormeVel.Tests
             Assert.True(Math.Abs(start + peak - hot % w) <= 1 && Math.Abs(y - hot / w) <= 1);
 
             // picking the peak on the chart marks it on the picture; a right click clears it
-            ZedGraph.GraphPane pane = chart1.GraphPane;
-            PointF at = pane.GeneralTransform(peak, profile[peak], ZedGraph.CoordType.AxisXYScale);
-            Ui.Raise(chart1, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, (int)at.X, (int)at.Y, 0));
-            Assert.Equal(new Point(start + peak, y), Ui.Get<Point>(f, "lineDrawPoint"));
+            PointF at = PointF.Empty;
+            Assert.True(Ui.WaitFor(() =>       // once the chart is laid out, a click lands on the peak
+            {
+                at = chart1.GraphPane.GeneralTransform(peak, profile[peak], ZedGraph.CoordType.AxisXYScale);
+                Ui.Raise(chart1, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, (int)at.X, (int)at.Y, 0));
+                return Ui.Get<Point>(f, "lineDrawPoint") == new Point(start + peak, y);
+            }));
             Ui.Raise(chart1, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, (int)at.X, (int)at.Y, 0));
             Assert.Equal(Point.Empty, Ui.Get<Point>(f, "lineDrawPoint"));
 
