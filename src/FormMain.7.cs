@@ -112,12 +112,7 @@ namespace LormeVel
 
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // A picture being saved (ab) draws through Invoke: let it finish before the window goes.
-            for (int i = 0; i < 300 && is_pic_lock; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            is_open = false;
             timeLineTimer.Stop();
             timeLineTimer_1.Stop();
             timeLineTimer_2.Stop();
@@ -128,10 +123,15 @@ namespace LormeVel
             if (open_dev_timer != null) open_dev_timer.Stop();
             if (VADataTimer != null) VADataTimer.Stop();
             if (VideoTimer != null) VideoTimer.Stop();
+            // A picture being saved (ab) draws through Invoke: let it finish before the window goes.
+            for (int i = 0; i < 300 && (is_pic_lock || i < 10); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
             if (planChartForm != null) planChartForm.Close();
             if (videoForm != null) videoForm.Close();
             StopRead();
-            is_open = false;
             WriteIniFile();
         }
 
