@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -48,6 +50,49 @@ namespace LormeVel.Tests
             Ui.Click(Ui.Get<Panel>(dev, "panel_but_close"));
             Assert.Null(Ui.Get<DevForm>(f, "m_DevForm"));
             f.Close();
+        }
+
+        [Fact]
+        public void ConnectingTheSensorBringsItsProbesToThePlanChart()
+        {
+            // stubs/SerialSensor plays a sensor with two probes (about 25 and 35 °C) on a pseudo-terminal
+            string port = Path.Combine(Path.GetTempPath(), "lormevel-sensor-" + Process.GetCurrentProcess().Id);
+            Process sensor = Process.Start(new ProcessStartInfo("python3", "\"" + AppDomain.CurrentDomain.BaseDirectory
+                + "/../../../../../stubs/SerialSensor/sensor.py\" \"" + port + "\" 2") { UseShellExecute = false });
+            try
+            {
+                Assert.True(Ui.WaitFor(() => File.Exists(port)));
+                FormMain f = Ui.StartLive();
+                CurveList curves = Curves(f);
+                INIhelp config = Ui.Get<INIhelp>(f, "m_config");
+                config.SetValue("CONFIG", "SensorPort", port);
+                DevForm dev = OpenDev(f);
+                try
+                {
+                    Ui.Click(Ui.Get<Panel>(dev, "panel_but_temp_connect"));
+                }
+                finally
+                {
+                    config.SetValue("CONFIG", "SensorPort", "");
+                }
+                Assert.True(FormMain.is_sensor_temp_c);
+                Assert.Equal(2, FormMain.externalSensorCount);
+                CurveItem at1 = curves["AT1"], at2 = curves["AT2"];
+                Assert.True(Ui.WaitFor(() => Last(at1) >= 23 && Last(at1) <= 27 && Last(at2) >= 33 && Last(at2) <= 37));
+                double t1 = Last(at1);
+                Assert.True(Ui.WaitFor(() => Last(at1) != t1));      // the readings move
+
+                Ui.Click(Ui.Get<Panel>(dev, "panel_but_temp_connect"));
+                Assert.False(FormMain.is_sensor_temp_c);
+                Assert.Null(curves["AT1"]);
+                Ui.Click(Ui.Get<Panel>(dev, "panel_but_close"));
+                f.Close();
+            }
+            finally
+            {
+                sensor.Kill();
+                File.Delete(port);
+            }
         }
 
         [Fact]
