@@ -77,18 +77,26 @@ namespace LormeVel
                     planTimeTimer.Interval = 1000 / mainData.TaskFrequency;
                     break;
                 case (int)TransferPlanType.TYPE_Picture:
-                    while (is_pic_lock) System.Threading.Thread.Sleep(10);
-                    saveFilePath = file;
-                    TakePlanPicture();
+                    while (!TakePlanPicture(file)) System.Threading.Thread.Sleep(10);
                     break;
             }
         }
 
-        private void TakePlanPicture()
+        /// <summary>
+        /// A task picture to file ("" names it by the time) unless one is being taken: the task
+        /// snapshot and an alarm picture share saveFilePath, so only one takes it at a time.
+        /// </summary>
+        private bool TakePlanPicture(string file)
         {
-            is_pic_lock = true;
+            lock (planTemps)
+            {
+                if (is_pic_lock) return false;
+                is_pic_lock = true;
+            }
+            saveFilePath = file;
             is_pictures_csv = true;
             new System.Threading.Thread(ab).Start();
+            return true;
         }
 
         /// <summary>
@@ -161,7 +169,7 @@ namespace LormeVel
                 }
                 if (alarm && picture)
                 {
-                    TakePlanPicture();
+                    TakePlanPicture("");
                 }
                 string jpgName = saveFilePathCSV == "" ? "" : Path.GetFileName(saveFilePathCSV);
                 saveFilePathCSV = "";
