@@ -13,10 +13,17 @@ namespace LormeVel.Tests
     /// </summary>
     static class Ui
     {
-        // The camera's frame thread is stopped before the test host shuts Mono down.
+        // The camera's frame thread is ended before the tests' domain is unloaded: Mono aborts a
+        // thread still running there, and that abort can crash the test host.
         static Ui()
         {
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => { UVCManage.Unplug(); System.Threading.Thread.Sleep(100); };
+            EventHandler stop = (s, e) =>
+            {
+                UVCManage.Unplug();
+                Get<System.Threading.Thread>(typeof(UVCManage), "frameThread")?.Join(2000);
+            };
+            AppDomain.CurrentDomain.DomainUnload += stop;
+            AppDomain.CurrentDomain.ProcessExit += stop;
         }
 
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
