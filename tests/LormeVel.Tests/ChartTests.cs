@@ -66,6 +66,8 @@ namespace LormeVel.Tests
             Assert.True(Ui.WaitFor(() =>       // once the chart is laid out, a click lands on the peak
             {
                 at = chart1.GraphPane.GeneralTransform(peak, profile[peak], ZedGraph.CoordType.AxisXYScale);
+                // a point picked before that is cleared first, or the chart would not report the peak again
+                Ui.Raise(chart1, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, (int)at.X, (int)at.Y, 0));
                 Ui.Raise(chart1, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, (int)at.X, (int)at.Y, 0));
                 return Ui.Get<Point>(f, "lineDrawPoint") == new Point(start + peak, y);
             }));
