@@ -158,22 +158,24 @@ namespace LormeVel
                     planTemps[planTempIndex + i] = UnitConversion(1, planSensorTemps[i]);
                 }
 
-                bool picture = irForm.ir_is_saveCSV && !is_pic_lock, alarm = false;
+                bool[] over = new bool[planAlertTemps.Length];
+                bool alarm = false;
                 for (int i = 0; i < planAlertTemps.Length; i++)
                 {
                     if (float.IsNaN(planAlertTemps[i])) continue;
-                    bool over = form.SlotTemp(planTemps, i) > UnitConversion(1, planAlertTemps[i]);
-                    irForm.ir_alert_flag[i] = over;
-                    alarm |= over && !planAlertOver[i];
-                    planAlertOver[i] = over && (planAlertOver[i] || picture);
-                }
-                if (alarm && picture)
-                {
-                    TakePlanPicture("");
+                    over[i] = form.SlotTemp(planTemps, i) > UnitConversion(1, planAlertTemps[i]);
+                    irForm.ir_alert_flag[i] = over[i];
+                    alarm |= over[i] && !planAlertOver[i];
                 }
                 string jpgName = saveFilePathCSV == "" ? "" : Path.GetFileName(saveFilePathCSV);
                 saveFilePathCSV = "";
                 form.UpdateTemp(planTemps, jpgName, mainData.TempUnit, 0);
+                // after the sample, which makes the task folder; a picture not taken now is tried again
+                bool picture = alarm && irForm.ir_is_saveCSV && TakePlanPicture("");
+                for (int i = 0; i < over.Length; i++)
+                {
+                    planAlertOver[i] = over[i] && (planAlertOver[i] || picture);
+                }
             }
         }
 
