@@ -65,9 +65,9 @@ namespace LormeVel.Tests
             PointF at = PointF.Empty;
             Assert.True(Ui.WaitFor(() =>       // once the chart is laid out, a click lands on the peak
             {
+                // the peak can lie on the plot's top edge, so the click is rounded down into the plot, not up out of it
                 at = chart1.GraphPane.GeneralTransform(peak, profile[peak], ZedGraph.CoordType.AxisXYScale);
-                // a point picked before that is cleared first, or the chart would not report the peak again
-                Ui.Raise(chart1, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, (int)at.X, (int)at.Y, 0));
+                at = new PointF((float)Math.Round(at.X), (float)Math.Ceiling(at.Y));
                 Ui.Raise(chart1, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, (int)at.X, (int)at.Y, 0));
                 return Ui.Get<Point>(f, "lineDrawPoint") == new Point(start + peak, y);
             }));
