@@ -78,7 +78,7 @@ namespace LormeVel
                 {
                     is_pic_lock = true;
                     is_pictures = true;
-                    new Thread(ab).Start();
+                    new Thread(ab) { IsBackground = true }.Start();
                 }
             }
             else if (is_alarm)

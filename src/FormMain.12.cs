@@ -95,7 +95,7 @@ namespace LormeVel
             }
             saveFilePath = file;
             is_pictures_csv = true;
-            new System.Threading.Thread(ab).Start();
+            new System.Threading.Thread(ab) { IsBackground = true }.Start();
             return true;
         }
 

@@ -74,17 +74,19 @@ namespace LormeVel
                     continue;
                 }
                 M_serialPort = sp;
-                // Mono's SerialPort raises no DataReceived, so a thread reads the lines.
+                // Mono's SerialPort raises no DataReceived, so a thread reads the lines; it closes
+                // the port itself once disconnected, as a close under its read would free the fd.
                 new Thread(() =>
                 {
                     try
                     {
-                        while (sp.IsOpen)
+                        while (M_serialPort == sp)
                         {
                             try { ReadSensor(sp.ReadLine()); } catch (TimeoutException) { }
                         }
                     }
                     catch (Exception) { }
+                    sp.Close();
                 }) { IsBackground = true }.Start();
                 for (int i = 0; planChartForm != null && i < externalSensorCount; i++)
                 {
@@ -117,7 +119,6 @@ namespace LormeVel
                 planChartForm.RemoveShape(Sensor_show_Num + 1 + i);
             }
             externalSensorCount = 0;
-            M_serialPort.Close();
             M_serialPort = null;
         }
 

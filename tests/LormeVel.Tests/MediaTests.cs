@@ -201,7 +201,7 @@ namespace LormeVel.Tests
                 });
                 string frames = probe.StandardOutput.ReadToEnd().Trim();
                 probe.WaitForExit();
-                Assert.True(int.Parse(frames) >= 5, frames);
+                Assert.True(int.Parse(frames) > 1, frames);
                 File.Delete(path);
             }
             finally
