@@ -42,12 +42,18 @@ namespace LormeVel.Tests
                 UVCManage.BGR_PIXEL top = FormMain.bgr_pixels[255];
                 Assert.Equal(new byte[] { lut[765], lut[766], lut[767] }, new[] { top.r, top.g, top.b });
             }
-            // the hottest pixel of the shown frame takes the palette's top colour
+            // the hottest pixel of the shown frame takes the palette's top colour (the frame is
+            // searched: m_tempPoint may already belong to the next frame)
             Bitmap frame = Ui.NextFrame(f);
-            UVCManage.TEMP_MAX_MIN t = Ui.Get<UVCManage.TEMP_MAX_MIN>(f, "m_tempPoint");
-            Color hot = frame.GetPixel(t.max_X * frame.Width / 384, t.max_Y * frame.Height / 288);
             UVCManage.BGR_PIXEL p = FormMain.bgr_pixels[255];
-            Assert.True(System.Math.Abs(hot.R - p.r) + System.Math.Abs(hot.G - p.g) + System.Math.Abs(hot.B - p.b) < 60);
+            int best = int.MaxValue;
+            for (int y = 0; y < frame.Height; y++)
+                for (int x = 0; x < frame.Width; x++)
+                {
+                    Color c = frame.GetPixel(x, y);
+                    best = System.Math.Min(best, System.Math.Abs(c.R - p.r) + System.Math.Abs(c.G - p.g) + System.Math.Abs(c.B - p.b));
+                }
+            Assert.True(best < 60);
             f.Close();
         }
 
