@@ -74,9 +74,8 @@ namespace LormeVel
                 gtsLastSound = DateTime.Now;
                 gWarningSound.Play();
                 gbSoundWarningPlaying = true;
-                if (mainData.IsExceedTempPic && m_tempPoint.maxTemp > mainData.TempPicVal && !is_pic_lock)
+                if (mainData.IsExceedTempPic && m_tempPoint.maxTemp > mainData.TempPicVal && TakePicLock())
                 {
-                    is_pic_lock = true;
                     is_pictures = true;
                     new Thread(ab) { IsBackground = true }.Start();
                 }

@@ -58,8 +58,7 @@ namespace LormeVel
             {
                 case 1:
                     // ab() draws through Invoke, so it runs off the UI thread; it frees the lock.
-                    if (is_pic_lock) return;
-                    is_pic_lock = true;
+                    if (!TakePicLock()) return;
                     new Thread(ab) { IsBackground = true }.Start();
                     break;
                 case 2:

@@ -82,17 +82,29 @@ namespace LormeVel
             }
         }
 
+        readonly object picLock = new object();
+
         /// <summary>
-        /// A task picture to file ("" names it by the time) unless one is being taken: the task
-        /// snapshot and an alarm picture share saveFilePath, so only one takes it at a time.
+        /// Takes the picture lock that ab() frees, unless a picture is being taken: the snapshot,
+        /// the alarm pictures and the task snapshot share saveFilePath, from the UI and the task
+        /// sampler, so only one takes it at a time.
         /// </summary>
-        private bool TakePlanPicture(string file)
+        private bool TakePicLock()
         {
-            lock (planTemps)
+            lock (picLock)
             {
                 if (is_pic_lock) return false;
                 is_pic_lock = true;
+                return true;
             }
+        }
+
+        /// <summary>
+        /// A task picture to file ("" names it by the time) unless one is being taken.
+        /// </summary>
+        private bool TakePlanPicture(string file)
+        {
+            if (!TakePicLock()) return false;
             saveFilePath = file;
             is_pictures_csv = true;
             new System.Threading.Thread(ab) { IsBackground = true }.Start();
