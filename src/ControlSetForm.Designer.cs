@@ -62,6 +62,7 @@ namespace LormeVel
             this.but_ok = new System.Windows.Forms.Button();
             this.but_cancel = new System.Windows.Forms.Button();
             this.checkBox_update = new System.Windows.Forms.CheckBox();
+            this.checkBox_point = new System.Windows.Forms.CheckBox();
             this.panel_top.SuspendLayout();
             this.panel_fill.SuspendLayout();
             this.SuspendLayout();
@@ -132,6 +133,7 @@ namespace LormeVel
             this.panel_fill.Controls.Add(this.but_ok);
             this.panel_fill.Controls.Add(this.but_cancel);
             this.panel_fill.Controls.Add(this.checkBox_update);
+            this.panel_fill.Controls.Add(this.checkBox_point);
             this.panel_fill.Name = "panel_fill";
             // 
             // label_lang
@@ -388,6 +390,12 @@ namespace LormeVel
             this.checkBox_update.ForeColor = System.Drawing.Color.White;
             this.checkBox_update.Name = "checkBox_update";
             // 
+            // checkBox_point
+            // 
+            resources.ApplyResources(this.checkBox_point, "checkBox_point");
+            this.checkBox_point.ForeColor = System.Drawing.Color.White;
+            this.checkBox_point.Name = "checkBox_point";
+            // 
             // ControlSetForm
             // 
             resources.ApplyResources(this, "$this");
@@ -455,5 +463,6 @@ namespace LormeVel
         private System.Windows.Forms.Button but_ok;
         private System.Windows.Forms.Button but_cancel;
         private System.Windows.Forms.CheckBox checkBox_update;
+        private System.Windows.Forms.CheckBox checkBox_point;
     }
 }

@@ -48,6 +48,7 @@ namespace LormeVel
             comboBox_sound.SelectedItem = sett.GsWarningSoundName;
             ShowNum(textBox_interval, sett.GdSoundIntervalSeconds);
             checkBox_update.Checked = sett.AutoExamineUpdate == 1;
+            checkBox_point.Checked = sett.IsPointTemp;
             ShowNum(textBox_emiss, sett.DevEmissivity);
             ShowNum(textBox_humi, sett.DevHumidity);
             ShowNum(textBox_air, FormMain.UnitConversion(1, sett.DevAmbientTemp));
@@ -84,6 +85,7 @@ namespace LormeVel
             sett.GsWarningSoundName = (string)comboBox_sound.SelectedItem;
             if (Num(textBox_interval, 1, 3600, out v)) sett.GdSoundIntervalSeconds = v;
             sett.AutoExamineUpdate = checkBox_update.Checked ? 1 : 0;
+            sett.IsPointTemp = checkBox_point.Checked;
             // 设备参数: emissivity and humidity are fractions; the distance goes to the camera as Int16.
             if (Num(textBox_emiss, 0.01f, 1, out v)) sett.DevEmissivity = v;
             if (Num(textBox_humi, 0, 1, out v)) sett.DevHumidity = v;

@@ -399,7 +399,8 @@ namespace LormeVel
             Marshal.FreeHGlobal(dataPtr);
             if (!ok) return bmp;
             int min = frame[n + 7], span = Math.Max(1, frame[n + 4] - min);
-            Bitmap thumb = new Bitmap(bmp.Width, bmp.Height, PixelFormat.Format24bppRgb);
+            // 32 bpp: libgdiplus draws no 24 bpp picture onto a window, and loses the rest of its paint.
+            Bitmap thumb = new Bitmap(bmp.Width, bmp.Height, PixelFormat.Format32bppArgb);
             for (int y = 0; y < thumb.Height; y++)
             {
                 for (int x = 0; x < thumb.Width; x++)

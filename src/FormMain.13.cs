@@ -54,7 +54,8 @@ namespace LormeVel
                     lineDrawPoint = val2 >= 0 && val2 < linePointList.Count ? linePointList[val2] : new Point(0, 0);
                     break;
                 case 1:
-                    // A line drawn with fun code 1 comes back through IrShowComparedForm.
+                    // A line drawn with fun code 1 comes back through IrShowComparedForm, which sets
+                    // the code back, so that later shapes open no chart.
                     irForm.ir_m_fun_code = 1;
                     if (irForm.ir_down_code != DOWN_CODE.Line)
                     {
@@ -170,6 +171,7 @@ namespace LormeVel
                 myChartForm.ChangeLine(true, "L" + type_group_index, chart_flag - 1);
                 myChartForm.chart_flag = chart_flag;
                 lineTempIndex = chart_flag;
+                irForm.ir_m_fun_code = 0;
                 return 0;
             }
             int n = m_ChartForm_1 == null ? 1 : m_ChartForm_2 == null ? 2 : m_ChartForm_3 == null ? 3 : 0;
@@ -178,6 +180,8 @@ namespace LormeVel
                 return 0;
             }
             MyChartForm chart = new MyChartForm(0, 0, type_group_index, chart_flag, chart_type, mainData.TempUnit, mainData.Language1, shape_type);
+            // its title and the timer that moves its time labels
+            chart.SetMyChartForm(0, 0, type_group_index, chart_flag, chart_type, mainData.TempUnit, mainData.Language1, shape_type);
             System.Timers.Timer timer = n == 1 ? timeLineTimer_1 : n == 2 ? timeLineTimer_2 : timeLineTimer_3;
             if (n == 1) m_ChartForm_1 = chart; else if (n == 2) m_ChartForm_2 = chart; else m_ChartForm_3 = chart;
             ElapsedEventHandler tick = (s, e) => ComparedChartTimer(chart);

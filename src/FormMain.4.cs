@@ -603,8 +603,8 @@ namespace LormeVel {
                 Console.WriteLine("ReadInitFile==========="+ ex.ToString());
                 mainData.TaskFrequency = 5;
             }
-            // Values above 5 are capped at 5. Smaller and negative values are not changed.
-            if (mainData.TaskFrequency > 5)
+            // Values above 5 are capped at 5, and 0 or less, which the timer cannot take, are 5 too.
+            if (mainData.TaskFrequency > 5 || mainData.TaskFrequency <= 0)
             {
                 mainData.TaskFrequency = 5;
             }
@@ -1122,7 +1122,7 @@ namespace LormeVel {
                     parForm.Size = Sz;
                 }
 
-                foreach (Form f in new Form[] { m_ModelForm, m_DevForm, m_ChartForm_1, m_ChartForm_2, m_ChartForm_3, urf })
+                foreach (Form f in new Form[] { m_ModelForm, m_DevForm, m_ChartForm_1, m_ChartForm_2, m_ChartForm_3, urf, m_TempBlockForm })
                 {
                     if (f == null || f.IsDisposed) continue;
                     Local = f.Location;
@@ -1161,6 +1161,7 @@ namespace LormeVel {
             if (!mainData.IsPointTemp.Equals(settData.IsPointTemp))
             {
                 mainData.IsPointTemp = settData.IsPointTemp;
+                irForm.ir_IsPointTemp = mainData.IsPointTemp;
                 
             }
 

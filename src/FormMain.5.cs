@@ -458,19 +458,7 @@ namespace LormeVel
                     e = rawShapeToVideo(e);
 
                     DrawUArrowF(graphics, new Pen(irForm.ir_arry_arrow[i].arrow_color), o, e);
-
-                    // ir_m_fancy_num_arrow is 1-based, so the selected arrow gets a 15x15 box
-                    // with a cross drawn over it. The box sits 5 px right of and 5 px above
-                    // the arrow start.
-                    if (irForm.ir_is_select_arrow && irForm.ir_m_fancy_num_arrow - 1 == i)
-                    {
-                        graphics.DrawRectangle(penSolidWhite, o.X + 5, o.Y - 5, 15, 15);
-                        graphics.DrawRectangle(penSolidBlack_delete, o.X + 5, o.Y - 5, 15, 15);
-                        graphics.DrawLine(penSolidWhite, o.X + 5, o.Y - 5, o.X + 5 + 15, o.Y - 5 + 15); //绘制红线
-                        graphics.DrawLine(penSolidBlack_delete, o.X + 5, o.Y - 5, o.X + 5 + 15, o.Y - 5 + 15); //绘制红线
-                        graphics.DrawLine(penSolidWhite, o.X + 5 + 15, o.Y - 5, o.X + 5, o.Y - 5 + 15);
-                        graphics.DrawLine(penSolidBlack_delete, o.X + 5 + 15, o.Y - 5, o.X + 5, o.Y - 5 + 15);
-                    }
+                    // The selected arrow's delete icon is drawn by IrForm, on the picture's scale.
                 }
             }
             Pen pen1 = penSolidWhite;

@@ -39,7 +39,7 @@ namespace LormeVel
         /// Draws outlined text: four times in the outer brush, one pixel left, right, up and down,
         /// then once in the fill brush at the point itself.
         /// </summary>
-        private void M_DarwString(Graphics g, Font font, Point point, string text, Brush bru_outer, Brush bru_fill)
+        public static void M_DarwString(Graphics g, Font font, Point point, string text, Brush bru_outer, Brush bru_fill)
         {
             g.SmoothingMode = SmoothingMode.HighQuality;
             g.InterpolationMode = InterpolationMode.HighQualityBilinear;

@@ -41,12 +41,16 @@ namespace LormeVel
                 colors[i] = Color.FromArgb(c(5), c(3), c(1));
             }
 
+            // Outlines are drawn white or red, then dashed black over that, as IrForm draws them.
+            penSolidBlack.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+
             irForm = new IrForm();
             irForm.IrUpdateButImg += UpdateButImg;
             irForm.IrInstruction += IrInstruction;
             irForm.IrPlanControl += IrPlanControl;
             irForm.IrShowComparedForm += IrShowComparedForm;
             irForm.IrGetSett += () => mainData;
+            irForm.ir_IsPointTemp = mainData.IsPointTemp;
             irForm.TopLevel = false;
             irForm.FormBorderStyle = FormBorderStyle.None;
             irForm.Dock = DockStyle.Fill;
@@ -258,10 +262,27 @@ namespace LormeVel
                     case 180: show.RotateFlip(RotateFlipType.Rotate180FlipNone); break;
                     case 270: show.RotateFlip(RotateFlipType.Rotate270FlipNone); break;
                 }
+                Point pt = irForm.ir_point_raw_location;
+                irForm.ir_point_temp = mLastThermImage[pt.Y * irForm.irMatrixRawDataWidth + pt.X];
+                if (irForm.ir_isXRoll || irForm.ir_isYRoll)
+                {
+                    // libgdiplus ignores a flip of a bitmap drawn on through Graphics; its clone flips.
+                    Bitmap drawn = show;
+                    show = (Bitmap)drawn.Clone();
+                    drawn.Dispose();
+                }
                 if (irForm.ir_isXRoll) show.RotateFlip(RotateFlipType.RotateNoneFlipX);
                 if (irForm.ir_isYRoll) show.RotateFlip(RotateFlipType.RotateNoneFlipY);
                 if (imgZoomForm != null) UpdateZoomImg(show);
 
+                if (!irForm.ir_is_fixed_temp_w && !is_tempBlock)
+                {
+                    // The handles of the palette bar show the temperatures they were dragged to, else
+                    // the frame's range.
+                    bool dragged = irForm.ir_temp_width_max + irForm.ir_temp_width_min != 0;
+                    irForm.setLabel_lut_adjust_max_text(UnitConversion(1, dragged ? lut_adjust_temp_max : m_tempPoint.maxTemp).ToString("0.0"));
+                    irForm.setLabel_lut_adjust_min_text(UnitConversion(1, dragged ? lut_adjust_temp_min : m_tempPoint.minTemp).ToString("0.0"));
+                }
                 Bitmap old = showBit;
                 showBit = show;
                 irForm.setImage(show, UnitConversion(1, m_tempPoint.maxTemp).ToString("0.0") + tempUnitStr,

@@ -964,7 +964,8 @@ namespace LormeVel
         /// label_location, the press point in picture-box coordinates); the point is stored in raw
         /// sensor coordinates, which M_isContain and FormMain turn for display. Otherwise labelNum
         /// is the 1-based label to change: empty text deletes it, other text replaces text, font
-        /// and colour. label_width/label_hight are the measured text size in screen pixels.
+        /// and colour. label_width/label_hight are the text's size as FormMain draws it into the
+        /// frame, in picture-box pixels.
         /// </summary>
         private void AddLable(int labelNum)
         {
@@ -990,8 +991,8 @@ namespace LormeVel
                         size = g.MeasureString(ir_arry_lable[labelNum - 1].label_str, ir_arry_lable[labelNum - 1].label_font);
                     }
                     // +1 before truncating keeps the hit box from being smaller than the text.
-                    ir_arry_lable[labelNum - 1].label_width = (int)(size.Width + 1);
-                    ir_arry_lable[labelNum - 1].label_hight = (int)(size.Height + 1);
+                    ir_arry_lable[labelNum - 1].label_width = (int)(size.Width * FrameToShow() + 1);
+                    ir_arry_lable[labelNum - 1].label_hight = (int)(size.Height * FrameToShow() + 1);
                 }
                 // No selection stays attached to an index that may have moved.
                 shapeCancelSelect();
@@ -1014,8 +1015,8 @@ namespace LormeVel
             {
                 size = g.MeasureString(temp.label_str, temp.label_font);
             }
-            temp.label_width = (int)(size.Width + 1);
-            temp.label_hight = (int)(size.Height + 1);
+            temp.label_width = (int)(size.Width * FrameToShow() + 1);
+            temp.label_hight = (int)(size.Height * FrameToShow() + 1);
             temp.label_num = ir_arry_lable_len + 1;
             temp.is_draw = true;
             ir_arry_lable[ir_arry_lable_len] = temp;

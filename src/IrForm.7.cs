@@ -11,6 +11,13 @@ namespace LormeVel
         private Pen penSolidBlack = new Pen(Color.Black, 1) { DashStyle = DashStyle.Dash };
         private Pen penSolidBlack_delete = new Pen(Color.Red, 1);
         private Pen pen_Stretch = new Pen(Color.Lime, 1);
+        private Font tempTextFont = new Font("微软雅黑", 10, FontStyle.Regular);
+
+        /// <summary>
+        /// 点测温: the temperature (°C) of the pixel under the cursor (ir_point_raw_location) in the
+        /// frame shown; FormMain sets it with each frame.
+        /// </summary>
+        public float ir_point_temp;
 
         /// <summary>
         /// Slot of the selected shape. ir_m_selected_num is its shape_flag, an ID that no longer
@@ -32,7 +39,8 @@ namespace LormeVel
         /// 实时图层: what the mouse is doing, over the frame FormMain drew with the stored shapes,
         /// points, labels and arrows. The shape being drawn and the selected shape (ir_draw_shape,
         /// shown coordinates without the centring margin), with the handles and delete icons
-        /// M_isContain hits; the arrow being drawn or moved; the selected label and point.
+        /// M_isContain hits; the arrow being drawn or moved; the selected label and point; the
+        /// temperature under the cursor while the point temperature is on and no tool is picked.
         /// </summary>
         private void pictureBox_display_Paint(object sender, PaintEventArgs e)
         {
@@ -62,13 +70,22 @@ namespace LormeVel
                     FormMain.DrawUArrowF(g, pen, s, d);
                 }
             }
+            //箭头的删除图标 (ir_m_fancy_num_arrow is 1-based): 5 px right of and above its start
+            if (ir_is_select_arrow && ir_m_fancy_num_arrow >= 1)
+            {
+                Point s = ShowPoint(ir_arry_arrow[ir_m_fancy_num_arrow - 1].start_point);
+                DrawDelete(g, s.X + 5, s.Y - 5);
+            }
             //标签
             if (ir_is_select_lable)
             {
                 Point p = ShowPoint(ir_select_label.point_location);
                 if (ir_cursor_code == FormMain.DRAW_CODE.SelsectLabel && ir_select_label.label_font != null)
                 {
-                    g.DrawString(ir_select_label.label_str, ir_select_label.label_font, new SolidBrush(ir_select_label.label_color), p);
+                    using (Font font = new Font(ir_select_label.label_font.FontFamily, ir_select_label.label_font.Size * FrameToShow(), ir_select_label.label_font.Style))
+                    {
+                        g.DrawString(ir_select_label.label_str, font, new SolidBrush(ir_select_label.label_color), p);
+                    }
                 }
                 g.DrawRectangle(penSolidBlack, p.X, p.Y, ir_select_label.label_width, ir_select_label.label_hight);
                 DrawDelete(g, p.X + ir_select_label.label_width + 5, p.Y - 5);
@@ -79,6 +96,12 @@ namespace LormeVel
                 Point p = ShowPoint(ir_select_point);
                 g.DrawRectangle(pen_Stretch, p.X - 5, p.Y - 5, 10, 10);
                 DrawDelete(g, p.X + 15, p.Y - 20);
+            }
+            //点测温
+            if (ir_IsPointTemp && ir_is_show_point_temp && ir_cursor_code == FormMain.DRAW_CODE.None)
+            {
+                FormMain.M_DarwString(g, tempTextFont, new Point(ir_point_temp_location.X + offset_x, ir_point_temp_location.Y + offset_y),
+                    FormMain.UnitConversion(1, ir_point_temp).ToString("0.0") + tempUnitStr, Brushes.Black, Brushes.White);
             }
         }
 
@@ -164,6 +187,15 @@ namespace LormeVel
             g.DrawRectangle(penSolidBlack_delete, x, y, 15, 15);
             g.DrawLine(penSolidBlack_delete, x, y, x + 15, y + 15);
             g.DrawLine(penSolidBlack_delete, x + 15, y, x, y + 15);
+        }
+
+        /// <summary>
+        /// Picture-box pixels per pixel of the frame FormMain draws into (videoWidth wide for the
+        /// raw width), turned as the picture is.
+        /// </summary>
+        private float FrameToShow()
+        {
+            return imgShowWidth * irRawDataWidth / (float)(irMatrixRawDataWidth * ((FormMain)ParentForm).videoWidth);
         }
 
         /// <summary>

@@ -73,7 +73,7 @@ namespace LormeVel
 
         public FormMain.FUN_MODEL ir_m_fun_model = FormMain.FUN_MODEL.Leakage;
 
-        public bool ir_is_show_point_temp = true;//是否显示点测温
+        public bool ir_is_show_point_temp;//是否显示点测温
         public Point ir_point_temp_location = new Point(0, 0);//点测温位置
         public Point ir_point_raw_location = new Point(0, 0);
 

@@ -705,15 +705,15 @@ namespace LormeVel
         #region 确定按钮
         private void but_ok_Click(object sender, System.EventArgs e)
         {
-            // The global threshold and the rate are checked first. A bad value marks the box red
-            // and nothing is applied.
+            // The global threshold and the rate (a number above 0) are checked first. A bad value
+            // marks the box red and nothing is applied.
             if (!float.TryParse(textBox_h_temp.Text, out m_tempPicVal))
             {
                 textBox_h_temp.BorderColor = Color.Red;
                 return;
             }
             int frequency_unit = comboBoxUnit.SelectedIndex;
-            if (!float.TryParse(textBox_val.Text, out m_taskFrequency))
+            if (!float.TryParse(textBox_val.Text, out m_taskFrequency) || m_taskFrequency <= 0)
             {
                 textBox_val.BorderColor = Color.Red;
                 return;

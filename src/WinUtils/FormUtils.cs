@@ -31,7 +31,9 @@ namespace WinUtils
         private static readonly bool useUser32 =
             Environment.OSVersion.Platform == PlatformID.Win32NT && Type.GetType("Mono.Runtime") == null;
 
-        // The drag in progress, so MouseMove handlers that call back in are ignored.
+        // The drag in progress, so MouseMove handlers that call back in are ignored. A resize
+        // takes over a move that the same press started: Mono sends the form the parent
+        // notification (which ImgZoomForm answers with a move) before the edge's MouseDown.
         private static Tracker tracking;
 
         /// <summary>拖动窗口 (left button held)</summary>
@@ -69,10 +71,11 @@ namespace WinUtils
             }
             Control c = Control.FromHandle(hwnd);
             Form form = c as Form ?? c?.FindForm();
-            if (form == null || tracking != null || Control.MouseButtons != MouseButtons.Left)
+            if (form == null || tracking != null && (edge == 0 || tracking.edge != 0) || Control.MouseButtons != MouseButtons.Left)
             {
                 return;
             }
+            if (tracking != null) Application.RemoveMessageFilter(tracking);
             tracking = new Tracker(form, edge);
             Application.AddMessageFilter(tracking);
         }
@@ -84,7 +87,7 @@ namespace WinUtils
         private class Tracker : IMessageFilter
         {
             private readonly Form form;
-            private readonly int edge;
+            public readonly int edge;
             private readonly Point start = Control.MousePosition;
             private readonly Rectangle b0;
 

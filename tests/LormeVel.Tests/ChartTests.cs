@@ -51,6 +51,8 @@ namespace LormeVel.Tests
             int hot = Array.IndexOf(t, t.Max()), w = ir.irRawDataWidth;
             int x0 = Math.Max(0, hot % w - 40), x1 = Math.Min(w - 1, hot % w + 40);
             SHAPE_COM line = AddShape(ir, 1, new Point(x0, hot / w), new Point(x1, hot / w));
+            AddShape(ir, 3, new Point(20, 20), new Point(60, 50));       // a plain ellipse after it opens no chart
+            Assert.Null(Ui.Get<MyChartForm>(f, "m_ChartForm_1"));
 
             Chart chart1 = Ui.Get<Chart>(chart, "chart1");
             int y = line.shape_points[0].Y, start = line.shape_points[0].X, end = line.shape_points[1].X;
@@ -100,6 +102,9 @@ namespace LormeVel.Tests
             Assert.True(Ui.WaitFor(() => samples() >= 2));
             int n = samples();
             Assert.True(Ui.WaitFor(() => samples() > n));
+            // its time labels show the last minute up to now
+            Label start = Ui.Get<Label>(area, "start_time");
+            Assert.True(Ui.WaitFor(() => start.Text == DateTime.Now.AddMinutes(-1).ToString("HH:mm:ss")));
 
             float[] t = HoldFrame(f);
             Point a = box.shape_points[0], b = box.shape_points[1];

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
@@ -42,18 +43,20 @@ namespace LormeVel.Tests
                 UVCManage.BGR_PIXEL top = FormMain.bgr_pixels[255];
                 Assert.Equal(new byte[] { lut[765], lut[766], lut[767] }, new[] { top.r, top.g, top.b });
             }
-            // the hottest pixel of the shown frame takes the palette's top colour (the frame is
-            // searched: m_tempPoint may already belong to the next frame)
-            Bitmap frame = Ui.NextFrame(f);
+            // a frame drawn with the last palette shows its top colour at the hottest pixel (a frame
+            // already in processing at the click may still be drawn with the one before)
             UVCManage.BGR_PIXEL p = FormMain.bgr_pixels[255];
-            int best = int.MaxValue;
-            for (int y = 0; y < frame.Height; y++)
-                for (int x = 0; x < frame.Width; x++)
-                {
-                    Color c = frame.GetPixel(x, y);
-                    best = System.Math.Min(best, System.Math.Abs(c.R - p.r) + System.Math.Abs(c.G - p.g) + System.Math.Abs(c.B - p.b));
-                }
-            Assert.True(best < 60);
+            Assert.True(Ui.WaitFor(() =>
+            {
+                Bitmap frame = Ui.NextFrame(f);
+                for (int y = 0; y < frame.Height; y++)
+                    for (int x = 0; x < frame.Width; x++)
+                    {
+                        Color c = frame.GetPixel(x, y);
+                        if (System.Math.Abs(c.R - p.r) + System.Math.Abs(c.G - p.g) + System.Math.Abs(c.B - p.b) < 60) return true;
+                    }
+                return false;
+            }, 30));
             f.Close();
         }
 
@@ -71,6 +74,19 @@ namespace LormeVel.Tests
             Ui.NextFrame(f);
             Ui.Click(Ui.Get<Panel>(f, "but_auto_rec"));
             Assert.False(ir.ir_is_fixed_temp_w);
+
+            // back in automatic mode the handles show the frame's range, and a dragged handle the
+            // temperature it was dragged to (a newer frame may be in processing)
+            Label max = Ui.Get<Label>(ir, "label_lut_adjust_max"), min = Ui.Get<Label>(ir, "label_lut_adjust_min");
+            Func<string, float, bool> shows = (text, t) => text == FormMain.UnitConversion(1, t).ToString("0.0");
+            Assert.True(Ui.WaitFor(() => shows(max.Text, Ui.Get<UVCManage.TEMP_MAX_MIN>(f, "m_tempPoint").maxTemp)
+                && shows(min.Text, Ui.Get<UVCManage.TEMP_MAX_MIN>(f, "m_tempPoint").minTemp)));
+            Panel handle = Ui.Get<Panel>(ir, "panel_lut_min_but");
+            Ui.Raise(handle, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Ui.Raise(handle, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 5, -95, 0));
+            Ui.Raise(handle, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, -95, 0));
+            Assert.True(Ui.WaitFor(() => Ui.Get<float>(f, "lut_adjust_temp_min") > Ui.Get<UVCManage.TEMP_MAX_MIN>(f, "m_tempPoint").minTemp + 1
+                && shows(min.Text, Ui.Get<float>(f, "lut_adjust_temp_min"))));
             f.Close();
         }
 
@@ -121,18 +137,20 @@ namespace LormeVel.Tests
         }
 
         [Fact]
-        public void MaxMarkerShowsWhereTheHottestPointIs()
+        public void MaxMarkerShowsWhereTheHottestPointIsOnAFlippedPicture()
         {
             FormMain f = Ui.StartLive();
             Ui.Set(f, "is_show_height_temp", false);
             Ui.Click(Ui.Get<Panel>(f, "panel_but_max_show"));
             Assert.True(Ui.Get<bool>(f, "is_show_height_temp"));
+            Ui.Click(Ui.Get<ToolStripMenuItem>(f, "toolStripMenuItem_roll_x"));
             Ui.NextFrame(f);
             UVCManage.Unplug();
             Assert.True(Ui.WaitFor(() => !FormMain.is_open, 10));
             Bitmap frame = (Bitmap)Ui.Get<PictureBox>(Ui.Get<IrForm>(f, "irForm"), "pictureBox_display").Image;
             UVCManage.TEMP_MAX_MIN t = Ui.Get<UVCManage.TEMP_MAX_MIN>(f, "m_tempPoint");
-            Point o = new Point(t.max_X * frame.Width / 384, t.max_Y * frame.Height / 288);
+            // turned left to right with the picture
+            Point o = new Point(frame.Width - 1 - t.max_X * frame.Width / 384, t.max_Y * frame.Height / 288);
             bool red = false;
             for (int dx = -6; dx <= 6; dx++)
                 for (int dy = -6; dy <= 6; dy++)
@@ -143,6 +161,54 @@ namespace LormeVel.Tests
             Assert.True(red);
             UVCManage.Plug();
             f.Close();
+        }
+
+        [Fact]
+        public void PointTemperatureSwitchShowsTheTemperatureUnderTheCursor()
+        {
+            FormMain f = Ui.StartLive();
+            IrForm ir = Ui.Get<IrForm>(f, "irForm");
+            PictureBox pic = Ui.Get<PictureBox>(ir, "pictureBox_display");
+            Action<bool> setting = on =>
+            {
+                Ui.Click(Ui.Get<Panel>(f, "panel_but_sett"));
+                ControlSetForm d = Ui.Get<ControlSetForm>(f, "controlSetForm");
+                Ui.Get<CheckBox>(d, "checkBox_point").Checked = on;
+                Ui.Click(Ui.Get<Button>(d, "but_ok"));
+                Assert.Equal(on, ir.ir_IsPointTemp);
+            };
+            Func<Bitmap> shown = () =>
+            {
+                Bitmap b = new Bitmap(pic.Width, pic.Height);
+                pic.DrawToBitmap(b, new Rectangle(0, 0, pic.Width, pic.Height));
+                return b;
+            };
+            try
+            {
+                setting(true);
+                Ui.Raise(pic, "OnMouseEnter", EventArgs.Empty);
+                Ui.Raise(pic, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, pic.Width / 2, pic.Height / 2, 0));
+                Ui.NextFrame(f);
+                UVCManage.Unplug();                   // the last frame stays
+                Assert.True(Ui.WaitFor(() => !FormMain.is_open, 10));
+                Point raw = ir.ir_point_raw_location;
+                Assert.Equal(Ui.Get<float[]>(f, "mLastThermImage")[raw.Y * ir.irMatrixRawDataWidth + raw.X], ir.ir_point_temp);
+                // its text is drawn 10 px below and right of the cursor, and goes when the cursor leaves
+                Bitmap with = shown();
+                Ui.Raise(pic, "OnMouseLeave", EventArgs.Empty);
+                Bitmap without = shown();
+                int text = 0;
+                for (int x = pic.Width / 2 + 10; x < pic.Width / 2 + 60; x++)
+                    for (int y = pic.Height / 2 + 10; y < pic.Height / 2 + 30; y++)
+                        if (with.GetPixel(x, y) != without.GetPixel(x, y)) text++;
+                Assert.True(text > 20);
+            }
+            finally
+            {
+                setting(false);
+                UVCManage.Plug();
+                f.Close();
+            }
         }
 
         [Fact]

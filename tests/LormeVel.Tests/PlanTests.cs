@@ -96,6 +96,36 @@ namespace LormeVel.Tests
         }
     
         [Fact]
+        public void ATaskRateOfZeroIsRefusedAndASavedOneReadsBackAsFive()
+        {
+            INIhelp ini = new INIhelp();
+            ini.SetName(System.Windows.Forms.Application.StartupPath + "\\Data\\CA10.dat");
+            try
+            {
+                FormMain f = Ui.StartLive();
+                PlanChartForm plan = OpenPlan(f);
+                Ui.Click(Ui.Get<System.Windows.Forms.Label>(plan, "label_but_sett"));
+                SyviRel.MyTextBoxTwo rate = Ui.Get<SyviRel.MyTextBoxTwo>(plan, "textBox_val");
+                rate.Text = "0";
+                Ui.Click(Ui.Get<Button>(plan, "but_ok"));
+                Assert.Equal(Color.Red, rate.BorderColor);
+                Assert.Equal(5f, FormMain.mainData.TaskFrequency);
+                f.Close();
+
+                ini.SetValue("CONFIG", "TaskFrequency", "0");
+                f = Ui.StartLive();
+                Assert.Equal(5f, FormMain.mainData.TaskFrequency);
+                Ui.Click(Ui.Get<ToolStripMenuItem>(f, "form_data_collection"));
+                Assert.Equal(200, Ui.Get<System.Timers.Timer>(f, "planTimeTimer").Interval);
+                f.Close();
+            }
+            finally
+            {
+                ini.SetValue("CONFIG", "TaskFrequency", "5");
+            }
+        }
+
+        [Fact]
         public void AShapeOverItsThresholdIsMarkedDuringATask()
         {
             FormMain f = Ui.StartLive();
@@ -108,6 +138,20 @@ namespace LormeVel.Tests
             row.Controls[3].Text = "5";
             Ui.Click(Ui.Get<Button>(plan, "but_ok"));
             Assert.True(Ui.WaitFor(() => ir.ir_alert_flag[0]));
+            // its outline shows red between the black dashes (no red marker on it)
+            Ui.Set(f, "is_show_height_temp", false);
+            Point[] r = ir.ir_arry_shape_video[0].shape_points;
+            Assert.True(Ui.WaitFor(() =>
+            {
+                Bitmap frame = Ui.NextFrame(f);
+                Func<int, int, bool> red = (x, y) => { Color c = frame.GetPixel(x, y); return c.R > 100 && c.G < 30 && c.B < 30; };
+                int top = r[0].Y * frame.Height / 288;
+                for (int x = r[0].X * frame.Width / 384 + 2; x < r[1].X * frame.Width / 384 - 2; x++)
+                    for (int y = top - 1; y <= top + 1; y++)
+                        if (red(x, y) && !red(x, y - 3) && !red(x, y + 3)) return true;
+                return false;
+            }));
+            Ui.Set(f, "is_show_height_temp", true);
             string folder = StartTask(plan);
             Assert.True(Ui.WaitFor(() => Directory.Exists(folder) && Directory.GetFiles(folder, "*.jpg").Length >= 1, 20));
             Assert.True(Ui.WaitFor(() => Ui.Get<int>(plan, "saveNum") > 8, 20));
