@@ -240,6 +240,7 @@ FormMain.form_color_border, 0, System.Windows.Forms.ButtonBorderStyle.Solid);
         public void SetIrLang(string lang)
         {
             SetLang(lang,  this);
+            IrForm_SizeChanged(this, System.EventArgs.Empty);
         }
         private void SetLang(string lang, System.Windows.Forms.Form form)
         {

@@ -87,6 +87,15 @@ namespace LormeVel.Tests
             Ui.Raise(handle, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, -95, 0));
             Assert.True(Ui.WaitFor(() => Ui.Get<float>(f, "lut_adjust_temp_min") > Ui.Get<UVCManage.TEMP_MAX_MIN>(f, "m_tempPoint").minTemp + 1
                 && shows(min.Text, Ui.Get<float>(f, "lut_adjust_temp_min"))));
+
+            // the first OK after a start applies the language again; the lower handle stays on its
+            // band, which keeps its share of the bar
+            FormMain.mainData.Language1 = "";
+            Ui.Click(Ui.Get<Panel>(f, "panel_but_sett"));
+            Ui.Click(Ui.Get<Button>(Ui.Get<ControlSetForm>(f, "controlSetForm"), "but_ok"));
+            Panel fill = Ui.Get<Panel>(ir, "myPanel_fill"), band = Ui.Get<Panel>(ir, "myPanel_lut_bottom");
+            Assert.Equal(fill.Height - band.Height + Ui.Get<Panel>(ir, "panel_lut_top").Height, Ui.Get<Panel>(ir, "panel_lut_bottom").Top);
+            Assert.Equal(ir.ir_temp_width_min, band.Height * 1f / fill.Height, 2);
             f.Close();
         }
 
