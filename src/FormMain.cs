@@ -461,7 +461,7 @@ namespace LormeVel
         Pen penSolidBlue = new Pen(Color.Blue, 1);
         Pen penSolidCyan = new Pen(Color.Lime, 1);
         Brush brushred = new SolidBrush(Color.Red);
-        Font tempTextFont = new Font("微软雅黑", 10, FontStyle.Regular);
+        internal Font tempTextFont = new Font("微软雅黑", 10, FontStyle.Regular);
         Font tempProbeTextFont = new Font("微软雅黑", 12, FontStyle.Regular);
         string tempProbeStr = "";
         string tempUnitStr = "°C";

@@ -11,7 +11,6 @@ namespace LormeVel
         private Pen penSolidBlack = new Pen(Color.Black, 1) { DashStyle = DashStyle.Dash };
         private Pen penSolidBlack_delete = new Pen(Color.Red, 1);
         private Pen pen_Stretch = new Pen(Color.Lime, 1);
-        private Font tempTextFont = new Font("微软雅黑", 10, FontStyle.Regular);
 
         /// <summary>
         /// 点测温: the temperature (°C) of the pixel under the cursor (ir_point_raw_location) in the
@@ -100,7 +99,7 @@ namespace LormeVel
             //点测温
             if (ir_IsPointTemp && ir_is_show_point_temp && ir_cursor_code == FormMain.DRAW_CODE.None)
             {
-                FormMain.M_DarwString(g, tempTextFont, new Point(ir_point_temp_location.X + offset_x, ir_point_temp_location.Y + offset_y),
+                FormMain.M_DarwString(g, ((FormMain)ParentForm).tempTextFont, new Point(ir_point_temp_location.X + offset_x, ir_point_temp_location.Y + offset_y),
                     FormMain.UnitConversion(1, ir_point_temp).ToString("0.0") + tempUnitStr, Brushes.Black, Brushes.White);
             }
         }
