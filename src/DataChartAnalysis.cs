@@ -61,7 +61,12 @@ namespace LormeVel
 
         private void DataChartAnalysis_Load(object sender, EventArgs e)
         {
-
+            Form_LocationChanged();
+            old_x0 = Location.X;
+            old_x1 = m_LocatRight;
+            old_y0 = Location.Y;
+            old_y1 = m_LocatDown;
+            is_init = true;
         }
 
         #region 拖动调整窗口大小
