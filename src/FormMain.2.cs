@@ -39,7 +39,7 @@ namespace LormeVel
                     return false;
                 }
 
-                Stream stream = File.Open(file_path, FileMode.Open);
+                Stream stream = File.Open(file_path, FileMode.Open, FileAccess.Read);
 
                 // Each Read overwrites lut_byte from offset 0, so only the last 768-byte block of
                 // the nine read remains in the buffer.
