@@ -649,10 +649,17 @@ namespace LormeVel
                                                         else if (irForm.ir_is_temp_width)
                                                         {
                                                             ptsrc = (src_gray[i]);
-                                                            // This divides by gray_adjust_len, which must be
-                                                            // non-zero here. It is zero when the cut ratios
-                                                            // cover the whole span.
-                                                            ptsrc = (int)(255 * (ptsrc - gray_adjust_min) / gray_adjust_len);
+                                                            // This divides by gray_adjust_len. It is zero when
+                                                            // the cut ratios cover the whole span, and that case
+                                                            // is forced to full white instead of dividing.
+                                                            if (gray_adjust_len == 0)
+                                                            {
+                                                                ptsrc = 255;
+                                                            }
+                                                            else
+                                                            {
+                                                                ptsrc = (int)(255 * (ptsrc - gray_adjust_min) / gray_adjust_len);
+                                                            }
                                                         }
                                                         else
                                                         {
