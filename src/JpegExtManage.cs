@@ -466,7 +466,7 @@ namespace LormeVel
                 // The shape block goes in as one contiguous run. A D_SHAPE_INFO comes first with
                 // its counts, then pointSize D_POINT records, each at a SizeOf-based stride. The
                 // counts in tmpInfo must match the number of records that follow.
-                JpegExtManage.D_updateShape(ref dataBuf, ref newDataBuf, newDataBufLen, ref newDpoint, newBufLen);
+                int shapeOk = JpegExtManage.D_updateShape(ref dataBuf, ref newDataBuf, newDataBufLen, ref newDpoint, newBufLen);
 
                 Marshal.FreeHGlobal(newDpoint);
 
@@ -485,7 +485,14 @@ namespace LormeVel
                 Marshal.FreeHGlobal(pHead);
 
                 //保存新的dyt文件
-                JpegExtManage.D_updateData(jpegFilePath, newDataBuf, newDataBufLen);
+                if (shapeOk == 0)
+                {
+                    JpegExtManage.D_updateData(jpegFilePath, newDataBuf, newDataBufLen);
+                }
+                else
+                {
+                    Console.WriteLine("err ===========>>>D_updateShape");
+                }
 
                 //释放内存
                 Marshal.FreeHGlobal(dataBuf);
