@@ -719,6 +719,20 @@ namespace LormeVel
                 return;
             }
             Control.ControlCollection p3 = panel_boxs.Controls;
+            bool has_bad_value = false;
+            float parsedPic;
+            for (int i = 1; i < p3.Count; i++)
+            {
+                Panel p2 = (Panel)p3[i];
+                MyTextBoxTwo val = (MyTextBoxTwo)p2.Controls[3];
+                if (((CheckBox)p2.Controls[2]).Checked && !float.TryParse(val.Text, out parsedPic))
+                {
+                    val.BorderColor = Color.Red;
+                    has_bad_value = true;
+                }
+            }
+            if (has_bad_value)
+                return;
             // All thresholds are cleared first, so only rows that are currently checked keep a
             // value.
             for (int i = 0; i < m_alertTemps.Length; i++)

@@ -138,6 +138,11 @@ namespace LormeVel.Tests
             row.Controls[3].Text = "5";
             Ui.Click(Ui.Get<Button>(plan, "but_ok"));
             Assert.True(Ui.WaitFor(() => ir.ir_alert_flag[0]));
+            // a bad threshold is refused and leaves the one in force
+            row.Controls[3].Text = "x";
+            Ui.Click(Ui.Get<Button>(plan, "but_ok"));
+            Assert.Equal(Color.Red, ((SyviRel.MyTextBoxTwo)row.Controls[3]).BorderColor);
+            Assert.False(float.IsNaN(Ui.Get<float[]>(plan, "m_alertTemps")[0]));
             // its outline shows red between the black dashes (no red marker on it)
             Ui.Set(f, "is_show_height_temp", false);
             Point[] r = ir.ir_arry_shape_video[0].shape_points;
