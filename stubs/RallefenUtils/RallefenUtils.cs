@@ -27,7 +27,7 @@ namespace RallefenUtils
 
         /// <summary>
         /// Reverses EncryptDES. Text that is not Base64 or not encrypted with this key throws
-        /// (FormatException or CryptographicException); FormMain.4.cs catches that and falls back.
+        /// (FormatException or CryptographicException); FormMain.DeviceConfig.cs catches that and falls back.
         /// </summary>
         public static string DecryptDES(string text, string key)
         {
