@@ -34,7 +34,7 @@ namespace LormeVel
 
         /// <summary>
         /// The edge the last resize moved: 1 left, 2 top, 3 right, 4 bottom, 0 none. It is reset to
-        /// 0 after the resize snap runs on non-client button-up.
+        /// 0 after the resize snap runs on WM_SYSCOMMAND.
         /// </summary>
         int sizeCode = 0;
         #region 窗体移动/缩放监听处理
@@ -140,12 +140,12 @@ namespace LormeVel
         }
 
         /// <summary>
-        /// The left-button-up handling runs before default processing. Snapping runs after
+        /// The WM_PARENTNOTIFY handling runs before default processing. Snapping runs after
         /// base.WndProc, so it sees the position and size the message has already applied.
         /// </summary>
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == FormMain.WM_LBUTTONUP)
+            if (m.Msg == FormMain.WM_PARENTNOTIFY)
             {
                 WinUtils.FormUtils.DragWindow(this.Handle);
             }
@@ -187,7 +187,7 @@ namespace LormeVel
 
         /// <summary>
         /// Does nothing unless snapping is switched on in FormMain. Snapping runs only on
-        /// non-client button-up. A pending sizeCode means a resize ended; otherwise is_move means a
+        /// WM_SYSCOMMAND. A pending sizeCode means a resize ended; otherwise is_move means a
         /// move ended.
         /// </summary>
         protected void Mourse_LocationChanged(ref Message m)
@@ -223,7 +223,7 @@ namespace LormeVel
                     is_reply_size = true;
                 }
             }
-            else if (m.Msg == FormMain.WM_NCLBUTTONUP)//判断需要贴边（处理 缩放窗口）
+            else if (m.Msg == FormMain.WM_SYSCOMMAND)//判断需要贴边（处理 缩放窗口）
             {
                 if (sizeCode > 0)
                 {

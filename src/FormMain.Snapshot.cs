@@ -51,7 +51,7 @@ namespace LormeVel
         //WM_GETMINMAXINFO  
         public static int WM_GETMINMAXINFO = 0x24;
 
-        public static int WM_NCLBUTTONUP = 0x0112;
+        public static int WM_SYSCOMMAND = 0x0112;
         /// <summary>
         /// Snapping of forms is turned on by is_form_adsorption. adsorptionNum is the distance used
         /// for snapping.
@@ -61,7 +61,7 @@ namespace LormeVel
 
         public static int tempBlockLen = 0;
 
-        public static int WM_LBUTTONUP = 0x210;
+        public static int WM_PARENTNOTIFY = 0x210;
 
         public static string softwareVersion = "2.1.0";
 

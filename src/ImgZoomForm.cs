@@ -170,7 +170,7 @@ namespace LormeVel
         private int sizeCode = 0;
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == FormMain.WM_LBUTTONUP)
+            if (m.Msg == FormMain.WM_PARENTNOTIFY)
             {
                 FormUtils.DragWindow(Handle);  //防止suspendLayout时，拖动窗口
             }
@@ -218,7 +218,7 @@ namespace LormeVel
 
             // WM_MOVE and WM_SIZE are acted on only every other time, because the is_reply flags
             // flip on each message. A move only sets is_move, and the snap waits for
-            // WM_NCLBUTTONUP, so a window snaps once when the drag ends rather than at every step.
+            // WM_SYSCOMMAND, so a window snaps once when the drag ends rather than at every step.
             if (m.Msg == FormMain.WM_MOVE)
             {
                 if (is_reply_move)
@@ -240,7 +240,7 @@ namespace LormeVel
                 }
                 else is_reply_size = true;
             }
-            else if (m.Msg == FormMain.WM_NCLBUTTONUP)
+            else if (m.Msg == FormMain.WM_SYSCOMMAND)
             {
                 // A pending edge resize takes precedence over a move; both are reset so the next
                 // release starts clean.

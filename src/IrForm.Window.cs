@@ -314,7 +314,7 @@ FormMain.form_color_border, 0, System.Windows.Forms.ButtonBorderStyle.Solid);
                 }
                 return;
             }
-            if (m.Msg == FormMain.WM_NCLBUTTONUP)
+            if (m.Msg == FormMain.WM_SYSCOMMAND)
             {
                 if (sizeCode > 0)
                 {

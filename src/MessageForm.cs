@@ -244,7 +244,7 @@ namespace LormeVel
         /// </summary>
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == FormMain.WM_LBUTTONUP)
+            if (m.Msg == FormMain.WM_PARENTNOTIFY)
             {
                 WinUtils.FormUtils.DragWindow(this.Handle);
             }
@@ -286,7 +286,7 @@ namespace LormeVel
         }
         /// <summary>
         /// Snapping runs only when FormMain.is_form_adsorption is set. WM_MOVE and WM_SIZE only
-        /// mark what happened; the snap itself waits for WM_NCLBUTTONUP, when the drag or resize is
+        /// mark what happened; the snap itself waits for WM_SYSCOMMAND, when the drag or resize is
         /// released.
         /// </summary>
         protected void Mourse_LocationChanged(ref Message m)
@@ -326,7 +326,7 @@ namespace LormeVel
                     is_reply_size = true;
                 }
             }
-            else if (m.Msg == FormMain.WM_NCLBUTTONUP)
+            else if (m.Msg == FormMain.WM_SYSCOMMAND)
             {
                 // A resize takes priority over a move. is_move is cleared too, so a resize that
                 // shifted the left or top edge is not also snapped as a move.

@@ -1130,7 +1130,7 @@ namespace LormeVel
 
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == FormMain.WM_LBUTTONUP) {
+            if (m.Msg == FormMain.WM_PARENTNOTIFY) {
                 FormUtils.DragWindow(this.Handle);
             }
             base.WndProc(ref m);
@@ -1190,7 +1190,7 @@ namespace LormeVel
                 } else {
                     is_reply_size = true;
                 }
-            } else if (m.Msg == FormMain.WM_NCLBUTTONUP) {
+            } else if (m.Msg == FormMain.WM_SYSCOMMAND) {
                 if (sizeCode > 0) {
                     Mourse_SizeChanged(true);
                     sizeCode = 0;

@@ -275,7 +275,7 @@ namespace LormeVel
 
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == FormMain.WM_LBUTTONUP)
+            if (m.Msg == FormMain.WM_PARENTNOTIFY)
             {
                 FormUtils.DragWindow(base.Handle);
             }
@@ -340,9 +340,9 @@ namespace LormeVel
                 this.is_reply_size = false;
                 return;
             }
-            else if (m.Msg == FormMain.WM_NCLBUTTONUP)
+            else if (m.Msg == FormMain.WM_SYSCOMMAND)
             {
-                // On release of the non-client button, a pending resize wins over a move. Both
+                // When the drag or resize has ended, a pending resize wins over a move. Both
                 // flags are cleared so the next gesture starts fresh.
                 if (this.sizeCode > 0)
                 {

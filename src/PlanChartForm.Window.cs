@@ -631,12 +631,12 @@ namespace LormeVel
 			}
 		}
 		/// <summary>
-		/// WM_LBUTTONUP triggers FormUtils.DragWindow; every message is passed to the base handler
+		/// WM_PARENTNOTIFY triggers FormUtils.DragWindow; every message is passed to the base handler
 		/// before the snapping logic sees it.
 		/// </summary>
 		protected override void WndProc(ref Message m)
 		{
-			if (m.Msg == FormMain.WM_LBUTTONUP)
+			if (m.Msg == FormMain.WM_PARENTNOTIFY)
 			{
 				FormUtils.DragWindow(Handle);
 			}
@@ -664,7 +664,7 @@ namespace LormeVel
 		/// <summary>
 		/// Handles edge snapping only while FormMain.is_form_adsorption is on. WM_MOVE and WM_SIZE
 		/// are acted on only every second time, using the is_reply_move and is_reply_size toggles;
-		/// the snap itself runs on WM_NCLBUTTONUP, when the drag ends.
+		/// the snap itself runs on WM_SYSCOMMAND, when the drag ends.
 		/// </summary>
 		protected void Mourse_LocationChanged(ref Message m)
 		{
@@ -697,7 +697,7 @@ namespace LormeVel
 						is_reply_size = true;
 					}
 				}
-				else if (m.Msg == FormMain.WM_NCLBUTTONUP)
+				else if (m.Msg == FormMain.WM_SYSCOMMAND)
 				{
 					// A pending resize (sizeCode set by Mourse_SizeChanged) takes priority over a
 					// move snap.

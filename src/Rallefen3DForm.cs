@@ -469,7 +469,7 @@ namespace LormeVel
         #region 弹性窗口
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == FormMain.WM_LBUTTONUP)
+            if (m.Msg == FormMain.WM_PARENTNOTIFY)
             {
                 WinUtils.FormUtils.DragWindow(this.Handle);
             }
@@ -494,7 +494,7 @@ namespace LormeVel
         /// <summary>
         /// Filters raw window messages into snap actions, and does nothing while window adsorption
         /// is off. WM_MOVE and WM_SIZE each flip a flag, so only every other message of each kind
-        /// is acted on. Snapping itself waits for WM_NCLBUTTONUP, so a drag or resize is adjusted
+        /// is acted on. Snapping itself waits for WM_SYSCOMMAND, so a drag or resize is adjusted
         /// once, at release.
         /// </summary>
         protected void Mourse_LocationChanged(ref Message m) {
@@ -532,7 +532,7 @@ namespace LormeVel
                     this.is_reply_size = true;
                 }
             }
-            if (m.Msg == FormMain.WM_NCLBUTTONUP)//左键松开状态,是否触发窗口变化事件
+            if (m.Msg == FormMain.WM_SYSCOMMAND)//左键松开状态,是否触发窗口变化事件
             {
                 // A pending resize takes precedence over a pending move. Both flags are cleared so
                 // the move snap does not also run on the same release.

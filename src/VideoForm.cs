@@ -391,7 +391,7 @@ namespace LormeVel
         }
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == FormMain.WM_LBUTTONUP)
+            if (m.Msg == FormMain.WM_PARENTNOTIFY)
             {// 左键单击结束 拖动界面
                 FormUtils.DragWindow(this.Handle);
             }
@@ -453,7 +453,7 @@ namespace LormeVel
         /// <summary>
         /// Snapping runs only while FormMain.is_form_adsorption is set. WM_MOVE and WM_SIZE each
         /// flip their own is_reply flag, so only the first, third, fifth… message of each kind
-        /// acts. The matching WM_NCLBUTTONUP then applies either a resize snap (sizeCode &gt; 0) or
+        /// acts. The matching WM_SYSCOMMAND then applies either a resize snap (sizeCode &gt; 0) or
         /// a move snap (is_move), and clears both flags so the next gesture starts fresh.
         /// </summary>
         protected  void Mourse_LocationChanged( ref Message m)
@@ -491,7 +491,7 @@ namespace LormeVel
                     is_reply_size = true;
                 }
             }
-            else if (m.Msg == FormMain.WM_NCLBUTTONUP)
+            else if (m.Msg == FormMain.WM_SYSCOMMAND)
             {// 左键单击结束 拖动窗体 拖动窗体大小
                 if (sizeCode > 0)
                 {
