@@ -88,7 +88,7 @@ namespace LormeVel
 
         /// <summary>
         /// Raw sensor coordinates (irForm.irRawDataWidth × irRawDataHeight, unrotated) to the
-        /// videoWidth × videoHeight picture of ab(), which draws the unrotated frame scaled with
+        /// videoWidth × videoHeight picture of SavePicture(), which draws the unrotated frame scaled with
         /// no margin, so this only scales. For example, 256 × 192 to 640 × 480 maps (100, 50) to
         /// (250, 125).
         /// </summary>

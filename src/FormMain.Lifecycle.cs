@@ -127,7 +127,7 @@ namespace LormeVel
             if (open_dev_timer != null) open_dev_timer.Stop();
             if (VADataTimer != null) VADataTimer.Stop();
             if (VideoTimer != null) VideoTimer.Stop();
-            // A picture being saved (ab) draws through Invoke: let it finish before the window goes.
+            // A picture being saved (SavePicture) draws through Invoke: let it finish before the window goes.
             for (int i = 0; i < 300 && (is_pic_lock || i < 10); i++)
             {
                 Application.DoEvents();

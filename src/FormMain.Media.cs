@@ -57,9 +57,9 @@ namespace LormeVel
             switch (code)
             {
                 case 1:
-                    // ab() draws through Invoke, so it runs off the UI thread; it frees the lock.
+                    // SavePicture() draws through Invoke, so it runs off the UI thread; it frees the lock.
                     if (!TakePicLock()) return;
-                    new Thread(ab) { IsBackground = true }.Start();
+                    new Thread(SavePicture) { IsBackground = true }.Start();
                     break;
                 case 2:
                     RecordVideo();

@@ -85,7 +85,7 @@ namespace LormeVel
         readonly object picLock = new object();
 
         /// <summary>
-        /// Takes the picture lock that ab() frees, unless a picture is being taken: the snapshot,
+        /// Takes the picture lock that SavePicture() frees, unless a picture is being taken: the snapshot,
         /// the alarm pictures and the task snapshot share saveFilePath, from the UI and the task
         /// sampler, so only one takes it at a time.
         /// </summary>
@@ -107,7 +107,7 @@ namespace LormeVel
             if (!TakePicLock()) return false;
             saveFilePath = file;
             is_pictures_csv = true;
-            new System.Threading.Thread(ab) { IsBackground = true }.Start();
+            new System.Threading.Thread(SavePicture) { IsBackground = true }.Start();
             return true;
         }
 

@@ -248,7 +248,7 @@ namespace LormeVel
         /// Invoke, so this method is meant to run off the UI thread. Invoke blocks until the
         /// delegate returns, so bmp_save is fully drawn before it is saved.
         /// </summary>
-        private void ab()
+        private void SavePicture()
         {
             Bitmap bmp_save = new Bitmap(videoWidth, videoHeight, PixelFormat.Format24bppRgb);   //用于存储图片
 

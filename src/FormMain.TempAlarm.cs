@@ -77,7 +77,7 @@ namespace LormeVel
                 if (mainData.IsExceedTempPic && m_tempPoint.maxTemp > mainData.TempPicVal && TakePicLock())
                 {
                     is_pictures = true;
-                    new Thread(ab) { IsBackground = true }.Start();
+                    new Thread(SavePicture) { IsBackground = true }.Start();
                 }
             }
             else if (is_alarm)
