@@ -42,7 +42,7 @@ namespace LormeVel
             }
 
             // Outlines are drawn white or red, then dashed black over that, as IrForm draws them.
-            penSolidBlack.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+            penDashBlack.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 
             irForm = new IrForm();
             irForm.IrUpdateButImg += UpdateButImg;

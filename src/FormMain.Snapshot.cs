@@ -385,7 +385,7 @@ namespace LormeVel
                 // with one pen and then with a second pen on top. Reordering the two calls
                 // changes which pen ends up visible.
                 graphics.DrawLine(penSolidWhite, half_video_w, 0, half_video_w, videoHeight);
-                graphics.DrawLine(penSolidBlack, half_video_w, 0, half_video_w, videoHeight);
+                graphics.DrawLine(penDashBlack, half_video_w, 0, half_video_w, videoHeight);
             }
             // Alert flag 60 puts a border around the whole image.
             if (irForm.ir_alert_flag[60])
@@ -483,7 +483,7 @@ namespace LormeVel
                             // bottom-right. Width and height are their differences, so
                             // reversed corners give negative sizes.
                             graphics.DrawRectangle(pen1, p1[0].X, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
-                            graphics.DrawRectangle(penSolidBlack, p1[0].X, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
+                            graphics.DrawRectangle(penDashBlack, p1[0].X, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
                             if (is_show_height_temp||is_show_low_temp|| is_show_avg_temp)
                             {
                                 // Region statistics are computed from the raw (unscaled) shape
@@ -503,7 +503,7 @@ namespace LormeVel
                                 pen1 = penSolidRed;
                             }
                             graphics.DrawEllipse(pen1, p1[0].X, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
-                            graphics.DrawEllipse(penSolidBlack, p1[0].X, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
+                            graphics.DrawEllipse(penDashBlack, p1[0].X, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
                             if (is_show_height_temp|| is_show_low_temp || is_show_avg_temp)
                             {
                                 MyShapeCompute.getEllipseTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.irRawDataHeight, irForm.ir_arry_shape_video[i].shape_points[0], irForm.ir_arry_shape_video[i].shape_points[1].X - irForm.ir_arry_shape_video[i].shape_points[0].X, irForm.ir_arry_shape_video[i].shape_points[1].Y - irForm.ir_arry_shape_video[i].shape_points[0].Y, ref atemp_video, ref pmax_video, ref tmax_video, ref pmin_video, ref tmin_video, LensType);
@@ -522,7 +522,7 @@ namespace LormeVel
                             }
 
                             graphics.DrawPolygon(pen1, p1);
-                            graphics.DrawPolygon(penSolidBlack, p1);
+                            graphics.DrawPolygon(penDashBlack, p1);
 
                             if (is_show_height_temp||is_show_low_temp || is_show_avg_temp)
                             {
@@ -547,7 +547,7 @@ namespace LormeVel
                                     pen1 = penSolidRed;
                                 }
                                 graphics.DrawLines(pen1, p2);
-                                graphics.DrawLines(penSolidBlack, p2);
+                                graphics.DrawLines(penDashBlack, p2);
                                 if (is_show_height_temp||is_show_low_temp || is_show_avg_temp)
                                 {
                                     MyShapeCompute.getLineTemp(mLastThermImage_video, irForm.irRawDataWidth, irForm.ir_arry_shape_video[i].shape_points, irForm.ir_arry_shape_video[i].points_len, ref atemp_video, ref pmax_video, ref tmax_video, ref pmin_video, ref tmin_video, LensType);
@@ -604,7 +604,7 @@ namespace LormeVel
                         {
                             case (int)SHAPE_TYPE.M_RECT:
                                 graphics.DrawRectangle(penSolidWhite, p1[0].X + half_video_w, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
-                                graphics.DrawRectangle(penSolidBlack, p1[0].X + half_video_w, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
+                                graphics.DrawRectangle(penDashBlack, p1[0].X + half_video_w, p1[0].Y, p1[1].X - p1[0].X, p1[1].Y - p1[0].Y);
 
                                 if (is_show_height_temp|| is_show_low_temp || is_show_avg_temp)
                                 {
@@ -626,7 +626,7 @@ namespace LormeVel
                                     p4[j] = new Point(irForm.ir_arry_shape_video[i].shape_points[j].X + half_raw_w, irForm.ir_arry_shape_video[i].shape_points[j].Y);
                                 }
                                 graphics.DrawPolygon(penSolidWhite, p3);
-                                graphics.DrawPolygon(penSolidBlack, p3);
+                                graphics.DrawPolygon(penDashBlack, p3);
 
                                 if (is_show_height_temp|| is_show_low_temp || is_show_avg_temp)
                                 {

@@ -455,7 +455,7 @@ namespace LormeVel
         Pen penSolidLime4 = new Pen(Color.Lime, 4);
         Pen penSolidRed = new Pen(Color.Red, 1);
         Pen penSolidWhite = new Pen(Color.White, 1);
-        Pen penSolidBlack = new Pen(Color.Black, 1);
+        Pen penDashBlack = new Pen(Color.Black, 1);
         Pen penSolidBlack_delete = new Pen(Color.Black, 1);
         Pen penSolidBlack_widen = new Pen(Color.Black, 1);
         Pen penSolidBlue = new Pen(Color.Blue, 1);

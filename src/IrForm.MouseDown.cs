@@ -19,7 +19,7 @@ namespace LormeVel
         private void pictureBox_display_MouseDown(object sender, MouseEventArgs e)
         {
             Point tmpPoint;
-            int tmpMaxIndex;
+            int freeSlotIndex;
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
                 //拾取标定
@@ -169,21 +169,21 @@ namespace LormeVel
                                 // Finds the first free slot in ir_pt_flag. That slot gives the
                                 // point its group number. The length check above ensures a free
                                 // slot exists, so the default of 0 is never used for a full table.
-                                tmpMaxIndex = 0;
+                                freeSlotIndex = 0;
                                 for (int i = 0; i < ir_arry_point_total; i++)
                                 {
                                     if (!ir_pt_flag[i])
                                     {
-                                        tmpMaxIndex = i;
+                                        freeSlotIndex = i;
                                         break;
                                     }
                                 }
-                                ir_pt_flag[tmpMaxIndex] = true;
+                                ir_pt_flag[freeSlotIndex] = true;
                                 // Point flags share one numbering with shapes. Slot i of the
                                 // points maps to flag ir_arry_shape_total + i + 1, so flag
                                 // 1..ir_arry_shape_total is for shapes. For example, with 10
                                 // shapes, point slot 0 gets flag 11.
-                                ir_shape_flag[tmpMaxIndex + ir_arry_shape_total] = true;
+                                ir_shape_flag[freeSlotIndex + ir_arry_shape_total] = true;
                                 Point tmpShowPoint = ReductionPoint(tmpPoint);
                                 SHAPE_COM tmpPoints = new SHAPE_COM();
                                 tmpPoints.shape_points = new Point[1];
@@ -197,8 +197,8 @@ namespace LormeVel
                                 // this method are 1 for a line or polyline, 2 for a rectangle, 3
                                 // for an ellipse and 4 for a polygon.
                                 ir_arry_point[ir_arry_point_len].shape_type = 5;
-                                ir_arry_point[ir_arry_point_len].shape_flag = tmpMaxIndex + 1 + ir_arry_shape_total;
-                                ir_arry_point[ir_arry_point_len].type_group_index = tmpMaxIndex + 1;
+                                ir_arry_point[ir_arry_point_len].shape_flag = freeSlotIndex + 1 + ir_arry_shape_total;
+                                ir_arry_point[ir_arry_point_len].type_group_index = freeSlotIndex + 1;
                                 ir_arry_point[ir_arry_point_len].shape_fun_code = ir_m_fun_code;
 
                                 // The plan panel is told about the new point before the length is

@@ -399,7 +399,7 @@ namespace LormeVel
                 label_video_time_start.Visible = true;
                 label_video_time_end.Visible = true;
 
-                modernVideoTime = 0;
+                currentVideoTime = 0;
                 // FormMain.videoTimeLen is in seconds. For example, 3725 gives 01:02:05.
                 // TimeSpan.Hours excludes whole days, so lengths of 24 hours or more lose the days
                 // in this label.
@@ -652,19 +652,19 @@ namespace LormeVel
                         System.Drawing.Point copy_max_p = rawMPointToPic(copyTempShape.max_p);
                         System.Drawing.Point copy_min_p = rawMPointToPic(copyTempShape.min_p);
 
-                        int copy_w10h0 = (copy_max_p.X - copy_min_p.X) >> 1;
-                        int copy_h10h0 = (copy_max_p.Y - copy_min_p.Y) >> 1;
+                        int copy_half_w = (copy_max_p.X - copy_min_p.X) >> 1;
+                        int copy_half_h = (copy_max_p.Y - copy_min_p.Y) >> 1;
 
                         // This is width minus its floored half, which is the upper half of the
                         // width. For example, a width of 9 gives 9 - 4 = 5, so temp_x puts the
                         // cursor 4 px right of the copy's left edge.
-                        copy_w10h0 = copy_max_p.X - copy_w10h0 - copy_min_p.X;
-                        copy_h10h0 = copy_max_p.Y - copy_h10h0 - copy_min_p.Y;
+                        copy_half_w = copy_max_p.X - copy_half_w - copy_min_p.X;
+                        copy_half_h = copy_max_p.Y - copy_half_h - copy_min_p.Y;
 
                         m_MouseDownPoint_move = e.Location;
 
-                        int temp_x = e.X - copy_max_p.X + copy_w10h0;
-                        int temp_y = e.Y - copy_max_p.Y + copy_h10h0;
+                        int temp_x = e.X - copy_max_p.X + copy_half_w;
+                        int temp_y = e.Y - copy_max_p.Y + copy_half_h;
 
                         System.Drawing.Point[] copyTempPoints_show = rawShapeToShow(copyTempShape.shape_points);
 
@@ -926,10 +926,10 @@ namespace LormeVel
                         // move is skipped.
                         if (ir_m_fancy_num_point >= 1)
                         {
-                            int x_Y;
+                            int move_x_1;
                             ir_is_move_point = true;
 
-                            x_Y = e.X - m_MouseDownPoint.X;
+                            move_x_1 = e.X - m_MouseDownPoint.X;
                             int move_y_1 = e.Y - m_MouseDownPoint.Y;
 
                             if (ir_isYRoll)
@@ -938,7 +938,7 @@ namespace LormeVel
                             }
                             if (ir_isXRoll)
                             {
-                                x_Y = -x_Y;
+                                move_x_1 = -move_x_1;
                             }
                             // The same flip-then-rotate mapping as for labels. Points, labels and
                             // arrows must all follow the same convention to track the cursor.
@@ -946,22 +946,22 @@ namespace LormeVel
                             {
                                 case 90:
                                     {
-                                        int temp = x_Y;
-                                        x_Y = move_y_1;
+                                        int temp = move_x_1;
+                                        move_x_1 = move_y_1;
                                         move_y_1 = -temp;
                                         break;
                                     }
                                 case 180:
                                     {
-                                        x_Y = -x_Y;
+                                        move_x_1 = -move_x_1;
                                         move_y_1 = -move_y_1;
                                         break;
                                     }
                                 case 270:
                                     {
                                         int temp = move_y_1;
-                                        move_y_1 = x_Y;
-                                        x_Y = -temp;
+                                        move_y_1 = move_x_1;
+                                        move_x_1 = -temp;
                                         break;
                                     }
                                 default:
@@ -969,7 +969,7 @@ namespace LormeVel
                             }
                             Point raw_1 = rawMPointToPic(ir_arry_point[ir_m_fancy_num_point - 1].shape_points[0]);
 
-                            raw_1 = ShowToBit(new Point(raw_1.X + x_Y, raw_1.Y + move_y_1));
+                            raw_1 = ShowToBit(new Point(raw_1.X + move_x_1, raw_1.Y + move_y_1));
                             ir_select_point.X = raw_1.X;
                             ir_select_point.Y = raw_1.Y;
                         }
@@ -984,7 +984,7 @@ namespace LormeVel
                     {
                         ir_is_move_arrow = true;
 
-                        int x_Y = e.X - m_MouseDownPoint.X;
+                        int move_x_1 = e.X - m_MouseDownPoint.X;
                         int move_y_1 = e.Y - m_MouseDownPoint.Y;
 
                         if (ir_isYRoll)
@@ -993,28 +993,28 @@ namespace LormeVel
                         }
                         if (ir_isXRoll)
                         {
-                            x_Y = -x_Y;
+                            move_x_1 = -move_x_1;
                         }
                         switch (ir_RotateAngle)
                         {
                             case 90:
                                 {
-                                    int temp = x_Y;
-                                    x_Y = move_y_1;
+                                    int temp = move_x_1;
+                                    move_x_1 = move_y_1;
                                     move_y_1 = -temp;
                                     break;
                                 }
                             case 180:
                                 {
-                                    x_Y = -x_Y;
+                                    move_x_1 = -move_x_1;
                                     move_y_1 = -move_y_1;
                                     break;
                                 }
                             case 270:
                                 {
                                     int temp = move_y_1;
-                                    move_y_1 = x_Y;
-                                    x_Y = -temp;
+                                    move_y_1 = move_x_1;
+                                    move_x_1 = -temp;
                                     break;
                                 }
                             default:
@@ -1024,11 +1024,11 @@ namespace LormeVel
                         // direction while moving.
                         Point raw_1 = rawMPointToPic(ir_arry_arrow[ir_m_fancy_num_arrow - 1].start_point);
 
-                        raw_1 = ShowToBit(new Point(raw_1.X + x_Y, raw_1.Y + move_y_1));
+                        raw_1 = ShowToBit(new Point(raw_1.X + move_x_1, raw_1.Y + move_y_1));
 
                         Point raw_2 = rawMPointToPic(ir_arry_arrow[ir_m_fancy_num_arrow - 1].end_point);
 
-                        raw_2 = ShowToBit(new Point(raw_2.X + x_Y, raw_2.Y + move_y_1));
+                        raw_2 = ShowToBit(new Point(raw_2.X + move_x_1, raw_2.Y + move_y_1));
                         // The stored arrow is hidden while its moving selection copy is drawn, so
                         // it does not show twice.
                         ir_arry_arrow[ir_m_fancy_num_arrow - 1].is_draw = false;

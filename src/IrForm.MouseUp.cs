@@ -917,8 +917,8 @@ namespace LormeVel
         private void pictureBox_lut_MouseDown(object sender, MouseEventArgs e)
         {
             is_lut_pic = true;
-            // The Y of the press on the colour bar is stored in lut_num for later handlers.
-            lut_num = e.Y;
+            // The Y of the press on the colour bar is stored in lut_press_y for later handlers.
+            lut_press_y = e.Y;
         }
     }
 }

@@ -85,34 +85,34 @@ namespace LormeVel
 
             int newRaw_Max;
             int newRaw_Min;
-            int pitch;
-            int yaw;
+            int bottomBand_h;
+            int topBand_h;
             if (mainData.DevRegulate != 0)
             {
-                float newCompTemp_max = min - mainData.DevRegulate;
-                float newCompTemp_Min = max - mainData.DevRegulate;
+                float newCompTemp_min = min - mainData.DevRegulate;
+                float newCompTemp_max = max - mainData.DevRegulate;
 
                 UVCManage.DevGetTempToRaw(min, out newRaw_Min, out newRaw_Max, max - min);
 
                 // Pixel height of the lower band is the share of the fixed raw span that lies
                 // below newRaw_Min. For example, start 1000, length 4000, newRaw_Min 2000 and a
                 // 200 px fill give 50 px.
-                pitch = (int)((newRaw_Min - ir_fixedStartRaw) * 1f / ir_fixedLen * myPanel_fill.Height);
+                bottomBand_h = (int)((newRaw_Min - ir_fixedStartRaw) * 1f / ir_fixedLen * myPanel_fill.Height);
                 // Pixel height of the upper band is the share of the fixed raw span that lies
-                // above newRaw_Max, on the same scale as pitch.
-                yaw = (int)((ir_fixedEndRaw - newRaw_Max) * 1f / ir_fixedLen * myPanel_fill.Height);
+                // above newRaw_Max, on the same scale as bottomBand_h.
+                topBand_h = (int)((ir_fixedEndRaw - newRaw_Max) * 1f / ir_fixedLen * myPanel_fill.Height);
 
                 // Slider positions above come from the uncorrected window. The raw limits are then
                 // read again with DevRegulate taken off, so the stored limits carry the offset
                 // while the bands do not.
-                UVCManage.DevGetTempToRaw(newCompTemp_max, out newRaw_Min, out newRaw_Max, newCompTemp_Min - newCompTemp_max);
+                UVCManage.DevGetTempToRaw(newCompTemp_min, out newRaw_Min, out newRaw_Max, newCompTemp_max - newCompTemp_min);
             }
             else
             {
                 UVCManage.DevGetTempToRaw(min, out newRaw_Min, out newRaw_Max, max - min);
 
-                pitch = (int)((newRaw_Min - ir_fixedStartRaw) * 1f / ir_fixedLen * myPanel_fill.Height);
-                yaw = (int)((ir_fixedEndRaw - newRaw_Max) * 1f / ir_fixedLen * myPanel_fill.Height);
+                bottomBand_h = (int)((newRaw_Min - ir_fixedStartRaw) * 1f / ir_fixedLen * myPanel_fill.Height);
+                topBand_h = (int)((ir_fixedEndRaw - newRaw_Max) * 1f / ir_fixedLen * myPanel_fill.Height);
             }
 
             ir_raw_temp_max = newRaw_Max;
@@ -121,23 +121,23 @@ namespace LormeVel
 
             // Keeps the lower band inside the fill panel when the window falls below the start of
             // the fixed range.
-            if (pitch > myPanel_fill.Height)
+            if (bottomBand_h > myPanel_fill.Height)
             {
-                pitch = myPanel_fill.Height;
+                bottomBand_h = myPanel_fill.Height;
             }
             // Keeps the upper band from going negative when the window rises above the end of the
             // fixed range.
-            if (yaw < 0)
+            if (topBand_h < 0)
             {
-                yaw = 0;
+                topBand_h = 0;
             }
-            myPanel_lut_bottom.Height = pitch;
+            myPanel_lut_bottom.Height = bottomBand_h;
             // The lower slider sits directly above its band. The top slider's height is added
             // because the track starts below it.
-            panel_lut_bottom.Location = new Point(10, myPanel_fill.Height - pitch + panel_lut_top.Height);
+            panel_lut_bottom.Location = new Point(10, myPanel_fill.Height - bottomBand_h + panel_lut_top.Height);
 
-            myPanel_lut_top.Height = yaw;
-            panel_lut_top.Location = new Point(10, yaw);
+            myPanel_lut_top.Height = topBand_h;
+            panel_lut_top.Location = new Point(10, topBand_h);
 
             // Band colours come from the two end entries of the palette: entry 0 for the bottom
             // and entry 255 for the top. bgr_pixels needs at least 256 entries.
@@ -284,7 +284,7 @@ namespace LormeVel
         {
             is_lut_min = true;
             // Remembers where the press landed, so each move is measured from that point.
-            lut_num = e.Y;
+            lut_press_y = e.Y;
         }
         //拉下限按钮
         private void panel_lut_min_but_MouseMove(object sender, MouseEventArgs e)
@@ -296,7 +296,7 @@ namespace LormeVel
                 int bottom = panel_lut_bottom.Location.Y;
                 int b_height = panel_lut_bottom.Height;
                 //光标Y轴移动距离
-                int MoveLength = e.Y - lut_num;
+                int MoveLength = e.Y - lut_press_y;
                 int newY = 0;
                 // The lower slider may not rise past the top slider, nor sink below the end of the
                 // track.
@@ -322,8 +322,8 @@ namespace LormeVel
 
                     // Turns the lower band height back into a raw offset from the fixed start. For
                     // example, a 50 px band in a 200 px fill with length 4000 gives 1000.
-                    int new_yaw = (int)(ir_fixedLen * myPanel_lut_bottom.Height * 1f / myPanel_fill.Height);
-                    ir_raw_temp_min = ir_fixedStartRaw + new_yaw;
+                    int rawOffset_min = (int)(ir_fixedLen * myPanel_lut_bottom.Height * 1f / myPanel_fill.Height);
+                    ir_raw_temp_min = ir_fixedStartRaw + rawOffset_min;
                     ir_datalen_par_adjust = ir_raw_temp_max - ir_raw_temp_min;
 
                     float newFloTemp = 0;
@@ -359,8 +359,8 @@ namespace LormeVel
                     if (is_tempBlock)
                     {
                         SettingObject dataTemp_main = IrGetSett();
-                        int new_yaw = (int)(ir_fixedLen * 1f * (myPanel_lut_right.Height - panel_lut_bottom.Height - panel_lut_bottom.Location.Y) / myPanel_fill.Height);
-                        ir_raw_temp_min = ir_fixedStartRaw + new_yaw;
+                        int rawOffset_min = (int)(ir_fixedLen * 1f * (myPanel_lut_right.Height - panel_lut_bottom.Height - panel_lut_bottom.Location.Y) / myPanel_fill.Height);
+                        ir_raw_temp_min = ir_fixedStartRaw + rawOffset_min;
                         ir_datalen_par_adjust = ir_raw_temp_max - ir_raw_temp_min;
 
                         float newFloTemp = 0;
@@ -423,7 +423,7 @@ namespace LormeVel
         private void panel_lut_max_but_MouseDown(object sender, MouseEventArgs e)
         {
             is_lut_max = true;
-            lut_num = e.Y;
+            lut_press_y = e.Y;
         }
         //拉上限按钮
         private void panel_lut_max_but_MouseMove(object sender, MouseEventArgs e)
@@ -435,7 +435,7 @@ namespace LormeVel
                 int top = panel_lut_top.Height;
                 int newy = panel_lut_top.Location.Y;
                 //光标Y轴移动距离
-                int MoveLength = e.Y - lut_num;
+                int MoveLength = e.Y - lut_press_y;
 
                 int newY = 0;
                 // The upper slider may not drop below the lower slider, nor rise above the top of
@@ -462,8 +462,8 @@ namespace LormeVel
 
                     // Turns the slider's distance from the top into a raw offset back from the
                     // fixed end.
-                    int new_pitch = (int)(ir_fixedLen * newY * 1f / myPanel_fill.Height);
-                    ir_raw_temp_max = ir_fixedEndRaw - new_pitch;
+                    int rawOffset_max = (int)(ir_fixedLen * newY * 1f / myPanel_fill.Height);
+                    ir_raw_temp_max = ir_fixedEndRaw - rawOffset_max;
 
                     float newFloTemp = 0;
                     UVCManage.DevGetTempTable(ir_raw_temp_max, out newFloTemp);
@@ -502,8 +502,8 @@ namespace LormeVel
                     if (is_tempBlock)
                     {
                         SettingObject dataTemp_main1 = IrGetSett();
-                        int new_pitch = (int)(ir_fixedLen * newY * 1f / myPanel_fill.Height);
-                        ir_raw_temp_max = ir_fixedEndRaw - new_pitch;
+                        int rawOffset_max = (int)(ir_fixedLen * newY * 1f / myPanel_fill.Height);
+                        ir_raw_temp_max = ir_fixedEndRaw - rawOffset_max;
 
                         float newFloTemp = 0;
                         UVCManage.DevGetTempTable(ir_raw_temp_max, out newFloTemp);

@@ -8,8 +8,8 @@ namespace LormeVel
     public partial class IrForm : Form
     {
         private Pen penSolidWhite = new Pen(Color.White, 1);
-        private Pen penSolidBlack = new Pen(Color.Black, 1) { DashStyle = DashStyle.Dash };
-        private Pen penSolidBlack_delete = new Pen(Color.Red, 1);
+        private Pen penDashBlack = new Pen(Color.Black, 1) { DashStyle = DashStyle.Dash };
+        private Pen penSolidRed_delete = new Pen(Color.Red, 1);
         private Pen pen_Stretch = new Pen(Color.Lime, 1);
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace LormeVel
                         g.DrawString(ir_select_label.label_str, font, new SolidBrush(ir_select_label.label_color), p);
                     }
                 }
-                g.DrawRectangle(penSolidBlack, p.X, p.Y, ir_select_label.label_width, ir_select_label.label_hight);
+                g.DrawRectangle(penDashBlack, p.X, p.Y, ir_select_label.label_width, ir_select_label.label_hight);
                 DrawDelete(g, p.X + ir_select_label.label_width + 5, p.Y - 5);
             }
             //固定点
@@ -128,7 +128,7 @@ namespace LormeVel
                         if (type == (int)FormMain.SHAPE_TYPE.M_RECT)
                         {
                             g.DrawRectangle(penSolidWhite, r);
-                            g.DrawRectangle(penSolidBlack, r);
+                            g.DrawRectangle(penDashBlack, r);
                             if (is_select)
                             {
                                 DrawHandles(g, new Point[] { p[0], new Point(mx, p[0].Y), new Point(p[1].X, p[0].Y), new Point(p[1].X, my),
@@ -139,7 +139,7 @@ namespace LormeVel
                         else
                         {
                             g.DrawEllipse(penSolidWhite, r);
-                            g.DrawEllipse(penSolidBlack, r);
+                            g.DrawEllipse(penDashBlack, r);
                             if (is_select)
                             {
                                 DrawHandles(g, new Point[] { new Point(mx, p[0].Y), new Point(p[1].X, my), new Point(mx, p[1].Y), new Point(p[0].X, my) });
@@ -153,12 +153,12 @@ namespace LormeVel
                     if (type == (int)FormMain.SHAPE_TYPE.M_POLYGON && p.Length >= 3)
                     {
                         g.DrawPolygon(penSolidWhite, p);
-                        g.DrawPolygon(penSolidBlack, p);
+                        g.DrawPolygon(penDashBlack, p);
                     }
                     else
                     {
                         g.DrawLines(penSolidWhite, p);
-                        g.DrawLines(penSolidBlack, p);
+                        g.DrawLines(penDashBlack, p);
                     }
                     if (is_select)
                     {
@@ -183,9 +183,9 @@ namespace LormeVel
         private void DrawDelete(Graphics g, int x, int y)
         {
             g.DrawRectangle(penSolidWhite, x, y, 15, 15);
-            g.DrawRectangle(penSolidBlack_delete, x, y, 15, 15);
-            g.DrawLine(penSolidBlack_delete, x, y, x + 15, y + 15);
-            g.DrawLine(penSolidBlack_delete, x + 15, y, x, y + 15);
+            g.DrawRectangle(penSolidRed_delete, x, y, 15, 15);
+            g.DrawLine(penSolidRed_delete, x, y, x + 15, y + 15);
+            g.DrawLine(penSolidRed_delete, x + 15, y, x, y + 15);
         }
 
         /// <summary>

@@ -18,9 +18,9 @@ namespace LormeVel
         private void pictureBox_lut_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (is_lut_pic == false) return;
-            SettingObject settert = IrGetSett();
+            SettingObject setting = IrGetSett();
             if (pictureBox_lut.Height == myPanel_fill.Height) { return; }
-            int endy = e.Y - lut_num;
+            int endy = e.Y - lut_press_y;
             if (endy > 0)
             {
                 int oldy = panel_lut_bottom.Height;
@@ -48,13 +48,13 @@ namespace LormeVel
                     ir_raw_temp_min = ir_fixedStartRaw + derr;
                     UVCManage.DevGetTempTable(ir_raw_temp_min, out actual_temp);
                     int oldRow1 = 0;
-                    UVCManage.DevGetTempToRaw(actual_temp - settert.DevRegulate, out ir_raw_temp_min, out oldRow1, 0.1f);
+                    UVCManage.DevGetTempToRaw(actual_temp - setting.DevRegulate, out ir_raw_temp_min, out oldRow1, 0.1f);
                     ir_datalen_par_adjust = ir_raw_temp_max - ir_raw_temp_min;
                     if (actual_temp >= float.Parse(label_lut_adjust_max.Text))
                     {
                         actual_temp = (float.Parse(label_lut_adjust_max.Text) - 0.1f);
                     }
-                    if (settert.TempUnit==1)//1摄氏度
+                    if (setting.TempUnit==1)//1摄氏度
                     {
                         label_lut_adjust_min.Text = actual_temp.ToString("0.0");
                     }
@@ -76,13 +76,13 @@ namespace LormeVel
                     float actual_temp2 = 0;
                     UVCManage.DevGetTempTable(ir_raw_temp_max, out actual_temp2);
                     int oldRow2 = 0;
-                    UVCManage.DevGetTempToRaw(actual_temp2 - settert.DevRegulate, out ir_raw_temp_max, out oldRow2, 0.1f);
+                    UVCManage.DevGetTempToRaw(actual_temp2 - setting.DevRegulate, out ir_raw_temp_max, out oldRow2, 0.1f);
                     ir_datalen_par_adjust = ir_raw_temp_max - ir_raw_temp_min;
                     if (actual_temp2 <= actual_temp)
                     {
                         actual_temp2 = actual_temp + 0.1f;
                     }
-                    if (settert.TempUnit == 1)//1摄氏度
+                    if (setting.TempUnit == 1)//1摄氏度
                     {
                         label_lut_adjust_max.Text = actual_temp2.ToString("0.0");
                     }
@@ -120,9 +120,9 @@ namespace LormeVel
                     ir_raw_temp_max = ir_fixedEndRaw - derr;
                     UVCManage.DevGetTempTable(ir_raw_temp_max, out actual_temp2);
                     int oldRow2 = 0;
-                    UVCManage.DevGetTempToRaw(actual_temp2 - settert.DevRegulate, out ir_raw_temp_max, out oldRow2, 0.1f);
+                    UVCManage.DevGetTempToRaw(actual_temp2 - setting.DevRegulate, out ir_raw_temp_max, out oldRow2, 0.1f);
                     ir_datalen_par_adjust = ir_raw_temp_max - ir_raw_temp_min;
-                    if (settert.TempUnit == 1)//1摄氏度
+                    if (setting.TempUnit == 1)//1摄氏度
                     {
                         label_lut_adjust_max.Text = actual_temp2.ToString("0.0");
                     }
@@ -143,13 +143,13 @@ namespace LormeVel
                     float actual_temp = 0;
                     UVCManage.DevGetTempTable(ir_raw_temp_min, out actual_temp);
                     int oldRow1 = 0;
-                    UVCManage.DevGetTempToRaw(actual_temp - settert.DevRegulate, out ir_raw_temp_min, out oldRow1, 0.1f);
+                    UVCManage.DevGetTempToRaw(actual_temp - setting.DevRegulate, out ir_raw_temp_min, out oldRow1, 0.1f);
                     ir_datalen_par_adjust = ir_raw_temp_max - ir_raw_temp_min;
                     if (actual_temp >= actual_temp2)
                     {
                         actual_temp = (actual_temp2 - 0.1f);
                     }
-                    if (settert.TempUnit == 1)//1摄氏度
+                    if (setting.TempUnit == 1)//1摄氏度
                     {
                         label_lut_adjust_min.Text = actual_temp.ToString("0.0");
                     }
@@ -841,7 +841,7 @@ FormMain.form_color_border, 0, System.Windows.Forms.ButtonBorderStyle.Solid);
                 if (multidropSlideBarExt_video.Items[0].Value >= multidropSlideBarExt_video.MaxValue)
                 {
                     multidropSlideBarExt_video.Items[0].UpdateValue(0);
-                    modernVideoTime = 0;
+                    currentVideoTime = 0;
                     IrInstruction(5, true, 0);
                 }
                 FormMain.is_videoPlay = true;
@@ -860,8 +860,8 @@ FormMain.form_color_border, 0, System.Windows.Forms.ButtonBorderStyle.Solid);
                 {
                     multidropSlideBarExt_video.Items[0].UpdateValue(vel + 1);
                 }
-                modernVideoTime++;
-                System.TimeSpan time = new System.TimeSpan(0, 0, modernVideoTime);
+                currentVideoTime++;
+                System.TimeSpan time = new System.TimeSpan(0, 0, currentVideoTime);
                 label_video_time_start.Text = time.Hours.ToString("00") + ":" + time.Minutes.ToString("00") + ":" + time.Seconds.ToString("00");
             }));
         }
@@ -880,8 +880,8 @@ FormMain.form_color_border, 0, System.Windows.Forms.ButtonBorderStyle.Solid);
             if (is_bar_down)
             {
                 int vel = (int)multidropSlideBarExt_video.Items[0].Value;
-                modernVideoTime = vel;
-                System.TimeSpan time = new System.TimeSpan(0, 0, modernVideoTime);
+                currentVideoTime = vel;
+                System.TimeSpan time = new System.TimeSpan(0, 0, currentVideoTime);
                 label_video_time_start.Text = time.Hours.ToString("00") + ":" + time.Minutes.ToString("00") + ":" + time.Seconds.ToString("00");
                 IrInstruction(5, true, vel);
             }

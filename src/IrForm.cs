@@ -167,7 +167,7 @@ namespace LormeVel
         private bool is_lut_min;
         private bool is_lut_max;
         private bool is_lut_pic;
-        private int lut_num;
+        private int lut_press_y;
         public Bitmap lut_bitmap = new Bitmap(7,256,System.Drawing.Imaging.PixelFormat.Format24bppRgb);//伪彩图
 
         public bool ir_IsPointTemp = true;
@@ -196,7 +196,7 @@ namespace LormeVel
         /// </summary>
         private int sizeCode =0;//用于局部放大的范围
         private bool is_copy = false;//是否录屏状态
-        private int modernVideoTime = 0;//视频当前时间
+        private int currentVideoTime = 0;//视频当前时间
         private bool is_bar_down;
         private bool is_reply_size = true;
         private bool is_reply_move = true;
