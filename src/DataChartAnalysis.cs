@@ -157,13 +157,13 @@ namespace LormeVel
 
 
 
-        private void MessageForm_SizeChanged(object sender, EventArgs e)
+        private void DataChartAnalysis_SizeChanged(object sender, EventArgs e)
         {
             Form_LocationChanged();
             this.Refresh();
         }
 
-        private void MessageForm_LocationChanged(object sender, EventArgs e)
+        private void DataChartAnalysis_LocationChanged(object sender, EventArgs e)
         {
             Form_LocationChanged();
         }

@@ -21,7 +21,7 @@ namespace LormeVel
         /// One flag per cell in row-major order, at index row * 8 + column. True means the cell
         /// currently shows a coloured border.
         /// </summary>
-        bool[] bools = new bool[64];
+        bool[] cell_marked = new bool[64];
 
         public int lattice_w;
         public int lattice_h;
@@ -53,22 +53,22 @@ namespace LormeVel
                     {
                         if (i > h - 1 || j > w - 1)
                         {
-                            if (bools[i * box_w + j])
+                            if (cell_marked[i * box_w + j])
                             {
-                                bools[i * box_w + j] = false;
+                                cell_marked[i * box_w + j] = false;
                                 butList[i * box_w + j].FlatAppearance.BorderColor = Color.White;
                             }
                         }
                         else
                         {
-                            if (!bools[i * box_w + j])
+                            if (!cell_marked[i * box_w + j])
                             {
-                                bools[i * box_w + j] = true;
+                                cell_marked[i * box_w + j] = true;
                                 butList[i * box_w + j].FlatAppearance.BorderColor = Color.Red;
                             }
                             else
                             {
-                                if (bools[i * box_w + j] && !is_red)
+                                if (cell_marked[i * box_w + j] && !is_red)
                                 {
                                     butList[i * box_w + j].FlatAppearance.BorderColor = Color.Red;
                                 }
@@ -87,22 +87,22 @@ namespace LormeVel
                     {
                         if (i > h - 1 || j > w - 1)
                         {
-                            if (bools[i * box_w + j])
+                            if (cell_marked[i * box_w + j])
                             {
-                                bools[i * box_w + j] = false;
+                                cell_marked[i * box_w + j] = false;
                                 butList[i * box_w + j].FlatAppearance.BorderColor = Color.White;
                             }
                         }
                         else
                         {
-                            if (!bools[i * box_w + j])
+                            if (!cell_marked[i * box_w + j])
                             {
-                                bools[i * box_w + j] = true;
+                                cell_marked[i * box_w + j] = true;
                                 butList[i * box_w + j].FlatAppearance.BorderColor = Color.Lime;
                             }
                             else
                             {
-                                if (bools[i * box_w + j] && is_red)
+                                if (cell_marked[i * box_w + j] && is_red)
                                 {
                                     butList[i * box_w + j].FlatAppearance.BorderColor = Color.Lime;
                                 }
@@ -151,11 +151,11 @@ namespace LormeVel
             mh.SetHook();
             mh.MouseUpEvent += new MouseHook.MouseUpHandler(mh_MouseUpEvent);
 
-            for (int i = 0; i < bools.Length; i++)
+            for (int i = 0; i < cell_marked.Length; i++)
             {
-                bools[i] = false;
+                cell_marked[i] = false;
             }
-            // This order must stay row-major to match bools. but_1 is at (0,0), but_2 at (20,0),
+            // This order must stay row-major to match cell_marked. but_1 is at (0,0), but_2 at (20,0),
             // and but_9 starts the second row at (0,20).
             butList.Add(but_1);
             butList.Add(but_2);

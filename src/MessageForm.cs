@@ -567,19 +567,19 @@ namespace LormeVel
                     {
                         // Snaps only if the two windows overlap vertically. Either this top lies
                         // within the other's top to bottom, or this top is above the other and
-                        // this bottom reaches its top. Despite the x prefix, these hold y values.
-                        int x0_fr_m = FormMain.m_Y_TopLocation[fr_m.Key];
-                        int x1_fr_m = FormMain.m_Y_DownLocation[fr_m.Key];
-                        if (this.Location.Y >= x0_fr_m)
+                        // this bottom reaches its top.
+                        int y0_fr_m = FormMain.m_Y_TopLocation[fr_m.Key];
+                        int y1_fr_m = FormMain.m_Y_DownLocation[fr_m.Key];
+                        if (this.Location.Y >= y0_fr_m)
                         {
-                            if (this.Location.Y <= x1_fr_m)
+                            if (this.Location.Y <= y1_fr_m)
                             {
                                 this.Location = new Point(fr_m.Value, this.Location.Y);
                                 this.m_Park = true;
                                 break;
                             }
                         }
-                        else if (this.m_LocatDown >= x0_fr_m)
+                        else if (this.m_LocatDown >= y0_fr_m)
                         {
                             this.Location = new Point(fr_m.Value, this.Location.Y);
                             this.m_Park = true;
@@ -630,11 +630,11 @@ namespace LormeVel
                     if (this.m_LocatRight > fl_m.Value - FormMain.adsorptionNum
                     && this.m_LocatRight < fl_m.Value + FormMain.adsorptionNum)
                     {
-                        int x0_fl_m = FormMain.m_Y_TopLocation[fl_m.Key];
-                        int x1_fl_m = FormMain.m_Y_DownLocation[fl_m.Key];
-                        if (this.Location.Y >= x0_fl_m)
+                        int y0_fl_m = FormMain.m_Y_TopLocation[fl_m.Key];
+                        int y1_fl_m = FormMain.m_Y_DownLocation[fl_m.Key];
+                        if (this.Location.Y >= y0_fl_m)
                         {
-                            if (this.Location.Y <= x1_fl_m)
+                            if (this.Location.Y <= y1_fl_m)
                             {
                                 this.Location = new Point(fl_m.Value - this.Width, this.Location.Y);
                                 if (this.m_Park)
@@ -645,7 +645,7 @@ namespace LormeVel
                                 break;
                             }
                         }
-                        else if (this.m_LocatDown >= x0_fl_m)
+                        else if (this.m_LocatDown >= y0_fl_m)
                         {
                             this.Location = new Point(fl_m.Value - this.Width, this.Location.Y);
                             if (this.m_Park)

@@ -42,7 +42,7 @@ namespace LormeVel
             updateModelView(m_modelNames, m_selectModel);
         }
 
-        private void TempBlockForm_SizeChanged(object sender, EventArgs e)
+        private void ModelForm_SizeChanged(object sender, EventArgs e)
         {
             this.Refresh();
         }
@@ -399,17 +399,17 @@ namespace LormeVel
             string tag = panel.Tag.ToString();
             // Row tags count the official models first, so the tag minus their count indexes
             // m_modelNames. Example: 3 official models, tag 5 gives index 2.
-            string oldModelPath = m_modelNames[int.Parse(tag) - FormMain.officialModels.Count];
+            string oldModelName = m_modelNames[int.Parse(tag) - FormMain.officialModels.Count];
             if (!panel.Controls[0].Text.Trim().Equals(""))
             {
-                string newModelPath = panel.Controls[0].Text.Trim();
-                newModelPath = RallefenUtils.Crypt.EncryptDES(newModelPath, FormMain.encryptKey);
-                newModelPath = newModelPath.Replace("=", ")");
+                string newModelName = panel.Controls[0].Text.Trim();
+                newModelName = RallefenUtils.Crypt.EncryptDES(newModelName, FormMain.encryptKey);
+                newModelName = newModelName.Replace("=", ")");
                 // Names are compared in stored form. A name equal to an official model is dropped
                 // without raising any order.
                 for (int i = 0; i < FormMain.officialModels.Count; i++)
                 {
-                    if(RallefenUtils.Crypt.EncryptDES(FormMain.officialModels[i], FormMain.encryptKey).Replace("=", ")").Equals(newModelPath))
+                    if(RallefenUtils.Crypt.EncryptDES(FormMain.officialModels[i], FormMain.encryptKey).Replace("=", ")").Equals(newModelName))
                     {
                         panel.Controls[0].Text = "";
                         panel.Controls[0].Visible = false;
@@ -418,7 +418,7 @@ namespace LormeVel
                 }
                 // A name that already exists as a key in the "Model" section is also dropped
                 // silently.
-                if(FormMain.m_configLogo.ReadKeys("Model").Contains(newModelPath))
+                if(FormMain.m_configLogo.ReadKeys("Model").Contains(newModelName))
                 {
                     panel.Controls[0].Text = "";
                     panel.Controls[0].Visible = false;
@@ -428,14 +428,14 @@ namespace LormeVel
                 panel.Controls[1].Text = panel.Controls[0].Text.Trim();
                 int index = int.Parse(panel.Tag.ToString());
                 //列表数据也要改
-                m_modelNames[int.Parse(tag) - FormMain.officialModels.Count] = newModelPath;
+                m_modelNames[int.Parse(tag) - FormMain.officialModels.Count] = newModelName;
 
                 // The row index and both stored names are reported only after the edit box is
                 // cleared and hidden.
                 panel.Controls[0].Text = "";
                 panel.Controls[0].Visible = false;
                 //控制models和mySet里面的位置
-                MyModelFormOrder(1, index, oldModelPath, newModelPath);
+                MyModelFormOrder(1, index, oldModelName, newModelName);
             }
             else
             {

@@ -141,9 +141,9 @@ namespace LormeVel
         /// <summary>
         /// 显示3D图像参数
         /// </summary>
-        public void UpdateGLPar(int type, int start, int end, int dj)
+        public void UpdateGLPar(int type, int start, int end, int smoothGrade)
         {
-            this.grid.UpdateGLPar(type, start, end, dj);
+            this.grid.UpdateGLPar(type, start, end, smoothGrade);
         }
         /// <summary>
         /// 窗体拖动事件

@@ -191,9 +191,9 @@ namespace SharpGL.SceneGraph.Primitives
             Data = data;
         }
 
-        public void UpdateGLPar(int type, int start, int end, int dj)
+        public void UpdateGLPar(int type, int start, int end, int smoothGrade)
         {
-            Smooth = dj;
+            Smooth = smoothGrade;
         }
 
         public void UpdateGL(short[] data, float max, float min, bool is2d)
