@@ -106,7 +106,7 @@ namespace LormeVel
         /// <summary>
         /// 用於判斷當前的溫度曲線哪個點被選中
         /// </summary>
-        private int flag = -1;
+        private int selectPointIndex = -1;
 
         /// <summary>
         /// 表单移动的标记
@@ -475,18 +475,18 @@ namespace LormeVel
                     }
                 }
 
-                // flag is the point picked in chart1_MouseUp. It must still be below temps.Count,
+                // selectPointIndex is the point picked in chart1_MouseUp. It must still be below temps.Count,
                 // since it is used as an index without a range check.
-                if (flag != -1) {
+                if (selectPointIndex != -1) {
                     // A point of (0, 0) clears the selection. The return leaves only this lambda,
                     // after the profile has already been drawn.
                     if (point.X == 0 && point.Y == 0) {
-                        flag = -1;
+                        selectPointIndex = -1;
                         return;
                     }
-                    this.chart1.Series[0].Points[flag].MarkerStyle = MarkerStyle.Circle;
-                    this.chart1.Series[0].Points[flag].MarkerColor = Color.Red;
-                    this.chart1.Series[0].Points[flag].Label = temps[flag].ToString("0.0");
+                    this.chart1.Series[0].Points[selectPointIndex].MarkerStyle = MarkerStyle.Circle;
+                    this.chart1.Series[0].Points[selectPointIndex].MarkerColor = Color.Red;
+                    this.chart1.Series[0].Points[selectPointIndex].Label = temps[selectPointIndex].ToString("0.0");
                 }
             }));
         }
@@ -955,7 +955,7 @@ namespace LormeVel
             // Later clicks do nothing once the next profile sets is_activation, until the shown
             // line goes.
             if (!is_activation) {
-                flag = -1;
+                selectPointIndex = -1;
                 // MydrawPoint is raised without a null check and needs a subscriber.
                 MydrawPoint(1,0,0);
                 is_to_activation = true;
@@ -1022,25 +1022,25 @@ namespace LormeVel
         }
 
         public void DeleteShowFlag() {
-            this.flag = -1;
+            this.selectPointIndex = -1;
         }
 
         private void chart1_MouseUp(object sender, MouseEventArgs e)
         {
             // A right click clears the picked point and reports index -1.
             if (e.Button == MouseButtons.Right) {
-                flag = -1;
-                MydrawPoint(0,chart_flag, flag);
+                selectPointIndex = -1;
+                MydrawPoint(0,chart_flag, selectPointIndex);
             } else {
                 HitTestResult hitTestResult = this.chart1.HitTest(e.X, e.Y);
                 // Only line-profile charts pick points, and the handler is notified only when the
                 // index changes.
                 if (shape_type == 1 && hitTestResult.ChartElementType == ChartElementType.DataPoint) {
                     int pointIndex = hitTestResult.PointIndex;
-                    if (pointIndex != flag) {
+                    if (pointIndex != selectPointIndex) {
                         MydrawPoint(0,chart_flag, pointIndex);
                     }
-                    flag = pointIndex;
+                    selectPointIndex = pointIndex;
                 }
             }
         }
@@ -1331,15 +1331,15 @@ namespace LormeVel
                 return;
             }
             m_Park = false;
-            int Max_x = Location.X;
-            int Max_y = Location.Y;
+            int x = Location.X;
+            int y = Location.Y;
             // x snaps to 1 and y to 0. A screen-edge snap skips neighbour snapping.
-            if (Max_x < 15 && Max_x > -15) {
-                Max_x = 1;
+            if (x < 15 && x > -15) {
+                x = 1;
                 m_Park = true;
             }
-            if (Max_y < 15 && Max_y > -15) {
-                Max_y = 0;
+            if (y < 15 && y > -15) {
+                y = 0;
                 m_Park = true;
             }
             // Setting Location raises LocationChanged, whose handler takes this same lock. A C#
@@ -1349,7 +1349,7 @@ namespace LormeVel
                     return;
                 }
                 if (m_Park) {
-                    this.Location = new Point(Max_x, Max_y);
+                    this.Location = new Point(x, y);
                     return;
                 }
                 // Right and bottom are computed once, from the position before snapping, and
@@ -1557,7 +1557,7 @@ namespace LormeVel
             if (comboBox_line_name.SelectedIndex == -1) {
                 return;
             }
-            flag = -1;
+            selectPointIndex = -1;
             selectLName = comboBox_line_name.Text;
             int after_index = -1;
             // When names repeat, the first matching slot wins.

@@ -590,7 +590,7 @@ namespace LormeVel
         /// The view pans in steps of 50 samples. The left pan only checks for a positive start
         /// index, so starting from 30 it gives -20.
         /// </summary>
-        private void button_z_Click(object sender, EventArgs e)
+        private void button_pan_left_Click(object sender, EventArgs e)
         {
             if (startIndex > 0)
             {
@@ -599,7 +599,7 @@ namespace LormeVel
             }
         }
 
-        private void button_y_Click(object sender, EventArgs e)
+        private void button_pan_right_Click(object sender, EventArgs e)
         {
             // The right pan keeps startIndex + showNum + 50 under the 3000-sample limit.
             if (startIndex < 3000 - showNum - 50)
@@ -613,7 +613,7 @@ namespace LormeVel
         /// The visible width grows in steps of 50, up to 500 samples. It shrinks the same way, down
         /// to 50.
         /// </summary>
-        private void button_d_Click(object sender, EventArgs e)
+        private void button_widen_Click(object sender, EventArgs e)
         {
             if (showNum < 500)
             {
@@ -622,7 +622,7 @@ namespace LormeVel
             }
         }
 
-        private void button_x_Click(object sender, EventArgs e)
+        private void button_narrow_Click(object sender, EventArgs e)
         {
             if (showNum > 50)
             {
@@ -719,10 +719,10 @@ namespace LormeVel
         /// 0, 2 and 3 are shown, slot 3 is curve 2. The colour is then applied there. This relies
         /// on lineItems keeping the same order as the shown flags.
         /// </summary>
-        private void UpdateChartColor(int shapeNum, Color color)
+        private void UpdateChartColor(int slotIndex, Color color)
         {
             int sumIndex = -1;
-            for (int i = 0; i <= shapeNum; i++)
+            for (int i = 0; i <= slotIndex; i++)
             {
                 if (m_show_shapeFlag[i])
                 {
@@ -1071,7 +1071,7 @@ namespace LormeVel
             myPane.YAxis.Scale.MinorStep = (axisMax - axisMin) / 5;
         }
 
-        private void button_x_d_Click(object sender, EventArgs e)
+        private void button_x_zoom_Click(object sender, EventArgs e)
         {
             if (!FormMain.is_open)
             {
@@ -1091,7 +1091,7 @@ namespace LormeVel
             }
         }
 
-        private void button_x_s_Click(object sender, EventArgs e)
+        private void button_x_shrink_Click(object sender, EventArgs e)
         {
             if (!FormMain.is_open)
             {

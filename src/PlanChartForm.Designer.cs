@@ -786,7 +786,7 @@ namespace LormeVel
             this.panel_x_shrink.Cursor = System.Windows.Forms.Cursors.Hand;
             this.panel_x_shrink.Name = "panel_x_shrink";
             this.toolTip_plan.SetToolTip(this.panel_x_shrink, resources.GetString("panel_x_shrink.ToolTip"));
-            this.panel_x_shrink.Click += new System.EventHandler(this.button_x_s_Click);
+            this.panel_x_shrink.Click += new System.EventHandler(this.button_x_shrink_Click);
             // 
             // panel_x_zoom
             // 
@@ -795,7 +795,7 @@ namespace LormeVel
             this.panel_x_zoom.Cursor = System.Windows.Forms.Cursors.Hand;
             this.panel_x_zoom.Name = "panel_x_zoom";
             this.toolTip_plan.SetToolTip(this.panel_x_zoom, resources.GetString("panel_x_zoom.ToolTip"));
-            this.panel_x_zoom.Click += new System.EventHandler(this.button_x_d_Click);
+            this.panel_x_zoom.Click += new System.EventHandler(this.button_x_zoom_Click);
             // 
             // panel_Bottom
             // 

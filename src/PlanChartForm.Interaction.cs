@@ -260,18 +260,18 @@ namespace LormeVel
                     // Rounds the clicked x to the nearest sample number and stores it zero-based:
                     // 4.6 gives 5, so index 4. A click past the last of queueNum samples, say 12
                     // of 10, selects index 9. The marker line is still drawn at the unclamped x.
-                    int x_index_b60M = (int)(x + 0.5);
-                    if (x_index_b60M > queueNum)
+                    int x_index = (int)(x + 0.5);
+                    if (x_index > queueNum)
                     {
                         show_data_index = queueNum - 1;
                     }
                     else
                     {
-                        show_data_index = x_index_b60M - 1;
+                        show_data_index = x_index - 1;
                     }
 
                     /// 仅仅选中鼠标所在的轨迹线
-                    DrawLineX(zedGraphControl_plan.GraphPane, x_index_b60M, Color.Red);
+                    DrawLineX(zedGraphControl_plan.GraphPane, x_index, Color.Red);
                 }
             }
             else

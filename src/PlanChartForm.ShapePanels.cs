@@ -207,17 +207,17 @@ namespace LormeVel
 
         #region 数据栏 更改选中
         #region 移除
-        private void RemoveDataControl(int shapeNum)
+        private void RemoveDataControl(int slotIndex)
         {
             Control.ControlCollection boxs = panel_data_view.Controls;
             // label_index_tops keeps the readout order from top to bottom. Its index for a shape
             // is that shape's row position.
-            int topIndex = label_index_tops.IndexOf(shapeNum);
+            int topIndex = label_index_tops.IndexOf(slotIndex);
             if (topIndex == -1)
             {
                 return;
             }
-                     data_labels[shapeNum] = null;
+                     data_labels[slotIndex] = null;
 
                 // Rows below the removed one move up by one row height, and the removed row is
                 // dropped. Rows above stay where they are.
@@ -238,13 +238,13 @@ namespace LormeVel
 
                 // The order list and the counter are updated only after the controls are moved,
                 // because the loop above reads positions from the old order.
-                label_index_tops.Remove(shapeNum);
+                label_index_tops.Remove(slotIndex);
                 dataItemNum--;
         }
         #endregion
 
         #region 移除设置项
-        private void RemovePlanControl(int shapeNum)
+        private void RemovePlanControl(int slotIndex)
         {
             Control.ControlCollection boxs = panel_boxs.Controls;
             // Scans from the last row backwards. Every row passed before the target sits below it
@@ -253,7 +253,7 @@ namespace LormeVel
             {
                 Panel b = (Panel)boxs[i];
                 int itemIndex = int.Parse(b.Tag.ToString());
-                if (itemIndex == shapeNum)
+                if (itemIndex == slotIndex)
                 {
                     // The alert list is sent again only when this shape had a threshold, which
                     // avoids a needless transfer.
@@ -267,43 +267,43 @@ namespace LormeVel
                 }
                 b.Location = new Point(b.Location.X, b.Location.Y - b.Height);
             }
-            RemoveSeries(shapeNum);
-            m_show_shapeFlag[shapeNum] = false;
-            // shapeNum ranges select the buffer: region shapes below this.shapeNum, then the
+            RemoveSeries(slotIndex);
+            m_show_shapeFlag[slotIndex] = false;
+            // slotIndex ranges select the buffer: region shapes below this.shapeNum, then the
             // tempRollingPointList range up to shapeTotalNum, then 60, then others below 63, then
             // the sensor range offset by Sensor_Num.
-            if (shapeNum < this.shapeNum)
+            if (slotIndex < this.shapeNum)
             {
                 for (int i = 0; i < queueNum; i++)
                 {
                     if (compared_mode == 0)
                     {
-                        queueFloat = maxRollingPointList[shapeNum][i].Y;
+                        queueFloat = maxRollingPointList[slotIndex][i].Y;
                         // Each old value goes through UpdateQueue before it is set to NaN, so the
                         // shape's data passes through the queue before the buffer is blanked.
                         UpdateQueue(queueFloat);
-                        maxRollingPointList[shapeNum][i].Y = double.NaN;
+                        maxRollingPointList[slotIndex][i].Y = double.NaN;
                     }
                     else
                     {
-                        queueFloat = avgRollingPointList[shapeNum][i].Y;
+                        queueFloat = avgRollingPointList[slotIndex][i].Y;
                         UpdateQueue(queueFloat);
-                        avgRollingPointList[shapeNum][i].Y = double.NaN;
+                        avgRollingPointList[slotIndex][i].Y = double.NaN;
                     }
                 }
             }
-            else if (shapeNum < shapeTotalNum)
+            else if (slotIndex < shapeTotalNum)
             {
                 for (int i = 0; i < queueNum; i++)
                 {
                     // tempRollingPointList is indexed relative to this.shapeNum. For example, with
-                    // shapeNum 7 and this.shapeNum 5, the entry is [2].
-                    queueFloat = tempRollingPointList[shapeNum - this.shapeNum][i].Y;
+                    // slotIndex 7 and this.shapeNum 5, the entry is [2].
+                    queueFloat = tempRollingPointList[slotIndex - this.shapeNum][i].Y;
                     UpdateQueue(queueFloat);
-                    tempRollingPointList[shapeNum - this.shapeNum][i].Y = double.NaN;
+                    tempRollingPointList[slotIndex - this.shapeNum][i].Y = double.NaN;
                 }
             }
-            else if (shapeNum == 60)
+            else if (slotIndex == 60)
             {
                 for (int i = 0; i < queueNum; i++)
                 {
@@ -321,11 +321,11 @@ namespace LormeVel
                     }
                 }
             }
-            else if (shapeNum < 63)
+            else if (slotIndex < 63)
             {
                 for (int i = 0; i < queueNum; i++)
                 {
-                    if (shapeNum == V_Num)
+                    if (slotIndex == V_Num)
                     {
                         queueFloat = Rolling_V[i].Y;
                         UpdateQueue(queueFloat);
@@ -343,9 +343,9 @@ namespace LormeVel
             {
                 for (int i = 0; i < queueNum; i++)
                 {
-                    queueFloat = tempRollingPointSensorList[shapeNum - Sensor_Num][i].Y;
+                    queueFloat = tempRollingPointSensorList[slotIndex - Sensor_Num][i].Y;
                     UpdateQueue(queueFloat);
-                    tempRollingPointSensorList[shapeNum - Sensor_Num][i].Y = double.NaN;
+                    tempRollingPointSensorList[slotIndex - Sensor_Num][i].Y = double.NaN;
                 }
             }
             itemNum--;
@@ -353,14 +353,14 @@ namespace LormeVel
         #endregion
 
         #region 增加设置项
-        private void AddPlanControl(int itemNum, int shapeNum, int shapeType, int typeGroupIndex)
+        private void AddPlanControl(int rowNum, int slotIndex, int shapeType, int typeGroupIndex)
         {
             Panel p1 = new Panel();
             p1.Size = new Size(420, 30);
             // Location is relative to the scrolled client area, so the scroll offset is
             // subtracted. Otherwise new rows would be placed lower by the scroll amount.
-            p1.Location = new Point(0, itemNum * 30 - panel_boxs.VerticalScroll.Value);
-            p1.Tag = shapeNum;
+            p1.Location = new Point(0, rowNum * 30 - panel_boxs.VerticalScroll.Value);
+            p1.Tag = slotIndex;
 
             Label label_name = new Label();
             label_name.Font = new System.Drawing.Font("微软雅黑 Light", 9F);
@@ -406,21 +406,21 @@ namespace LormeVel
             checkBox_show.Location = new Point(103, 7);
             checkBox_show.Checked = true;
             checkBox_show.Font = new System.Drawing.Font("微软雅黑 Light", 9F);
-            checkBox_show.Tag = shapeNum;
+            checkBox_show.Tag = slotIndex;
             checkBox_show.CheckedChanged += new System.EventHandler(checkBox_show_CheckedChanged);
 
             CheckBox checkBox_pic = new CheckBox();
             checkBox_pic.AutoSize = true;
             checkBox_pic.Location = new Point(233, 7);
             checkBox_pic.Font = new System.Drawing.Font("微软雅黑 Light", 9F);
-            checkBox_pic.Tag = shapeNum;
+            checkBox_pic.Tag = slotIndex;
             checkBox_pic.CheckedChanged += new System.EventHandler(checkBox_pic_CheckedChanged);
 
             MyTextBoxTwo tbox_h_val = new MyTextBoxTwo();
             tbox_h_val.Font = new System.Drawing.Font("微软雅黑 Light", 9F);
             tbox_h_val.Size = new Size(58, 23);
             tbox_h_val.Location = new Point(335, 4);
-            tbox_h_val.Tag = shapeNum;
+            tbox_h_val.Tag = slotIndex;
             tbox_h_val.TextAlign = HorizontalAlignment.Right;
             tbox_h_val.BorderStyle = BorderStyle.FixedSingle;
             tbox_h_val.TextChanged += new System.EventHandler(tbox_h_val_TextChanged);
@@ -429,9 +429,9 @@ namespace LormeVel
             Panel panel_color = new Panel();
             panel_color.Size = new Size(12, 12);
             panel_color.Location = new Point(400, 9);
-            panel_color.BackColor = FormMain.colors[shapeNum];
+            panel_color.BackColor = FormMain.colors[slotIndex];
             panel_color.Click += new System.EventHandler(checkBox_show_color_Click);
-            panel_color.Tag = shapeNum;
+            panel_color.Tag = slotIndex;
 
             // The add order fixes the child indexes that other handlers use: [0] name, [1] show,
             // [2] alarm, [3] threshold box, [4] colour.
@@ -444,10 +444,10 @@ namespace LormeVel
 
             // Adds the readout row, the point buffer and the curve before setting the flag, so the
             // shown state matches what exists.
-            AddDataControl(dataItemNum, shapeNum, label_name.Text, true);
-            AddPointData(shapeNum);
-            AddSeries(shapeNum, label_name.Text);
-            m_show_shapeFlag[shapeNum] = true;
+            AddDataControl(dataItemNum, slotIndex, label_name.Text, true);
+            AddPointData(slotIndex);
+            AddSeries(slotIndex, label_name.Text);
+            m_show_shapeFlag[slotIndex] = true;
         }
         #endregion
 

@@ -724,30 +724,30 @@ namespace LormeVel
 		/// </summary>
 		public void Mourse_SizeChanged(bool bo)
 		{
-			int num = FormMain.m_X_LeftLocation[m_GUID];
-			int num2 = FormMain.m_X_RightLocation[m_GUID];
-			int num3 = FormMain.m_Y_TopLocation[m_GUID];
-			int num4 = FormMain.m_Y_DownLocation[m_GUID];
-			if (num != old_x0)
+			int left = FormMain.m_X_LeftLocation[m_GUID];
+			int right = FormMain.m_X_RightLocation[m_GUID];
+			int top = FormMain.m_Y_TopLocation[m_GUID];
+			int bottom = FormMain.m_Y_DownLocation[m_GUID];
+			if (left != old_x0)
 			{
 				sizeCode = 1;
 			}
-			else if (num3 != old_y0)
+			else if (top != old_y0)
 			{
 				sizeCode = 2;
 			}
-			else if (num2 != old_x1)
+			else if (right != old_x1)
 			{
 				sizeCode = 3;
 			}
-			else if (num4 != old_y1)
+			else if (bottom != old_y1)
 			{
 				sizeCode = 4;
 			}
-			old_x0 = num;
-			old_x1 = num2;
-			old_y0 = num3;
-			old_y1 = num4;
+			old_x0 = left;
+			old_x1 = right;
+			old_y0 = top;
+			old_y1 = bottom;
 			if (!bo)
 			{
 				return;
@@ -757,83 +757,83 @@ namespace LormeVel
 			default:
 				return;
 			case 1:
-				foreach (KeyValuePair<Guid, int> m_X_LeftLocation in FormMain.m_X_LeftLocation)
+				foreach (KeyValuePair<Guid, int> _KeyValue in FormMain.m_X_LeftLocation)
 				{
 					// The window's own entry is skipped. The first loop's break still lets the
 					// opposite-edge loop run and override it; a match in the second loop returns.
-					if (!(m_X_LeftLocation.Key == m_GUID) && num > m_X_LeftLocation.Value - FormMain.adsorptionNum && num < m_X_LeftLocation.Value + FormMain.adsorptionNum)
+					if (!(_KeyValue.Key == m_GUID) && left > _KeyValue.Value - FormMain.adsorptionNum && left < _KeyValue.Value + FormMain.adsorptionNum)
 					{
-						Location = new Point(m_X_LeftLocation.Value, num3);
+						Location = new Point(_KeyValue.Value, top);
 						// Keeps the right edge fixed while the left edge jumps to the snap target.
-						Width = num2 - m_X_LeftLocation.Value;
+						Width = right - _KeyValue.Value;
 						break;
 					}
 				}
-				foreach (KeyValuePair<Guid, int> m_X_RightLocation in FormMain.m_X_RightLocation)
+				foreach (KeyValuePair<Guid, int> _KeyValue in FormMain.m_X_RightLocation)
 				{
-					if (!(m_X_RightLocation.Key == m_GUID) && num > m_X_RightLocation.Value - FormMain.adsorptionNum && num < m_X_RightLocation.Value + FormMain.adsorptionNum)
+					if (!(_KeyValue.Key == m_GUID) && left > _KeyValue.Value - FormMain.adsorptionNum && left < _KeyValue.Value + FormMain.adsorptionNum)
 					{
-						Location = new Point(m_X_RightLocation.Value, num3);
-						Width = num2 - m_X_RightLocation.Value;
+						Location = new Point(_KeyValue.Value, top);
+						Width = right - _KeyValue.Value;
 						return;
 					}
 				}
 				break;
 			case 2:
-				foreach (KeyValuePair<Guid, int> m_Y_TopLocation in FormMain.m_Y_TopLocation)
+				foreach (KeyValuePair<Guid, int> _KeyValue in FormMain.m_Y_TopLocation)
 				{
-					if (!(m_Y_TopLocation.Key == m_GUID) && num3 > m_Y_TopLocation.Value - FormMain.adsorptionNum && num3 < m_Y_TopLocation.Value + FormMain.adsorptionNum)
+					if (!(_KeyValue.Key == m_GUID) && top > _KeyValue.Value - FormMain.adsorptionNum && top < _KeyValue.Value + FormMain.adsorptionNum)
 					{
-						Location = new Point(num, m_Y_TopLocation.Value);
-						Height = num4 - m_Y_TopLocation.Value;
+						Location = new Point(left, _KeyValue.Value);
+						Height = bottom - _KeyValue.Value;
 							break;
 					}
 				}
 	
-				foreach (KeyValuePair<Guid, int> m_Y_DownLocation in FormMain.m_Y_DownLocation)
+				foreach (KeyValuePair<Guid, int> _KeyValue in FormMain.m_Y_DownLocation)
 				{
-					if (!(m_Y_DownLocation.Key == m_GUID) && num3 > m_Y_DownLocation.Value - FormMain.adsorptionNum && num3 < m_Y_DownLocation.Value + FormMain.adsorptionNum)
+					if (!(_KeyValue.Key == m_GUID) && top > _KeyValue.Value - FormMain.adsorptionNum && top < _KeyValue.Value + FormMain.adsorptionNum)
 					{
-						Location = new Point(num, m_Y_DownLocation.Value);
-						Height = num4 - m_Y_DownLocation.Value;
+						Location = new Point(left, _KeyValue.Value);
+						Height = bottom - _KeyValue.Value;
 						return;
 					}
 				}
 				break;
 			case 3:
-				foreach (KeyValuePair<Guid, int> m_X_LeftLocation2 in FormMain.m_X_LeftLocation)
+				foreach (KeyValuePair<Guid, int> _KeyValue in FormMain.m_X_LeftLocation)
 				{
-					if (!(m_X_LeftLocation2.Key == m_GUID) && num2 > m_X_LeftLocation2.Value - FormMain.adsorptionNum && num2 < m_X_LeftLocation2.Value + FormMain.adsorptionNum)
+					if (!(_KeyValue.Key == m_GUID) && right > _KeyValue.Value - FormMain.adsorptionNum && right < _KeyValue.Value + FormMain.adsorptionNum)
 					{
-						Width = m_X_LeftLocation2.Value - Location.X;
+						Width = _KeyValue.Value - Location.X;
 							break;
 					}
 				}
 
-				foreach (KeyValuePair<Guid, int> m_X_RightLocation2 in FormMain.m_X_RightLocation)
+				foreach (KeyValuePair<Guid, int> _KeyValue in FormMain.m_X_RightLocation)
 				{
-					if (!(m_X_RightLocation2.Key == m_GUID) && num2 > m_X_RightLocation2.Value - FormMain.adsorptionNum && num2 < m_X_RightLocation2.Value + FormMain.adsorptionNum)
+					if (!(_KeyValue.Key == m_GUID) && right > _KeyValue.Value - FormMain.adsorptionNum && right < _KeyValue.Value + FormMain.adsorptionNum)
 					{
-						Width = m_X_RightLocation2.Value - Location.X;
+						Width = _KeyValue.Value - Location.X;
 						return;
 					}
 				}
 				break;
 			case 4:
-				foreach (KeyValuePair<Guid, int> m_Y_TopLocation2 in FormMain.m_Y_TopLocation)
+				foreach (KeyValuePair<Guid, int> _KeyValue in FormMain.m_Y_TopLocation)
 				{
-					if (!(m_Y_TopLocation2.Key == m_GUID) && num4 > m_Y_TopLocation2.Value - FormMain.adsorptionNum && num4 < m_Y_TopLocation2.Value + FormMain.adsorptionNum)
+					if (!(_KeyValue.Key == m_GUID) && bottom > _KeyValue.Value - FormMain.adsorptionNum && bottom < _KeyValue.Value + FormMain.adsorptionNum)
 					{
-						Height = m_Y_TopLocation2.Value - Location.Y;
+						Height = _KeyValue.Value - Location.Y;
 							break;
 					}
 				}
 	
-				foreach (KeyValuePair<Guid, int> m_Y_DownLocation2 in FormMain.m_Y_DownLocation)
+				foreach (KeyValuePair<Guid, int> _KeyValue in FormMain.m_Y_DownLocation)
 				{
-					if (!(m_Y_DownLocation2.Key == m_GUID) && num4 > m_Y_DownLocation2.Value - FormMain.adsorptionNum && num4 < m_Y_DownLocation2.Value + FormMain.adsorptionNum)
+					if (!(_KeyValue.Key == m_GUID) && bottom > _KeyValue.Value - FormMain.adsorptionNum && bottom < _KeyValue.Value + FormMain.adsorptionNum)
 					{
-						Height = m_Y_DownLocation2.Value - Location.Y;
+						Height = _KeyValue.Value - Location.Y;
 						return;
 					}
 				}
@@ -854,16 +854,16 @@ namespace LormeVel
 				return;
 			}
 			m_Park = false;
-			int num = Location.X;
-			int num2 = Location.Y;
-			if (num < 15 && -15 < num)
+			int x = Location.X;
+			int y = Location.Y;
+			if (x < 15 && -15 < x)
 			{
-				num = 1;
+				x = 1;
 				m_Park = true;
 			}
-			if (num2 < 15 && -15 < num2)
+			if (y < 15 && -15 < y)
 			{
-				num2 = 0;
+				y = 0;
 				m_Park = true;
 			}
 			lock (FormMain.m_LocationLock)
@@ -875,7 +875,7 @@ namespace LormeVel
 				}
 				if (m_Park)
 				{
-					Location = new Point(num, num2);
+					Location = new Point(x, y);
 					return;
 				}
 				m_LocatRight = Location.X + Width;
@@ -884,46 +884,46 @@ namespace LormeVel
 				FormMain.m_X_RightLocation[m_GUID] = m_LocatRight;
 				FormMain.m_Y_TopLocation[m_GUID] = Location.Y;
 				FormMain.m_Y_DownLocation[m_GUID] = m_LocatDown;
-				foreach (KeyValuePair<Guid, int> m_X_RightLocation in FormMain.m_X_RightLocation)
+				foreach (KeyValuePair<Guid, int> _KeyValue in FormMain.m_X_RightLocation)
 				{
-					if (!(m_X_RightLocation.Key == m_GUID) && Location.X > m_X_RightLocation.Value - FormMain.adsorptionNum && Location.X < m_X_RightLocation.Value + FormMain.adsorptionNum)
+					if (!(_KeyValue.Key == m_GUID) && Location.X > _KeyValue.Value - FormMain.adsorptionNum && Location.X < _KeyValue.Value + FormMain.adsorptionNum)
 					{
-						int num3 = FormMain.m_Y_TopLocation[m_X_RightLocation.Key];
-						int num4 = FormMain.m_Y_DownLocation[m_X_RightLocation.Key];
+						int yTop_v = FormMain.m_Y_TopLocation[_KeyValue.Key];
+						int yDown_v = FormMain.m_Y_DownLocation[_KeyValue.Key];
 						// A neighbour above or level counts if the top edge lies within its
 						// vertical range; otherwise this window must reach down to the neighbour's
 						// top.
-						if (Location.Y >= num3)
+						if (Location.Y >= yTop_v)
 						{
-							if (Location.Y > num4)
+							if (Location.Y > yDown_v)
 							{
 								continue;
 							}
-							Location = new Point(m_X_RightLocation.Value, Location.Y);
+							Location = new Point(_KeyValue.Value, Location.Y);
 							m_Park = true;
 							break;
 						}
-						if (m_LocatDown >= num3)
+						if (m_LocatDown >= yTop_v)
 						{
-							Location = new Point(m_X_RightLocation.Value, Location.Y);
+							Location = new Point(_KeyValue.Value, Location.Y);
 							m_Park = true;
 							break;
 						}
 					}
 				}
-				foreach (KeyValuePair<Guid, int> m_Y_TopLocation in FormMain.m_Y_TopLocation)
+				foreach (KeyValuePair<Guid, int> _KeyValue in FormMain.m_Y_TopLocation)
 				{
-					if (!(m_Y_TopLocation.Key == m_GUID) && m_LocatDown > m_Y_TopLocation.Value - FormMain.adsorptionNum && m_LocatDown < m_Y_TopLocation.Value + FormMain.adsorptionNum)
+					if (!(_KeyValue.Key == m_GUID) && m_LocatDown > _KeyValue.Value - FormMain.adsorptionNum && m_LocatDown < _KeyValue.Value + FormMain.adsorptionNum)
 					{
-						int num5 = FormMain.m_X_LeftLocation[m_Y_TopLocation.Key];
-						int num6 = FormMain.m_X_RightLocation[m_Y_TopLocation.Key];
-						if (Location.X >= num5)
+						int xLeft_v = FormMain.m_X_LeftLocation[_KeyValue.Key];
+						int xRight_v = FormMain.m_X_RightLocation[_KeyValue.Key];
+						if (Location.X >= xLeft_v)
 						{
-							if (Location.X > num6)
+							if (Location.X > xRight_v)
 							{
 								continue;
 							}
-							Location = new Point(Location.X, m_Y_TopLocation.Value - base.Height);
+							Location = new Point(Location.X, _KeyValue.Value - base.Height);
 							// If a horizontal snap already happened, a second snap on the other
 							// axis ends the search.
 							if (m_Park)
@@ -933,9 +933,9 @@ namespace LormeVel
 							m_Park = true;
 							break;
 						}
-						if (m_LocatRight >= num5)
+						if (m_LocatRight >= xLeft_v)
 						{
-							Location = new Point(Location.X, m_Y_TopLocation.Value - base.Height);
+							Location = new Point(Location.X, _KeyValue.Value - base.Height);
 							if (m_Park)
 							{
 								return;
@@ -945,19 +945,19 @@ namespace LormeVel
 						}
 					}
 				}
-				foreach (KeyValuePair<Guid, int> m_X_LeftLocation in FormMain.m_X_LeftLocation)
+				foreach (KeyValuePair<Guid, int> _KeyValue in FormMain.m_X_LeftLocation)
 				{
-					if (!(m_X_LeftLocation.Key == m_GUID) && m_LocatRight > m_X_LeftLocation.Value - FormMain.adsorptionNum && m_LocatRight < m_X_LeftLocation.Value + FormMain.adsorptionNum)
+					if (!(_KeyValue.Key == m_GUID) && m_LocatRight > _KeyValue.Value - FormMain.adsorptionNum && m_LocatRight < _KeyValue.Value + FormMain.adsorptionNum)
 					{
-						int num7 = FormMain.m_Y_TopLocation[m_X_LeftLocation.Key];
-						int num8 = FormMain.m_Y_DownLocation[m_X_LeftLocation.Key];
-						if (Location.Y >= num7)
+						int yTop_v = FormMain.m_Y_TopLocation[_KeyValue.Key];
+						int yDown_v = FormMain.m_Y_DownLocation[_KeyValue.Key];
+						if (Location.Y >= yTop_v)
 						{
-							if (Location.Y > num8)
+							if (Location.Y > yDown_v)
 							{
 								continue;
 							}
-							Location = new Point(m_X_LeftLocation.Value - base.Width, Location.Y);
+							Location = new Point(_KeyValue.Value - base.Width, Location.Y);
 							if (m_Park)
 							{
 								return;
@@ -965,9 +965,9 @@ namespace LormeVel
 							m_Park = true;
 							break;
 						}
-						if (m_LocatDown >= num7)
+						if (m_LocatDown >= yTop_v)
 						{
-							Location = new Point(m_X_LeftLocation.Value - base.Width, Location.Y);
+							Location = new Point(_KeyValue.Value - base.Width, Location.Y);
 							if (m_Park)
 							{
 								return;
@@ -977,24 +977,24 @@ namespace LormeVel
 						}
 					}
 				}
-				foreach (KeyValuePair<Guid, int> m_Y_DownLocation in FormMain.m_Y_DownLocation)
+				foreach (KeyValuePair<Guid, int> _KeyValue in FormMain.m_Y_DownLocation)
 				{
-					if (!(m_Y_DownLocation.Key == m_GUID) && Location.Y > m_Y_DownLocation.Value - FormMain.adsorptionNum && Location.Y < m_Y_DownLocation.Value + FormMain.adsorptionNum)
+					if (!(_KeyValue.Key == m_GUID) && Location.Y > _KeyValue.Value - FormMain.adsorptionNum && Location.Y < _KeyValue.Value + FormMain.adsorptionNum)
 					{
-						int num9 = FormMain.m_X_LeftLocation[m_Y_DownLocation.Key];
-						int num10 = FormMain.m_X_RightLocation[m_Y_DownLocation.Key];
-						if (Location.X >= num9)
+						int xLeft_v = FormMain.m_X_LeftLocation[_KeyValue.Key];
+						int xRight_v = FormMain.m_X_RightLocation[_KeyValue.Key];
+						if (Location.X >= xLeft_v)
 						{
-							if (Location.X > num10)
+							if (Location.X > xRight_v)
 							{
 								continue;
 							}
-							Location = new Point(Location.X, m_Y_DownLocation.Value);
+							Location = new Point(Location.X, _KeyValue.Value);
 							break;
 						}
-						if (m_LocatRight >= num9)
+						if (m_LocatRight >= xLeft_v)
 						{
-							Location = new Point(Location.X, m_Y_DownLocation.Value);
+							Location = new Point(Location.X, _KeyValue.Value);
 							break;
 						}
 					}
