@@ -6,21 +6,21 @@ namespace LormeVel {
     /// come back through the ref float argument.
     /// </summary>
     public class DevControl {
-        public const string Detection = "ExternalDevicesG2";
+        public const string DllName = "ExternalDevicesG2";
 
-        [DllImport(Detection, EntryPoint = "DevOpen",
+        [DllImport(DllName, EntryPoint = "DevOpen",
             CallingConvention = CallingConvention.Cdecl)]//将DLL中的API添加到工程中
         public static extern int DevOpen();
 
-        [DllImport(Detection, EntryPoint = "DevClose",
+        [DllImport(DllName, EntryPoint = "DevClose",
             CallingConvention = CallingConvention.Cdecl)]
         public static extern int DevClose();
 
-        [DllImport(Detection, EntryPoint = "GetCurrent",
+        [DllImport(DllName, EntryPoint = "GetCurrent",
             CallingConvention = CallingConvention.Cdecl)]
         public static extern int GetCurrent(ref float A_data);
 
-        [DllImport(Detection, EntryPoint = "GetVoltage",
+        [DllImport(DllName, EntryPoint = "GetVoltage",
             CallingConvention = CallingConvention.Cdecl)]
         public static extern int GetVoltage(ref float V_data);
     }

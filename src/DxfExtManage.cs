@@ -80,7 +80,7 @@ namespace LormeVel
             [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 24)] public string layer;
         }
 
-        public const string Detection = "RallefenDxf";
+        public const string DllName = "RallefenDxf";
 
         [DllImport("RallefenDxf", EntryPoint = "OpenDxf", CallingConvention = CallingConvention.Cdecl)]
         public static extern int OpenDxf(string fileName, ref int w, ref int h, int Zoom);

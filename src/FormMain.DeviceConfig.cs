@@ -858,21 +858,21 @@ namespace LormeVel {
             // scan.
             devs_list.Clear();
             IntPtr[] ads =  new IntPtr[10];
-            IntPtr i;
+            IntPtr dev_ptr;
             UVCManage.DEVICE[] devs = new UVCManage.DEVICE[10];
             int num = 0;
             int open_num = 0;
             // At most 10 device pointers are read, which is the size of ads and devs.
             UVCManage.FindDevs(ads, devs.Length, out num);
 
-            for (int i4 = 0; i4 < num; i4++)
+            for (int i = 0; i < num; i++)
             {
-                i= ((IntPtr)ads[i4]);
-                UVCManage.DEVICE o1 = (UVCManage.DEVICE)Marshal.PtrToStructure(i, typeof(UVCManage.DEVICE));
+                dev_ptr= ((IntPtr)ads[i]);
+                UVCManage.DEVICE dev = (UVCManage.DEVICE)Marshal.PtrToStructure(dev_ptr, typeof(UVCManage.DEVICE));
 
-                if ("vid_1514&pid_0001".Equals(o1.name) || "vid_04b4&pid_00f8".Equals(o1.name))
+                if ("vid_1514&pid_0001".Equals(dev.name) || "vid_04b4&pid_00f8".Equals(dev.name))
                 {
-                    devs_list.Add(o1);
+                    devs_list.Add(dev);
                     open_num = 1;
                 }
             }

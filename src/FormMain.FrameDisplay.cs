@@ -42,12 +42,12 @@ namespace LormeVel
                 // The recorded share is frameRate_ad/25 of the incoming frames, spread over each
                 // group of five. For example, rate 10 keeps 2 of 5 and rate 25 keeps all. A rate
                 // outside 5, 10, 15, 20 and 25 records nothing but still advances the counter.
-                int tmp = frameIndexNum % 5;
+                int phase = frameIndexNum % 5;
                 byte[] distance = new byte[2];
                 switch (frameRate_ad)
                 {
                     case 5:
-                        if (tmp == 0)
+                        if (phase == 0)
                         {
                             // Scaled by 100 into one byte. For example, 0.95 becomes 95. Values
                             // above 2.55 do not fit a byte.
@@ -78,9 +78,9 @@ namespace LormeVel
                         }
                         break;
                     case 10:
-                        // tmp runs 0..4. (tmp - 1) % 2 == 0 only for tmp 1 and 3, so 2 of every 5
+                        // phase runs 0..4. (phase - 1) % 2 == 0 only for phase 1 and 3, so 2 of every 5
                         // frames are written.
-                        if ((tmp - 1) % 2 == 0)
+                        if ((phase - 1) % 2 == 0)
                         {
                             d_VIDEO_FRAME_HEAD.emissivity = (byte)(mainData.DevEmissivity * 100);
                             d_VIDEO_FRAME_HEAD.humidity = (byte)(mainData.DevHumidity * 100);
@@ -101,10 +101,10 @@ namespace LormeVel
                         }
                         break;
                     case 15:
-                        // C# remainder keeps the sign, so tmp 0 gives -1 % 2 = -1, which is
-                        // non-zero. Together with tmp 2 and 4 that writes 3 of every 5 frames; tmp
+                        // C# remainder keeps the sign, so phase 0 gives -1 % 2 = -1, which is
+                        // non-zero. Together with phase 2 and 4 that writes 3 of every 5 frames; phase
                         // 1 and 3 are skipped.
-                        if ((tmp - 1) % 2 != 0)
+                        if ((phase - 1) % 2 != 0)
                         {
                             d_VIDEO_FRAME_HEAD.emissivity = (byte)(mainData.DevEmissivity * 100);
                             d_VIDEO_FRAME_HEAD.humidity = (byte)(mainData.DevHumidity * 100);
@@ -125,8 +125,8 @@ namespace LormeVel
                         }
                         break;
                     case 20:
-                        // Writes every frame except tmp 0, so 4 of every 5 frames.
-                        if (tmp - 1 >= 0)
+                        // Writes every frame except phase 0, so 4 of every 5 frames.
+                        if (phase - 1 >= 0)
                         {
                             d_VIDEO_FRAME_HEAD.emissivity = (byte)(mainData.DevEmissivity * 100);
                             d_VIDEO_FRAME_HEAD.humidity = (byte)(mainData.DevHumidity * 100);

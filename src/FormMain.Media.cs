@@ -365,7 +365,7 @@ namespace LormeVel
         /// <summary>
         /// 缩略图 of a saved picture, the size of bmp; bmp while there is none.
         /// </summary>
-        public static Bitmap Example_GetThumb(string path, Bitmap bmp)
+        public static Bitmap GetPictureThumb(string path, Bitmap bmp)
         {
             if (!File.Exists(path)) return bmp;
             using (FileStream fs = File.OpenRead(path))

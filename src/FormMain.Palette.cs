@@ -58,7 +58,7 @@ namespace LormeVel
                     bgr_pixels[i].b = this.lut_byte[bgr_pix_index++];
                 }
 
-                int vColor = 0;
+                int row = 0;
 
                 // Walks entries from last to first so the highest entry is drawn in row 0, the top
                 // of the scale bar.
@@ -68,9 +68,9 @@ namespace LormeVel
                     // Each entry fills a 7-pixel-wide row of the bar.
                     for (int j = 0; j < 7; j++)
                     {
-                        irForm.lut_bitmap.SetPixel(j, vColor, Color.FromArgb((int)bgr_pixels[i].r, (int)bgr_pixels[i].g, (int)bgr_pixels[i].b));
+                        irForm.lut_bitmap.SetPixel(j, row, Color.FromArgb((int)bgr_pixels[i].r, (int)bgr_pixels[i].g, (int)bgr_pixels[i].b));
                     }
-                    vColor++;
+                    row++;
                 }
 
                 irForm.setLutImage(temp_block_list, false);

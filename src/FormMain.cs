@@ -497,23 +497,23 @@ namespace LormeVel
             // Embedded resources are named assembly name + ".Resources." + file name. Renaming the
             // assembly or moving a file changes the name. GetManifestResourceStream then returns
             // null and the Cursor or Bitmap constructor fails.
-            System.Reflection.Assembly s = System.Reflection.Assembly.GetExecutingAssembly();
-            string st = s.GetName().Name.ToString();
-            System.IO.Stream curCursor1 = s.GetManifestResourceStream(st + ".Resources.CursorPoint.cur");
-            System.IO.Stream curCursor2 = s.GetManifestResourceStream(st + ".Resources.CursorLabel.cur");
-            System.IO.Stream curCursor3 = s.GetManifestResourceStream(st + ".Resources.CursorRect.cur");
-            System.IO.Stream curCursor4 = s.GetManifestResourceStream(st + ".Resources.CursorElipse.cur");
-            System.IO.Stream curCursor5 = s.GetManifestResourceStream(st + ".Resources.CursorLine.cur");
+            System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
+            string asm_name = assembly.GetName().Name.ToString();
+            System.IO.Stream st_cur_point = assembly.GetManifestResourceStream(asm_name + ".Resources.CursorPoint.cur");
+            System.IO.Stream st_cur_label = assembly.GetManifestResourceStream(asm_name + ".Resources.CursorLabel.cur");
+            System.IO.Stream st_cur_rect = assembly.GetManifestResourceStream(asm_name + ".Resources.CursorRect.cur");
+            System.IO.Stream st_cur_elipse = assembly.GetManifestResourceStream(asm_name + ".Resources.CursorElipse.cur");
+            System.IO.Stream st_cur_line = assembly.GetManifestResourceStream(asm_name + ".Resources.CursorLine.cur");
             // Each cursor is built from its own stream. The streams are closed below, once
             // construction has finished.
-            curPoint = new Cursor(curCursor1);
-            curRect = new Cursor(curCursor3);
-            curElipse = new Cursor(curCursor4);
-            curLine = new Cursor(curCursor5);
-            curLabel = new Cursor(curCursor2);
-            System.IO.Stream st_max = s.GetManifestResourceStream(st + ".Resources.high_cursor.png");
-            System.IO.Stream st_min = s.GetManifestResourceStream(st + ".Resources.low_cursor.png");
-            System.IO.Stream st_point = s.GetManifestResourceStream(st + ".Resources.point_cursor.png");
+            curPoint = new Cursor(st_cur_point);
+            curRect = new Cursor(st_cur_rect);
+            curElipse = new Cursor(st_cur_elipse);
+            curLine = new Cursor(st_cur_line);
+            curLabel = new Cursor(st_cur_label);
+            System.IO.Stream st_max = assembly.GetManifestResourceStream(asm_name + ".Resources.high_cursor.png");
+            System.IO.Stream st_min = assembly.GetManifestResourceStream(asm_name + ".Resources.low_cursor.png");
+            System.IO.Stream st_point = assembly.GetManifestResourceStream(asm_name + ".Resources.point_cursor.png");
             bmpMaxTemp = new Bitmap(st_max);
             // The marker images use pure Lime as their background key. MakeTransparent removes it
             // so only the marker is drawn over the thermal image.
@@ -523,11 +523,11 @@ namespace LormeVel
             bmpPointTemp = new Bitmap(st_point);
             // The point marker uses Blue as its key colour instead of Lime.
             bmpPointTemp.MakeTransparent(Color.Blue);
-            curCursor1.Close();
-            curCursor2.Close();
-            curCursor3.Close();
-            curCursor4.Close();
-            curCursor5.Close();
+            st_cur_point.Close();
+            st_cur_label.Close();
+            st_cur_rect.Close();
+            st_cur_elipse.Close();
+            st_cur_line.Close();
             st_max.Close();
         }
 

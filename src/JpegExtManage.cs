@@ -5,7 +5,7 @@ namespace LormeVel
 {
     public class JpegExtManage
     {
-        public const string Detection = "jpegext";
+        public const string DllName = "jpegext";
 
         /// <summary>
         /// Field order and the ByValArray sizes set the marshalled layout. They must match the
@@ -262,70 +262,70 @@ namespace LormeVel
             public char[] reserved;
         }
         //功能接口
-        [DllImport(Detection, EntryPoint = "D_seveData", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_seveData", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_seveData(String fileName, ref IntPtr dataBuf, int dataLen);
-        [DllImport(Detection, EntryPoint = "D_getRallefenFileLength", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_getRallefenFileLength", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_getRallefenFileLength(String fileName, ref int dataLen);
-        [DllImport(Detection, EntryPoint = "D_jpegOpen", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_jpegOpen", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_jpegOpen(String fileName, ref IntPtr dataBuf, ref int dataLen);
-        [DllImport(Detection, EntryPoint = "D_jpegClose", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_jpegClose", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_jpegClose(String fileName);
         //六大组意元素解析接口
-        [DllImport(Detection, EntryPoint = "D_getFileHead", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_getFileHead", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_getFileHead(ref IntPtr dataBuf, ref IntPtr fileHeadBuf);
-        [DllImport(Detection, EntryPoint = "D_getIrDataPar", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_getIrDataPar", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_getIrDataPar(ref IntPtr dataBuf, ref IntPtr irDataParBuf);
-        [DllImport(Detection, EntryPoint = "D_getCameraInfo", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_getCameraInfo", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_getCameraInfo(ref IntPtr dataBuf, ref IntPtr cameraInfoBuf);
-        [DllImport(Detection, EntryPoint = "D_getSensorInfo", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_getSensorInfo", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_getSensorInfo(ref IntPtr dataBuf, ref IntPtr sensorInfoBuf);
-        [DllImport(Detection, EntryPoint = "D_getLensInfo", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_getLensInfo", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_getLensInfo(ref IntPtr dataBuf, ref IntPtr lensInfoBuf);
-        [DllImport(Detection, EntryPoint = "D_getCameraPar", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_getCameraPar", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_getCameraPar(ref IntPtr dataBuf, ref IntPtr cameraParBuf);
-        [DllImport(Detection, EntryPoint = "D_getImageInfo", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_getImageInfo", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_getImageInfo(ref IntPtr dataBuf, ref IntPtr imageInfoBuf);
-        [DllImport(Detection, EntryPoint = "D_getFuseInfo", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_getFuseInfo", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_getFuseInfo(ref IntPtr dataBuf, ref IntPtr fuseInfoBuf);
-        [DllImport(Detection, EntryPoint = "D_getGpsInfo", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_getGpsInfo", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_getGpsInfo(ref IntPtr dataBuf, ref IntPtr gpsInfoBuf);
-        [DllImport(Detection, EntryPoint = "D_getTable", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_getTable", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_getTable(ref IntPtr dataBuf, ref IntPtr tableBuf);
-        [DllImport(Detection, EntryPoint = "D_getShapeInfo", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_getShapeInfo", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_getShapeInfo(ref IntPtr dataBuf, ref IntPtr shapeInfoBuf);
-        [DllImport(Detection, EntryPoint = "D_getShapePoints", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int D_getShapePoints(ref IntPtr dataBuf, ref IntPtr gpsInfoBuf, int bufLen);
-        [DllImport(Detection, EntryPoint = "D_getShapelines", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int D_getShapelines(ref IntPtr dataBuf, ref IntPtr gpsInfoBuf, int bufLen);
-        [DllImport(Detection, EntryPoint = "D_getShapeRecs", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int D_getShapeRecs(ref IntPtr dataBuf, ref IntPtr gpsInfoBuf, int bufLen);
-        [DllImport(Detection, EntryPoint = "D_getShapePolygons", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int D_getShapePolygons(ref IntPtr dataBuf, ref IntPtr gpsInfoBuf, int bufLen);
-        [DllImport(Detection, EntryPoint = "D_getRawData", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_getShapePoints", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int D_getShapePoints(ref IntPtr dataBuf, ref IntPtr pointsBuf, int bufLen);
+        [DllImport(DllName, EntryPoint = "D_getShapelines", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int D_getShapelines(ref IntPtr dataBuf, ref IntPtr linesBuf, int bufLen);
+        [DllImport(DllName, EntryPoint = "D_getShapeRecs", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int D_getShapeRecs(ref IntPtr dataBuf, ref IntPtr recsBuf, int bufLen);
+        [DllImport(DllName, EntryPoint = "D_getShapePolygons", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int D_getShapePolygons(ref IntPtr dataBuf, ref IntPtr polygonsBuf, int bufLen);
+        [DllImport(DllName, EntryPoint = "D_getRawData", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_getRawData(ref IntPtr dataBuf, ref IntPtr rawBuf, int bufLen);
-        [DllImport(Detection, EntryPoint = "D_updateFileHead", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_updateFileHead", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_updateFileHead(ref IntPtr dataBuf, ref IntPtr fileHeadBuf);
-        [DllImport(Detection, EntryPoint = "D_updateIrDataPar", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_updateIrDataPar", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_updateIrDataPar(ref IntPtr dataBuf, ref IntPtr irDataParBuf);
-        [DllImport(Detection, EntryPoint = "D_updateCameraInfo", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_updateCameraInfo", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_updateCameraInfo(ref IntPtr dataBuf, ref IntPtr cameraInfoBuf);
-        [DllImport(Detection, EntryPoint = "D_updateSensorInfo", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_updateSensorInfo", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_updateSensorInfo(ref IntPtr dataBuf, ref IntPtr sensorInfoBuf);
-        [DllImport(Detection, EntryPoint = "D_updateLensInfo", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_updateLensInfo", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_updateLensInfo(ref IntPtr dataBuf, ref IntPtr lensInfoBuf);
-        [DllImport(Detection, EntryPoint = "D_updateCameraPar", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_updateCameraPar", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_updateCameraPar(ref IntPtr dataBuf, ref IntPtr cameraParBuf);
-        [DllImport(Detection, EntryPoint = "D_updateImageInfo", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_updateImageInfo", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_updateImageInfo(ref IntPtr dataBuf, ref IntPtr imageInfoBuf);
-        [DllImport(Detection, EntryPoint = "D_updateFuseInfo", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_updateFuseInfo", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_updateFuseInfo(ref IntPtr dataBuf, ref IntPtr fuseInfoBuf);
-        [DllImport(Detection, EntryPoint = "D_updateGpsInfo", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_updateGpsInfo", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_updateGpsInfo(ref IntPtr dataBuf, ref IntPtr gpsInfoBuf);
-        [DllImport(Detection, EntryPoint = "D_updateTable", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_updateTable", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_updateTable(ref IntPtr dataBuf, ref IntPtr tableBuf);
-        [DllImport(Detection, EntryPoint = "D_updateShape", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_updateShape", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_updateShape(ref IntPtr dataBuf, ref IntPtr newDataBuf, int newDataBufLen, ref IntPtr shapeBuf, int shapeLen);
-        [DllImport(Detection, EntryPoint = "D_updateData", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(DllName, EntryPoint = "D_updateData", CallingConvention = CallingConvention.Cdecl)]
         public static extern int D_updateData(String fileName, IntPtr dataBuf, int fileLen);
 
 

@@ -96,14 +96,14 @@ namespace LormeVel
         public static void FlipYMatrix(float[] src_float, float[] dst_float, int width, int hight)
         {
             int w = 0, h = 0;
-            int iFlag = 0;
+            int iDst = 0;
            
             for (h = 0; h < hight; h++)
             {
                 for (w = 0; w < width; w++)
                 {
                     // Rows are taken bottom-up while columns keep their place.
-                    dst_float[iFlag++] = src_float[(hight - h - 1) * width + w];
+                    dst_float[iDst++] = src_float[(hight - h - 1) * width + w];
                 }
             }
 
@@ -120,14 +120,14 @@ namespace LormeVel
         public static void FlipXMatrix(float[] src_float, float[] dst_float, int width, int hight)
         {
             int w = 0, h = 0;
-            int iFlag = 0;
+            int iDst = 0;
 
             for (h = 0; h < hight; h++)
             {
                 for (w = 0; w < width; w++)
                 {
                     // Each row is read right to left, and row order is unchanged.
-                    dst_float[iFlag++] = src_float[(h + 1) * width - 1 - w];
+                    dst_float[iDst++] = src_float[(h + 1) * width - 1 - w];
                 }
             }
 

@@ -23,7 +23,7 @@ namespace LormeVel
         /// <param name="flipVal">0：左右;1:上下</param>
         public static void rgb24_flip(byte[] src_rgb, byte[] dst_rgb, int iWidth, int iHeight, int flipVal)
         {
-            int iFlag = 0;
+            int iDst = 0;
             // Zero mirrors left-right, and any other value mirrors top-bottom.
             if (flipVal == 0)
             {
@@ -32,10 +32,10 @@ namespace LormeVel
                 {
                     for (int xi = 0; xi < iWidth; xi++)
                     {
-                        dst_rgb[iFlag] = src_rgb[((yi + 1) * iWidth - xi - 1) * 3];
-                        dst_rgb[iFlag + 1] = src_rgb[((yi + 1) * iWidth - xi - 1) * 3 + 1];
-                        dst_rgb[iFlag + 2] = src_rgb[((yi + 1) * iWidth - xi - 1) * 3 + 2];
-                        iFlag += 3;
+                        dst_rgb[iDst] = src_rgb[((yi + 1) * iWidth - xi - 1) * 3];
+                        dst_rgb[iDst + 1] = src_rgb[((yi + 1) * iWidth - xi - 1) * 3 + 1];
+                        dst_rgb[iDst + 2] = src_rgb[((yi + 1) * iWidth - xi - 1) * 3 + 2];
+                        iDst += 3;
                     }
                 }
             }
@@ -46,26 +46,26 @@ namespace LormeVel
                 {
                     for (int xi = 0; xi < iWidth; xi++)
                     {
-                        dst_rgb[iFlag] = src_rgb[((iHeight - yi - 1) * iWidth + xi) * 3];
-                        dst_rgb[iFlag + 1] = src_rgb[((iHeight - yi - 1) * iWidth + xi) * 3 + 1];
-                        dst_rgb[iFlag + 2] = src_rgb[((iHeight - yi - 1) * iWidth + xi) * 3 + 2];
-                        iFlag += 3;
+                        dst_rgb[iDst] = src_rgb[((iHeight - yi - 1) * iWidth + xi) * 3];
+                        dst_rgb[iDst + 1] = src_rgb[((iHeight - yi - 1) * iWidth + xi) * 3 + 1];
+                        dst_rgb[iDst + 2] = src_rgb[((iHeight - yi - 1) * iWidth + xi) * 3 + 2];
+                        iDst += 3;
                     }
                 }
             }
             dst_rgb.CopyTo(src_rgb, 0);
         }//rgb24_flip
 
-        public static void rgb24_rotate_90(byte[] src_rgb, byte[] dst_rgb, int iWidth, int iHeight, int rotateVal) 
+        public static void rgb24_rotate(byte[] src_rgb, byte[] dst_rgb, int iWidth, int iHeight, int rotateVal) 
         {
             // A rotateVal of 0 returns before either buffer is touched. Here iWidth and iHeight
             // are the source size, so after 90 or 270 the frame is iHeight wide and iWidth tall.
             if (rotateVal == 0)
                 return;
 
-            int iFlag = 0;
+            int iDst = 0;
             // Bytes per source row.
-            int ichange = iWidth * 3;
+            int iRowBytes = iWidth * 3;
             int yi, xi;
 
             switch (rotateVal)
@@ -79,10 +79,10 @@ namespace LormeVel
                         {
                             for (yi = iHeight; yi > 0; yi--)
                             {
-                                dst_rgb[iFlag] = src_rgb[ichange * (yi-1) + xi * 3];
-                                dst_rgb[iFlag + 1] = src_rgb[ichange * (yi - 1) + xi * 3 + 1];
-                                dst_rgb[iFlag + 2] = src_rgb[ichange * (yi - 1) + xi * 3 + 2];
-                                iFlag += 3;
+                                dst_rgb[iDst] = src_rgb[iRowBytes * (yi-1) + xi * 3];
+                                dst_rgb[iDst + 1] = src_rgb[iRowBytes * (yi - 1) + xi * 3 + 1];
+                                dst_rgb[iDst + 2] = src_rgb[iRowBytes * (yi - 1) + xi * 3 + 2];
+                                iDst += 3;
                             }
                            
                         }
@@ -95,10 +95,10 @@ namespace LormeVel
                         {
                             for (xi = iWidth - 1; xi >= 0; xi--)
                             {
-                                dst_rgb[iFlag] = src_rgb[(yi * iWidth + xi) * 3];
-                                dst_rgb[iFlag + 1] = src_rgb[(yi * iWidth + xi) * 3 + 1];
-                                dst_rgb[iFlag + 2] = src_rgb[(yi * iWidth + xi) * 3 + 2];
-                                iFlag += 3;
+                                dst_rgb[iDst] = src_rgb[(yi * iWidth + xi) * 3];
+                                dst_rgb[iDst + 1] = src_rgb[(yi * iWidth + xi) * 3 + 1];
+                                dst_rgb[iDst + 2] = src_rgb[(yi * iWidth + xi) * 3 + 2];
+                                iDst += 3;
                             }
                         }
                     }
@@ -112,10 +112,10 @@ namespace LormeVel
                         {
                             for (yi = 0; yi < iHeight; yi++)
                             {
-                                dst_rgb[iFlag] = src_rgb[ichange * yi + xi * 3 - 3];
-                                dst_rgb[iFlag + 1] = src_rgb[ichange * yi + xi * 3 - 3 + 1];
-                                dst_rgb[iFlag + 2] = src_rgb[ichange * yi + xi * 3 - 3 + 2];
-                                iFlag += 3;
+                                dst_rgb[iDst] = src_rgb[iRowBytes * yi + xi * 3 - 3];
+                                dst_rgb[iDst + 1] = src_rgb[iRowBytes * yi + xi * 3 - 3 + 1];
+                                dst_rgb[iDst + 2] = src_rgb[iRowBytes * yi + xi * 3 - 3 + 2];
+                                iDst += 3;
                             }
                         }
                     }
@@ -123,6 +123,6 @@ namespace LormeVel
             } //switch(rotateVal)
             
             dst_rgb.CopyTo(src_rgb, 0);
-        }//rgb24_rotate_90
+        }//rgb24_rotate
     }
 }

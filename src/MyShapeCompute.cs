@@ -13,30 +13,30 @@ namespace LormeVel
         /// <summary>
         /// True only when pf projects strictly between p1 and p2 and lies within range of the
         /// segment. Points beyond either end, endpoints included, return false. Example: p1 (0,0),
-        /// p2 (10,0), pf (5,2) gives curs 50, d 100, r 0.5, foot (5,0), distance 2.
+        /// p2 (10,0), pf (5,2) gives dot 50, d 100, r 0.5, foot (5,0), distance 2.
         /// </summary>
         public static bool GetPointIsInLine(PointF pf, PointF p1, PointF p2, double range)
         {
-            double curs = (p2.X - p1.X) * (pf.X - p1.X) + (p2.Y - p1.Y) * (pf.Y - p1.Y);
-            // curs is the dot product of the segment with p1->pf, and zero or less means the
-            // projection falls at or before p1. A zero-length segment also ends here, since curs
+            double dot = (p2.X - p1.X) * (pf.X - p1.X) + (p2.Y - p1.Y) * (pf.Y - p1.Y);
+            // dot is the dot product of the segment with p1->pf, and zero or less means the
+            // projection falls at or before p1. A zero-length segment also ends here, since dot
             // is then 0.
-            if (curs <= 0)
+            if (dot <= 0)
             {
                 return false; //第一种情况
             }
             else
             {
                 double d = (p2.X - p1.X) * (p2.X - p1.X) + (p2.Y - p1.Y) * (p2.Y - p1.Y);
-                // d is the squared segment length, so curs >= d puts the projection at or past p2.
-                if (curs >= d)
+                // d is the squared segment length, so dot >= d puts the projection at or past p2.
+                if (dot >= d)
                 {
                     return false;//第二种情况
                 }
                 else
                 {
                     // r in (0,1) places the foot of the perpendicular along the segment.
-                    double r = curs / d;
+                    double r = dot / d;
                     double px = p1.X + (p2.X - p1.X) * r;
                     double py = p1.Y + (p2.Y - p1.Y) * r;
                     return Math.Sqrt((pf.X - px) * (pf.X - px) + (py - pf.Y) * (py - pf.Y)) <= range;
@@ -391,24 +391,24 @@ namespace LormeVel
             int icount = 0;
             atemp = 0;
             float sum = 0;
-            int pf = 0;
-            GraphicsPath p1 = new GraphicsPath();
-            p1.Reset();
+            int seeded = 0;
+            GraphicsPath ellipsePath = new GraphicsPath();
+            ellipsePath.Reset();
             // Pixels are tested at their integer coordinates against the ellipse inscribed in the
             // p, w, h box, using GDI+ hit testing.
-            p1.AddEllipse(p.X, p.Y, w, h);
+            ellipsePath.AddEllipse(p.X, p.Y, w, h);
             for (int ys = hstart; ys <= hend; ys++)
             {
                 for (int xs = wstart; xs <= wend; xs++)
                 {
                     //判断xs,ys是否在椭圆区域内
-                    if (p1.IsVisible(xs, ys))
+                    if (ellipsePath.IsVisible(xs, ys))
                     {
                         float rtemp = 0;
                         rtemp = src_float[xs + ys * img_w];
                         // The first pixel inside seeds both max and min, so values outside the
                         // ellipse never become extremes.
-                        if (pf == 0)
+                        if (seeded == 0)
                         {
                             tmax = rtemp;
                             pmax.X = xs;
@@ -416,7 +416,7 @@ namespace LormeVel
                             tmin = rtemp;
                             pmin.X = xs;
                             pmin.Y = ys;
-                            pf = 1;
+                            seeded = 1;
                         }
                         sum += rtemp;
                         icount++;
@@ -485,7 +485,7 @@ namespace LormeVel
             int icount = 0;
             atemp = 0;
             float sum = 0;
-            int pf = 0;
+            int seeded = 0;
 
             // Split into coordinate lists for the even-odd test.
             List<int> vertx = new List<int>();
@@ -504,7 +504,7 @@ namespace LormeVel
                         float rtemp = 0;
                         rtemp = src_float[xs + ys * img_w];
                         // The first pixel inside the polygon seeds both max and min.
-                        if (pf == 0)
+                        if (seeded == 0)
                         {
                             tmax = rtemp;
                             pmax.X = xs;
@@ -512,7 +512,7 @@ namespace LormeVel
                             tmin = rtemp;
                             pmin.X = xs;
                             pmin.Y = ys;
-                            pf = 1;
+                            seeded = 1;
                         }
                         sum += rtemp;
                         icount++;

@@ -4,7 +4,7 @@ namespace LormeVel
 {
   public class VideoExtManage
   {
-    public const string Detection = "Videoext";
+    public const string DllName = "Videoext";
 
     /// <summary>
     /// Buffers passed as nint stay owned by the caller and must hold at least headLen bytes.

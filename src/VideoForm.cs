@@ -48,7 +48,7 @@ namespace LormeVel
             // FormMain.bmp_view is passed in and replaced by the returned thumbnail.
             if (code == 1)
             {
-                FormMain.bmp_view = FormMain.Example_GetThumb( path, FormMain.bmp_view);
+                FormMain.bmp_view = FormMain.GetPictureThumb( path, FormMain.bmp_view);
                 pictureBox_pic.Image = FormMain.bmp_view;
                 // Toggling Enabled restarts the 50 ms interval. animationIndex is not reset, so a
                 // running animation continues from its current step.
