@@ -319,15 +319,15 @@ namespace LormeVel
 
                             switch (irForm.ir_arry_shape[0].shape_type)
                             {
-                                case 2:
+                                case (int)SHAPE_TYPE.M_RECT:
 
                                     MyShapeCompute.getRectTemp(mLastThermImage, irForm.irMatrixRawDataWidth, irForm.irMatrixRawDataHeight, new Point(irForm.ir_m_shapes_raw[0].X, irForm.ir_m_shapes_raw[0].Y), irForm.ir_m_shapes_raw[1].X - irForm.ir_m_shapes_raw[0].X, irForm.ir_m_shapes_raw[1].Y - irForm.ir_m_shapes_raw[0].Y, ref atemp, ref pmax, ref tmax, ref pmin, ref tmin, ref ctemp, LensType);
                                     break;
 
-                                case 3:
+                                case (int)SHAPE_TYPE.M_ELIPSE:
                                     MyShapeCompute.getEllipseTemp(mLastThermImage, irForm.irMatrixRawDataWidth, irForm.irMatrixRawDataHeight, new Point(irForm.ir_m_shapes_raw[0].X, irForm.ir_m_shapes_raw[0].Y), irForm.ir_m_shapes_raw[1].X - irForm.ir_m_shapes_raw[0].X, irForm.ir_m_shapes_raw[1].Y - irForm.ir_m_shapes_raw[0].Y, ref atemp, ref pmax, ref tmax, ref pmin, ref tmin, LensType);
                                     break;
-                                case 4:
+                                case (int)SHAPE_TYPE.M_POLYGON:
                                     Point[] myshape_poly = new Point[irForm.ir_arry_shape[0].points_len];
                                     for (int i = 0; i < irForm.ir_arry_shape[0].points_len; i++)
                                     {
@@ -447,7 +447,7 @@ namespace LormeVel
                     //判断是否有area or exact_censor
                     for (int i = 0; i < irForm.ir_arry_shape_len; i++)
                     {
-                        if (irForm.ir_arry_shape_video[i].shape_type == 2)
+                        if (irForm.ir_arry_shape_video[i].shape_type == (int)SHAPE_TYPE.M_RECT)
                         {
                             check_shape = true;
                         }
@@ -584,7 +584,7 @@ namespace LormeVel
                             idx = 0;
                             for (int j = 0; j < irForm.ir_arry_shape_len; j++)
                             {
-                                if (irForm.ir_arry_shape_video[j].shape_type == 2)
+                                if (irForm.ir_arry_shape_video[j].shape_type == (int)SHAPE_TYPE.M_RECT)
                                 {
                                     //画面翻转旋转会导致ArryShapeRaw失真 所以 每个帧重新装载一遍
                                     Points = irForm.ir_arry_shape_video[j].shape_points;
@@ -961,7 +961,7 @@ namespace LormeVel
                             idx = 0;
                             for (int j = 0; j < irForm.ir_arry_shape_len; j++)
                             {
-                                if (irForm.ir_arry_shape_video[j].shape_type == 2)
+                                if (irForm.ir_arry_shape_video[j].shape_type == (int)SHAPE_TYPE.M_RECT)
                                 {
                                     //画面翻转旋转会导致ArryShapeRaw失真 所以 每个帧重新装载一遍
                                     Points = irForm.ir_arry_shape_video[j].shape_points;

@@ -261,7 +261,7 @@ namespace LormeVel
                         ir.ir_arry_shape[ir.ir_arry_shape_len] = s;
                         ir.ir_arry_shape_video[ir.ir_arry_shape_len++] = ModelShape(a);
                         ir.ir_shape_flag[s.shape_flag - 1] = true;
-                        bool[] group = s.shape_type <= 1 ? ir.ir_l_flag : s.shape_type == 2 ? ir.ir_r_flag : s.shape_type == 3 ? ir.ir_e_flag : ir.ir_p_flag;
+                        bool[] group = s.shape_type <= (int)SHAPE_TYPE.M_LINES ? ir.ir_l_flag : s.shape_type == (int)SHAPE_TYPE.M_RECT ? ir.ir_r_flag : s.shape_type == (int)SHAPE_TYPE.M_ELIPSE ? ir.ir_e_flag : ir.ir_p_flag;
                         if (s.type_group_index > 0) group[s.type_group_index - 1] = true;
                         IrPlanControl(2, s.shape_flag, s.shape_type, s.type_group_index);
                         break;
@@ -269,7 +269,7 @@ namespace LormeVel
                         SHAPE_COM p = new SHAPE_COM();
                         p.shape_points = new Point[] { new Point(n(3), n(4)) };
                         p.points_len = 1;
-                        p.shape_type = 5;
+                        p.shape_type = (int)SHAPE_TYPE.M_POINT;
                         p.shape_flag = n(0);
                         p.type_group_index = n(1);
                         p.shape_fun_code = n(2);

@@ -388,7 +388,7 @@ namespace LormeVel
                 graphics.DrawLine(penDashBlack, half_video_w, 0, half_video_w, videoHeight);
             }
             // Alert flag 60 puts a border around the whole image.
-            if (irForm.ir_alert_flag[60])
+            if (irForm.ir_alert_flag[(int)TYPE_NUM.Global_Num])
             {
                 graphics.DrawRectangle(penSolidRed4, 0, 0, videoWidth, videoHeight);
                 graphics.DrawRectangle(penSolidLime4, 0, 0, videoWidth, videoHeight);
@@ -400,7 +400,7 @@ namespace LormeVel
                     Point po = new Point(irForm.ir_arry_point[i].shape_points[0].X, irForm.ir_arry_point[i].shape_points[0].Y);
                     po = rawShapeToVideo(po);
                     // The marker icon is placed 6 px up and to the left of the measured point.
-                    Point pic_point = new Point(po.X - 6, po.Y - 6);
+                    Point pic_point = new Point(po.X - POINT_OFFSET, po.Y - POINT_OFFSET);
                     // Temperatures are read row-major from the raw frame: index = Y *
                     // irRawDataWidth + X. For example, with a width of 160, point (10, 2)
                     // reads index 330. Points must lie inside the raw frame, or the index
@@ -425,7 +425,7 @@ namespace LormeVel
                         temp_str = UnitConversion(1, temp).ToString("0.0") + tempUnitStr;
                     }
                     text_size = graphics.MeasureString(temp_str, tempTextFont);
-                    Point pi = M_DarwStringPoint(text_size, 6, po);
+                    Point pi = M_DarwStringPoint(text_size, TEXT_OFFSET, po);
 
                     graphics.DrawImage(bmpPointTemp, pic_point);
                     System.Drawing.Brush color = System.Drawing.Brushes.White;
@@ -561,7 +561,7 @@ namespace LormeVel
                     if (is_show_height_temp)//最高
                     {
                         Point p_temp = rawShapeToVideo(pmax_video);
-                        Point pic_point = new Point(p_temp.X - 6, p_temp.Y - 6);
+                        Point pic_point = new Point(p_temp.X - POINT_OFFSET, p_temp.Y - POINT_OFFSET);
                         graphics.DrawImage(bmpMaxTemp, pic_point);
 
                         String temp_str;
@@ -574,13 +574,13 @@ namespace LormeVel
                             temp_str = UnitConversion(1, tmax_video).ToString("0.0") + tempUnitStr;
                         }
                         SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
-                        Point pi = M_DarwStringPoint(temp_text_size, 6, p_temp);
+                        Point pi = M_DarwStringPoint(temp_text_size, TEXT_OFFSET, p_temp);
                         M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
                     }
                     if (is_show_low_temp)
                     {
                         Point p_temp = rawShapeToVideo(pmin_video);
-                        Point pic_point = new Point(p_temp.X - 6, p_temp.Y - 6);
+                        Point pic_point = new Point(p_temp.X - POINT_OFFSET, p_temp.Y - POINT_OFFSET);
                         graphics.DrawImage(bmpMinTemp, pic_point);
                         String temp_str;
                         if (mainData.TempUnit == 1)
@@ -592,7 +592,7 @@ namespace LormeVel
                             temp_str = UnitConversion(1, tmin_video).ToString("0.0") + tempUnitStr;
                         }
                         SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
-                        Point pi = M_DarwStringPoint(temp_text_size, 6, p_temp);
+                        Point pi = M_DarwStringPoint(temp_text_size, TEXT_OFFSET, p_temp);
                         M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
                     }
 
@@ -637,7 +637,7 @@ namespace LormeVel
                         if (is_show_height_temp)//最高
                         {
                             Point p_temp = rawShapeToVideo(pmax_video);
-                            Point pic_point = new Point(p_temp.X - 6, p_temp.Y - 6);
+                            Point pic_point = new Point(p_temp.X - POINT_OFFSET, p_temp.Y - POINT_OFFSET);
                             graphics.DrawImage(bmpMaxTemp, pic_point);
                             String temp_str;
                             if (mainData.TempUnit == 1)
@@ -649,13 +649,13 @@ namespace LormeVel
                                 temp_str = UnitConversion(1, tmax_video).ToString("0.0") + tempUnitStr;
                             }
                             SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
-                            Point pi = M_DarwStringPoint(temp_text_size, 6, p_temp);
+                            Point pi = M_DarwStringPoint(temp_text_size, TEXT_OFFSET, p_temp);
                             M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
                         }
                         if (is_show_low_temp)
                         {
                             Point p_temp = rawShapeToVideo(pmin_video);
-                            Point pic_point = new Point(p_temp.X - 6, p_temp.Y - 6);
+                            Point pic_point = new Point(p_temp.X - POINT_OFFSET, p_temp.Y - POINT_OFFSET);
                             graphics.DrawImage(bmpMinTemp, pic_point);
                             String temp_str;
                             if (mainData.TempUnit == 1)
@@ -667,7 +667,7 @@ namespace LormeVel
                                 temp_str = UnitConversion(1, tmin_video).ToString("0.0") + tempUnitStr;
                             }
                             SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
-                            Point pi = M_DarwStringPoint(temp_text_size, 6, p_temp);
+                            Point pi = M_DarwStringPoint(temp_text_size, TEXT_OFFSET, p_temp);
                             M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
                         }
                     }
@@ -712,7 +712,7 @@ namespace LormeVel
                     {
                         Point po = new Point(p_max_left[j].X, p_max_left[j].Y);
                         po = rawShapeToVideo(po);
-                        Point pic_max_point = new Point(po.X - 6, po.Y - 6);
+                        Point pic_max_point = new Point(po.X - POINT_OFFSET, po.Y - POINT_OFFSET);
 
                         float temp = mLastThermImage_video[p_max_left[j].Y * irForm.irRawDataWidth + p_max_left[j].X];
                         String temp_str;
@@ -725,7 +725,7 @@ namespace LormeVel
                             temp_str = UnitConversion(1, temp).ToString("0.0") + tempUnitStr;
                         }
                         text_size = graphics.MeasureString(temp_str, tempTextFont);
-                        Point pi = M_DarwStringPoint(text_size, 6, po);
+                        Point pi = M_DarwStringPoint(text_size, TEXT_OFFSET, po);
                         graphics.DrawImage(bmpMaxTemp, pic_max_point);
                         M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
                     }
@@ -737,7 +737,7 @@ namespace LormeVel
                         // m_tempPoint holds float coordinates. They are truncated to whole raw
                         // pixels before being mapped to video coordinates.
                         Point o = rawShapeToVideo(new Point((int)m_tempPoint.max_X, (int)m_tempPoint.max_Y));
-                        Point pic_max_point = new Point(o.X - 6, o.Y - 6);
+                        Point pic_max_point = new Point(o.X - POINT_OFFSET, o.Y - POINT_OFFSET);
                         graphics.DrawImage(bmpMaxTemp, pic_max_point);
                         String temp_str;
                         if (mainData.TempUnit == 1)
@@ -749,13 +749,13 @@ namespace LormeVel
                             temp_str = UnitConversion(1, m_tempPoint.maxTemp).ToString("0.0") + tempUnitStr;
                         }
                         SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
-                        Point pi = M_DarwStringPoint(temp_text_size, 6, o);
+                        Point pi = M_DarwStringPoint(temp_text_size, TEXT_OFFSET, o);
                         M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
                     }
                     if (is_show_low_temp)
                     {
                         Point o = rawShapeToVideo(new Point((int)m_tempPoint.min_X, (int)m_tempPoint.min_Y));
-                        Point pic_min_point = new Point(o.X - 6, o.Y - 6);
+                        Point pic_min_point = new Point(o.X - POINT_OFFSET, o.Y - POINT_OFFSET);
                         graphics.DrawImage(bmpMinTemp, pic_min_point);
                         String temp_str;
                         if (mainData.TempUnit == 1)
@@ -767,7 +767,7 @@ namespace LormeVel
                             temp_str = UnitConversion(1, m_tempPoint.minTemp).ToString("0.0") + tempUnitStr;
                         }
                         SizeF temp_text_size = graphics.MeasureString(temp_str, tempTextFont);
-                        Point pi = M_DarwStringPoint(temp_text_size, 6, o);
+                        Point pi = M_DarwStringPoint(temp_text_size, TEXT_OFFSET, o);
                         M_DarwString(graphics, tempTextFont, pi, temp_str, System.Drawing.Brushes.Black, System.Drawing.Brushes.White);
                     }
                 }

@@ -69,7 +69,7 @@ namespace LormeVel
             if (mainData.GbHighWarn && m_tempPoint.maxTemp > mainData.GfHighWarnTemp)
             {
                 is_alarm = true;
-                irForm.ir_alert_flag[60] = true;
+                irForm.ir_alert_flag[(int)TYPE_NUM.Global_Num] = true;
                 if ((DateTime.Now - gtsLastSound).TotalSeconds < mainData.GdSoundIntervalSeconds) return;
                 gtsLastSound = DateTime.Now;
                 gWarningSound.Play();
@@ -83,7 +83,7 @@ namespace LormeVel
             else if (is_alarm)
             {
                 is_alarm = false;
-                irForm.ir_alert_flag[60] = false;
+                irForm.ir_alert_flag[(int)TYPE_NUM.Global_Num] = false;
                 AlertTemp();
             }
         }

@@ -196,7 +196,7 @@ namespace LormeVel
                                 // Shape type 5 marks a measurement point. The other values set in
                                 // this method are 1 for a line or polyline, 2 for a rectangle, 3
                                 // for an ellipse and 4 for a polygon.
-                                ir_arry_point[ir_arry_point_len].shape_type = 5;
+                                ir_arry_point[ir_arry_point_len].shape_type = (int)FormMain.SHAPE_TYPE.M_POINT;
                                 ir_arry_point[ir_arry_point_len].shape_flag = freeSlotIndex + 1 + ir_arry_shape_total;
                                 ir_arry_point[ir_arry_point_len].type_group_index = freeSlotIndex + 1;
                                 ir_arry_point[ir_arry_point_len].shape_fun_code = ir_m_fun_code;
@@ -255,7 +255,7 @@ namespace LormeVel
                                 }
                             }
                             ir_draw_shape.shape_fun_code = ir_m_fun_code;
-                            ir_draw_shape.shape_type = 1;
+                            ir_draw_shape.shape_type = (int)FormMain.SHAPE_TYPE.M_LINES;
                             // Stored vertices are relative to the top-left of the shown image, not
                             // the control. The image is centred, so half the spare width is
                             // subtracted. For example, a 640-wide box showing a 480-wide image
@@ -328,11 +328,11 @@ namespace LormeVel
                             ir_draw_shape.shape_fun_code = ir_m_fun_code;
                             if (ir_cursor_code == FormMain.DRAW_CODE.Rect)
                             {
-                                ir_draw_shape.shape_type = 2;
+                                ir_draw_shape.shape_type = (int)FormMain.SHAPE_TYPE.M_RECT;
                             }
                             else
                             {
-                                ir_draw_shape.shape_type = 3;
+                                ir_draw_shape.shape_type = (int)FormMain.SHAPE_TYPE.M_ELIPSE;
                             }
                             // A rectangle or ellipse stores its first corner here. The opposite
                             // corner is added elsewhere as the drag continues.
@@ -424,11 +424,11 @@ namespace LormeVel
                             // polygon gets type 4.
                             if (ir_cursor_code == FormMain.DRAW_CODE.Polygon)
                             {
-                                ir_draw_shape.shape_type = 4;
+                                ir_draw_shape.shape_type = (int)FormMain.SHAPE_TYPE.M_POLYGON;
                             }
                             else
                             {
-                                ir_draw_shape.shape_type = 1;
+                                ir_draw_shape.shape_type = (int)FormMain.SHAPE_TYPE.M_LINES;
                             }
                             ir_draw_shape.shape_points[ir_m_show_point_len].X = (int)e.X - ((pictureBox_display.Width - imgShowWidth) >> 1);
                             ir_draw_shape.shape_points[ir_m_show_point_len].Y = (int)e.Y - ((pictureBox_display.Height - imgShowHeight) >> 1);

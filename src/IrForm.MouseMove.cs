@@ -105,17 +105,17 @@ namespace LormeVel
                         // table. Any other type frees no type slot.
                         switch (ir_arry_shape[index_shape].shape_type)
                         {
-                            case 0:
-                            case 1:
+                            case (int)FormMain.SHAPE_TYPE.M_LINE:
+                            case (int)FormMain.SHAPE_TYPE.M_LINES:
                                 ir_l_flag[ir_arry_shape[index_shape].type_group_index - 1] = false;
                                 break;
-                            case 2:
+                            case (int)FormMain.SHAPE_TYPE.M_RECT:
                                 ir_r_flag[ir_arry_shape[index_shape].type_group_index - 1] = false;
                                 break;
-                            case 3:
+                            case (int)FormMain.SHAPE_TYPE.M_ELIPSE:
                                 ir_e_flag[ir_arry_shape[index_shape].type_group_index - 1] = false;
                                 break;
-                            case 4:
+                            case (int)FormMain.SHAPE_TYPE.M_POLYGON:
                                 ir_p_flag[ir_arry_shape[index_shape].type_group_index - 1] = false;
                                 break;
                         }
@@ -220,17 +220,17 @@ namespace LormeVel
                     ir_shape_flag[shape_flag - 1] = false;
                     switch (ir_arry_shape[index_shape].shape_type)
                     {
-                        case 0:
-                        case 1:
+                        case (int)FormMain.SHAPE_TYPE.M_LINE:
+                        case (int)FormMain.SHAPE_TYPE.M_LINES:
                             ir_l_flag[ir_arry_shape[index_shape].type_group_index - 1] = false;
                             break;
-                        case 2:
+                        case (int)FormMain.SHAPE_TYPE.M_RECT:
                             ir_r_flag[ir_arry_shape[index_shape].type_group_index - 1] = false;
                             break;
-                        case 3:
+                        case (int)FormMain.SHAPE_TYPE.M_ELIPSE:
                             ir_e_flag[ir_arry_shape[index_shape].type_group_index - 1] = false;
                             break;
-                        case 4:
+                        case (int)FormMain.SHAPE_TYPE.M_POLYGON:
                             ir_p_flag[ir_arry_shape[index_shape].type_group_index - 1] = false;
                             break;
                     }
@@ -784,11 +784,11 @@ namespace LormeVel
                             // offset, not to the previous frame's result.
                             switch (temp_shape_type)
                             {
-                                case 1://线类型的绘制
+                                case (int)FormMain.SHAPE_TYPE.M_LINES://线类型的绘制
                                     temp_points_show[ir_stretch_point_index].X += move_x;
                                     temp_points_show[ir_stretch_point_index].Y += move_y;
                                     break;
-                                case 2://矩形类型的绘制
+                                case (int)FormMain.SHAPE_TYPE.M_RECT://矩形类型的绘制
                                     // Rectangle handles go clockwise from the top-left: 0 TL, 1
                                     // top, 2 TR, 3 right, 4 BR, 5 bottom, 6 BL, 7 left. Point 0 is
                                     // the top-left corner and point 1 the bottom-right.
@@ -826,7 +826,7 @@ namespace LormeVel
                                             break;
                                     }
                                     break;
-                                case 3://椭圆类型的绘制
+                                case (int)FormMain.SHAPE_TYPE.M_ELIPSE://椭圆类型的绘制
                                     // Ellipse handles are 0 top, 1 right, 2 bottom and 3 left.
                                     // Each moves one edge of the bounding box held in points 0 and
                                     // 1.
@@ -848,7 +848,7 @@ namespace LormeVel
                                             break;
                                     }
                                     break;
-                                case 4://多边形类型的绘制
+                                case (int)FormMain.SHAPE_TYPE.M_POLYGON://多边形类型的绘制
                                     // Line and polygon handles are the vertex indices themselves.
                                     temp_points_show[ir_stretch_point_index].X += move_x;
                                     temp_points_show[ir_stretch_point_index].Y += move_y;

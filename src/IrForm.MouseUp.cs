@@ -71,7 +71,7 @@ namespace LormeVel
                                     IrUpdateButImg(FormMain.DOWN_CODE.Line, FormMain.DOWN_CODE.None);
                                 }
 
-                                AddShape(1, ir_m_shapes_draw);
+                                AddShape((int)FormMain.SHAPE_TYPE.M_LINES, ir_m_shapes_draw);
                             }
                             break;
                         case FormMain.DRAW_CODE.Rect:
@@ -117,12 +117,12 @@ namespace LormeVel
                                 ir_m_show_point_len = 2;
                                 if (ir_cursor_code == FormMain.DRAW_CODE.Rect)
                                 {
-                                    AddShape(2, ir_m_shapes_draw);
+                                    AddShape((int)FormMain.SHAPE_TYPE.M_RECT, ir_m_shapes_draw);
                                     IrUpdateButImg(FormMain.DOWN_CODE.Rect, FormMain.DOWN_CODE.None);
                                 }
                                 else
                                 {
-                                    AddShape(3, ir_m_shapes_draw);
+                                    AddShape((int)FormMain.SHAPE_TYPE.M_ELIPSE, ir_m_shapes_draw);
                                     IrUpdateButImg(FormMain.DOWN_CODE.Ellipse, FormMain.DOWN_CODE.None);
                                 }
                             }
@@ -386,7 +386,7 @@ namespace LormeVel
                         // Rectangles (2) and ellipses (3) skip this generic clamp and clamp per
                         // handle below. Lines and polygons clamp the single dragged vertex to the
                         // image.
-                        if (s_temp_com.shape_type != 3 && s_temp_com.shape_type != 2)
+                        if (s_temp_com.shape_type != (int)FormMain.SHAPE_TYPE.M_ELIPSE && s_temp_com.shape_type != (int)FormMain.SHAPE_TYPE.M_RECT)
                         {
                             p_temp = s_temp_com.shape_points[ir_stretch_point_index];
                             if (p_x_s > 0 && p_temp.X + p_x_s >= ir_Width)
@@ -419,7 +419,7 @@ namespace LormeVel
                         // shape_points[0] mirrors min_p and shape_points[1] mirrors max_p.
                         switch (s_temp_com.shape_type)
                         {
-                            case 2:
+                            case (int)FormMain.SHAPE_TYPE.M_RECT:
                                 switch (ir_stretch_point_index)
                                 {
                                     case 0: // Min_p
@@ -590,7 +590,7 @@ namespace LormeVel
                                 }
                                 VideoReductionShape(ir_arry_shape_video, ir_arry_shape, index_stretch);
                                 break;
-                            case 3:
+                            case (int)FormMain.SHAPE_TYPE.M_ELIPSE:
                                 // Shape type 3 has four handles, one per side: 0 top, 1 right, 2
                                 // bottom, 3 left. Each keeps the same 5 pixel minimum size against
                                 // the opposite side.
@@ -667,8 +667,8 @@ namespace LormeVel
                             // Free-form shapes (types 1 and 4) move one vertex and then rebuild
                             // the bounding box from every point, because any vertex may now be the
                             // extreme. This assumes points_len is at least 1.
-                            case 1:
-                            case 4:
+                            case (int)FormMain.SHAPE_TYPE.M_LINES:
+                            case (int)FormMain.SHAPE_TYPE.M_POLYGON:
                                 s_temp_com.shape_points[(ir_stretch_point_index)].X += p_x_s;
                                 s_temp_com.shape_points[(ir_stretch_point_index)].Y += p_y_s;
 

@@ -718,17 +718,17 @@ namespace LormeVel
             bool[] group_flag = null;
             switch (type)
             {
-                case 0:
-                case 1:
+                case (int)FormMain.SHAPE_TYPE.M_LINE:
+                case (int)FormMain.SHAPE_TYPE.M_LINES:
                     group_flag = ir_l_flag;
                     break;
-                case 2:
+                case (int)FormMain.SHAPE_TYPE.M_RECT:
                     group_flag = ir_r_flag;
                     break;
-                case 3:
+                case (int)FormMain.SHAPE_TYPE.M_ELIPSE:
                     group_flag = ir_e_flag;
                     break;
-                case 4:
+                case (int)FormMain.SHAPE_TYPE.M_POLYGON:
                     group_flag = ir_p_flag;
                     break;
             }

@@ -687,7 +687,7 @@ namespace LormeVel
             p[0].Y = imgShowHeight / 2 - imgShowHeight / 6;
             p[1].X = imgShowWidth / 2 + imgShowWidth / 6;
             p[1].Y = imgShowHeight / 2 + imgShowHeight / 6;
-            AddShape(2, p, 2);
+            AddShape((int)FormMain.SHAPE_TYPE.M_RECT, p, 2);
             ir_m_fancy_num = add_selected_num;
             ir_cursor_code = FormMain.DRAW_CODE.None;
             // Ir_m_fancy_num is a 1-based shape number, so the stored shape is read at index minus
@@ -734,7 +734,7 @@ namespace LormeVel
                     {
                         // Only a rectangle, type 2, serves the exact box. If one already exists,
                         // no new shape is added.
-                        if (ir_arry_shape[i].shape_type == 2)
+                        if (ir_arry_shape[i].shape_type == (int)FormMain.SHAPE_TYPE.M_RECT)
                         {
                             is_emptyShpae = false;//用于判断是否已经存在矩形
                             break;
@@ -753,17 +753,17 @@ namespace LormeVel
                                 ir_shape_flag[shape_flag1 - 1] = false;
                                 switch (ir_arry_shape[ir_arry_shape_total - 1].shape_type)
                                 {
-                                    case 0:
-                                    case 1:
+                                    case (int)FormMain.SHAPE_TYPE.M_LINE:
+                                    case (int)FormMain.SHAPE_TYPE.M_LINES:
                                         ir_l_flag[ir_arry_shape[ir_arry_shape_total - 1].type_group_index - 1] = false;
                                         break;
-                                    case 2:
+                                    case (int)FormMain.SHAPE_TYPE.M_RECT:
                                         ir_r_flag[ir_arry_shape[ir_arry_shape_total - 1].type_group_index - 1] = false;
                                         break;
-                                    case 3:
+                                    case (int)FormMain.SHAPE_TYPE.M_ELIPSE:
                                         ir_e_flag[ir_arry_shape[ir_arry_shape_total - 1].type_group_index - 1] = false;
                                         break;
-                                    case 4:
+                                    case (int)FormMain.SHAPE_TYPE.M_POLYGON:
                                         ir_p_flag[ir_arry_shape[ir_arry_shape_total - 1].type_group_index - 1] = false;
                                         break;
                                     default:
@@ -783,7 +783,7 @@ namespace LormeVel
                     p[0].Y = imgShowHeight / 2 - imgShowHeight / 6;
                     p[1].X = imgShowWidth / 2 + imgShowWidth / 6;
                     p[1].Y = imgShowHeight / 2 + imgShowHeight / 6;
-                    AddShape(2, p, 2);
+                    AddShape((int)FormMain.SHAPE_TYPE.M_RECT, p, 2);
                     // The new rectangle is the last slot; ir_m_fancy_num is its 1-based slot.
                     ir_m_fancy_num = ir_arry_shape_len;
                     ir_cursor_code = FormMain.DRAW_CODE.None;

@@ -171,7 +171,7 @@ namespace LormeVel
             shape_type = shape_type_code;
             if (chart_type == 1) {
                 panel_play_status.Visible = false;
-                if (shape_type == 1) {
+                if (shape_type == (int)SHAPE_TYPE.M_LINES) {
                     groupBox2.Visible = false;
                     start_time.Text = "A";
                     end_time.Text = "E";
@@ -246,7 +246,7 @@ namespace LormeVel
             m_language = Language1;
             // Line-profile windows get a timer that is created and then stopped. SetMyChartForm
             // creates a timer only when none exists, so this one stays stopped.
-            if (shape_type_code == 1) {
+            if (shape_type_code == (int)SHAPE_TYPE.M_LINES) {
                 if (updateTimer == null) {
                     updateTimer = new System.Timers.Timer(1000);
                     updateTimer.Elapsed += new ElapsedEventHandler(UpdateTimerOut);
@@ -324,7 +324,7 @@ namespace LormeVel
 
             // Line mode replaces the sample names with a single real-time series and swaps the
             // time labels for A and E marks.
-            if (shape_type == 1) {
+            if (shape_type == (int)SHAPE_TYPE.M_LINES) {
                 this.groupBox2.Visible = false;
                 start_time.Text = "A";
                 end_time.Text = "E";
@@ -864,7 +864,7 @@ namespace LormeVel
         {
             // SetLang reapplies the form resources, so texts set after this call survive it.
             SetLang(FormMain.mainData.Language1, this);
-            if (shape_type == 1) {
+            if (shape_type == (int)SHAPE_TYPE.M_LINES) {
                 end_time.Text = "E";
             } else {
                 end_time.Text = DateTime.Now.ToString("HH:mm:ss");
@@ -979,7 +979,7 @@ namespace LormeVel
             try
             {
                 // Line profiles (shape_type 1) keep their A and E labels instead of clock times.
-                if (shape_type != 1 && is_Play) {
+                if (shape_type != (int)SHAPE_TYPE.M_LINES && is_Play) {
                     this.Invoke(new Action(() => {
                         if (compared_mode == 0) {
                             // The labels span the last minute up to now and refresh once a second.
@@ -1035,7 +1035,7 @@ namespace LormeVel
                 HitTestResult hitTestResult = this.chart1.HitTest(e.X, e.Y);
                 // Only line-profile charts pick points, and the handler is notified only when the
                 // index changes.
-                if (shape_type == 1 && hitTestResult.ChartElementType == ChartElementType.DataPoint) {
+                if (shape_type == (int)SHAPE_TYPE.M_LINES && hitTestResult.ChartElementType == ChartElementType.DataPoint) {
                     int pointIndex = hitTestResult.PointIndex;
                     if (pointIndex != selectPointIndex) {
                         MydrawPoint(0,chart_flag, pointIndex);

@@ -315,7 +315,7 @@ namespace LormeVel
                 }
             }
             checkBox_show_global.Checked = true;
-            panel_color_global.BackColor = FormMain.colors[60];
+            panel_color_global.BackColor = FormMain.colors[Global_Num];
             AddSeries(Global_Num, "Global");
             m_show_shapeFlag[Global_Num] = true;
             m_shapeFlag[Global_Num] = true;
@@ -509,7 +509,7 @@ namespace LormeVel
                 }
             }
             // Slot 60 holds the global curve's visibility flag, next to the 60 shape slots 0..59.
-            if (m_show_shapeFlag[60] == true)
+            if (m_show_shapeFlag[Global_Num] == true)
             {
                 // compared_mode picks which global buffer feeds the range: 0 uses the maximum and
                 // 1 uses the average. It is set once from TaskTempMode at load.

@@ -196,7 +196,7 @@ namespace LormeVel
                     taskPicName = m_taskPath + "\\" + taskName + "\\" + timeStrPic + ".jpg";
                     // The snapshot is requested with the full path. Only the bare file name is
                     // kept for the CSV.
-                    this.MyTransferPlan(2, 0, taskPicName, m_alertTemps);
+                    this.MyTransferPlan((int)TransferPlanType.TYPE_Picture, 0, taskPicName, m_alertTemps);
                     taskPicName = Path.GetFileName(taskPicName);
                 }
                 // One row per logged frame. saveNum starts at 1 when the task is confirmed.

@@ -365,7 +365,7 @@ namespace LormeVel
                 is_updateChartLen = false;
                 panel_save.BackgroundImage = LormeVel.Properties.Resources.save;
                 label_time.Text = "00:00:00";   /*设置完成后将时间信息设置成00:00:00, 为下一次的使用做初始化*/
-                MyTransferPlan.Invoke(0, 0f, "", m_alertTemps);
+                MyTransferPlan.Invoke((int)TransferPlanType.TYPE_TaskInfo, 0f, "", m_alertTemps);
                 ResetChart();   // 重置图表
 
                 #region 在关闭保存之后需要关闭文件流

@@ -303,7 +303,7 @@ namespace LormeVel
                     tempRollingPointList[slotIndex - this.shapeNum][i].Y = double.NaN;
                 }
             }
-            else if (slotIndex == 60)
+            else if (slotIndex == Global_Num)
             {
                 for (int i = 0; i < queueNum; i++)
                 {
@@ -321,7 +321,7 @@ namespace LormeVel
                     }
                 }
             }
-            else if (slotIndex < 63)
+            else if (slotIndex < Sensor_Num)
             {
                 for (int i = 0; i < queueNum; i++)
                 {
@@ -372,20 +372,20 @@ namespace LormeVel
             // their own line colour.
             switch (shapeType)
             {
-                case 0:
-                case 1:
+                case (int)FormMain.SHAPE_TYPE.M_LINE:
+                case (int)FormMain.SHAPE_TYPE.M_LINES:
                     label_name.Text = "L" + typeGroupIndex;
                     break;
-                case 2:
+                case (int)FormMain.SHAPE_TYPE.M_RECT:
                     label_name.Text = "R" + typeGroupIndex;
                     break;
-                case 3:
+                case (int)FormMain.SHAPE_TYPE.M_ELIPSE:
                     label_name.Text = "E" + typeGroupIndex;
                     break;
-                case 4:
+                case (int)FormMain.SHAPE_TYPE.M_POLYGON:
                     label_name.Text = "P" + typeGroupIndex;
                     break;
-                case 5:
+                case (int)FormMain.SHAPE_TYPE.M_POINT:
                     label_name.Text = "PT" + typeGroupIndex;
                     break;
                 case 6:

@@ -306,7 +306,7 @@ namespace LormeVel
             // edge or corner and must match the panel it is wired to.
             if (this.WindowState != FormWindowState.Maximized)
             {
-                FormUtils.DragWindowSize(this.Handle, (0xF000 | 2));
+                FormUtils.DragWindowSize(this.Handle, (0xF000 | (int)WMSZ.RIGHT));
             }
         }
         //窗体缩放 左侧
@@ -314,7 +314,7 @@ namespace LormeVel
         {
             if (this.WindowState != FormWindowState.Maximized)
             {
-                FormUtils.DragWindowSize(this.Handle, (0xF000 | 1));
+                FormUtils.DragWindowSize(this.Handle, (0xF000 | (int)WMSZ.LEFT));
             }
         }
         // 窗体缩放 顶部
@@ -322,7 +322,7 @@ namespace LormeVel
         {
             if (this.WindowState != FormWindowState.Maximized)
             {
-                FormUtils.DragWindowSize(this.Handle, (0xF000 | 3));
+                FormUtils.DragWindowSize(this.Handle, (0xF000 | (int)WMSZ.TOP));
             }
         }
         // 窗体缩放 底部
@@ -330,7 +330,7 @@ namespace LormeVel
         {
             if (this.WindowState != FormWindowState.Maximized)
             {
-                FormUtils.DragWindowSize(this.Handle, (0xF000 | 6));
+                FormUtils.DragWindowSize(this.Handle, (0xF000 | (int)WMSZ.BOTTOM));
             }
         }
         // 窗体缩放 左上
@@ -338,7 +338,7 @@ namespace LormeVel
         {
             if (this.WindowState != FormWindowState.Maximized)
             {
-                FormUtils.DragWindowSize(this.Handle, (0xF000 | 4));
+                FormUtils.DragWindowSize(this.Handle, (0xF000 | (int)WMSZ.TOPLEFT));
             }
         }
         // 窗体缩放 右上
@@ -346,7 +346,7 @@ namespace LormeVel
         {
             if (this.WindowState != FormWindowState.Maximized)
             {
-                FormUtils.DragWindowSize(this.Handle, (0xF000 | 5));
+                FormUtils.DragWindowSize(this.Handle, (0xF000 | (int)WMSZ.TOPRIGHT));
             }
         }
         // 窗体缩放 左下
@@ -354,7 +354,7 @@ namespace LormeVel
         {
             if (this.WindowState != FormWindowState.Maximized)
             {
-                FormUtils.DragWindowSize(this.Handle, (0xF000 | 7));
+                FormUtils.DragWindowSize(this.Handle, (0xF000 | (int)WMSZ.BOTTOMLEFT));
             }
         }
         // 窗体缩放 右下
@@ -362,7 +362,7 @@ namespace LormeVel
         {
             if (this.WindowState != FormWindowState.Maximized)
             {
-                FormUtils.DragWindowSize(this.Handle, (0xF000 | 8));
+                FormUtils.DragWindowSize(this.Handle, (0xF000 | (int)WMSZ.BOTTOMRIGHT));
             }
         }
         // 更换语言
