@@ -69,8 +69,7 @@ namespace LormeVel {
         /// Any edit clears the red rejection colour.
         /// </summary>
         private void textBox_name_TextChanged(object sender, EventArgs e) {
-            TextBox _this = (TextBox)sender;
-            _this.ForeColor = Color.Black;
+            ((TextBox)sender).ForeColor = Color.Black;
         }
 
     }

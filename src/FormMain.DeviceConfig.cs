@@ -54,7 +54,7 @@ namespace LormeVel {
         {
             Assembly ass = Assembly.GetExecutingAssembly();
 
-            string defaultNamespace = ass.GetName().Name.ToString();
+            string defaultNamespace = ass.GetName().Name;
             SoundPlayer sp = null;
             try
             {
@@ -87,8 +87,7 @@ namespace LormeVel {
 
             try
             {
-                string str = iNIhelp.GetValue(section, Key);
-                return str;
+                return iNIhelp.GetValue(section, Key);
 
             }
             catch (Exception e)
@@ -867,7 +866,7 @@ namespace LormeVel {
 
             for (int i = 0; i < num; i++)
             {
-                dev_ptr= ((IntPtr)ads[i]);
+                dev_ptr = ads[i];
                 UVCManage.DEVICE dev = (UVCManage.DEVICE)Marshal.PtrToStructure(dev_ptr, typeof(UVCManage.DEVICE));
 
                 if ("vid_1514&pid_0001".Equals(dev.name) || "vid_04b4&pid_00f8".Equals(dev.name))

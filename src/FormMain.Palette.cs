@@ -68,7 +68,7 @@ namespace LormeVel
                     // Each entry fills a 7-pixel-wide row of the bar.
                     for (int j = 0; j < 7; j++)
                     {
-                        irForm.lut_bitmap.SetPixel(j, row, Color.FromArgb((int)bgr_pixels[i].r, (int)bgr_pixels[i].g, (int)bgr_pixels[i].b));
+                        irForm.lut_bitmap.SetPixel(j, row, Color.FromArgb(bgr_pixels[i].r, bgr_pixels[i].g, bgr_pixels[i].b));
                     }
                     row++;
                 }
@@ -118,7 +118,7 @@ namespace LormeVel
             }
             else
             {
-                UVCManage.SetUVC((int)0x8800, gLut);
+                UVCManage.SetUVC(0x8800, gLut);
             }
 
 

@@ -258,8 +258,7 @@ namespace LormeVel
             // multiple of 4. displayBuffer_video must hold at least that many bytes, or
             // Marshal.Copy throws.
             System.Drawing.Imaging.BitmapData bmpData = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), System.Drawing.Imaging.ImageLockMode.WriteOnly, bmp.PixelFormat);
-            IntPtr bufPtr = bmpData.Scan0;//获得缓冲器首地址
-            System.Runtime.InteropServices.Marshal.Copy(displayBuffer_video, 0, bufPtr, bmp.Width * bmp.Height * 3);
+            System.Runtime.InteropServices.Marshal.Copy(displayBuffer_video, 0, bmpData.Scan0, bmp.Width * bmp.Height * 3);
             bmp.UnlockBits(bmpData);
 
             // An empty path means no caller has chosen a file yet, so a time-stamped name is
@@ -561,8 +560,7 @@ namespace LormeVel
                     if (is_show_height_temp)//最高
                     {
                         Point p_temp = rawShapeToVideo(pmax_video);
-                        Point pic_point = new Point(p_temp.X - POINT_OFFSET, p_temp.Y - POINT_OFFSET);
-                        graphics.DrawImage(bmpMaxTemp, pic_point);
+                        graphics.DrawImage(bmpMaxTemp, new Point(p_temp.X - POINT_OFFSET, p_temp.Y - POINT_OFFSET));
 
                         String temp_str;
                         if (mainData.TempUnit == 1)
@@ -580,8 +578,7 @@ namespace LormeVel
                     if (is_show_low_temp)
                     {
                         Point p_temp = rawShapeToVideo(pmin_video);
-                        Point pic_point = new Point(p_temp.X - POINT_OFFSET, p_temp.Y - POINT_OFFSET);
-                        graphics.DrawImage(bmpMinTemp, pic_point);
+                        graphics.DrawImage(bmpMinTemp, new Point(p_temp.X - POINT_OFFSET, p_temp.Y - POINT_OFFSET));
                         String temp_str;
                         if (mainData.TempUnit == 1)
                         {
@@ -637,8 +634,7 @@ namespace LormeVel
                         if (is_show_height_temp)//最高
                         {
                             Point p_temp = rawShapeToVideo(pmax_video);
-                            Point pic_point = new Point(p_temp.X - POINT_OFFSET, p_temp.Y - POINT_OFFSET);
-                            graphics.DrawImage(bmpMaxTemp, pic_point);
+                            graphics.DrawImage(bmpMaxTemp, new Point(p_temp.X - POINT_OFFSET, p_temp.Y - POINT_OFFSET));
                             String temp_str;
                             if (mainData.TempUnit == 1)
                             {
@@ -655,8 +651,7 @@ namespace LormeVel
                         if (is_show_low_temp)
                         {
                             Point p_temp = rawShapeToVideo(pmin_video);
-                            Point pic_point = new Point(p_temp.X - POINT_OFFSET, p_temp.Y - POINT_OFFSET);
-                            graphics.DrawImage(bmpMinTemp, pic_point);
+                            graphics.DrawImage(bmpMinTemp, new Point(p_temp.X - POINT_OFFSET, p_temp.Y - POINT_OFFSET));
                             String temp_str;
                             if (mainData.TempUnit == 1)
                             {
@@ -737,8 +732,7 @@ namespace LormeVel
                         // m_tempPoint holds float coordinates. They are truncated to whole raw
                         // pixels before being mapped to video coordinates.
                         Point o = rawShapeToVideo(new Point((int)m_tempPoint.max_X, (int)m_tempPoint.max_Y));
-                        Point pic_max_point = new Point(o.X - POINT_OFFSET, o.Y - POINT_OFFSET);
-                        graphics.DrawImage(bmpMaxTemp, pic_max_point);
+                        graphics.DrawImage(bmpMaxTemp, new Point(o.X - POINT_OFFSET, o.Y - POINT_OFFSET));
                         String temp_str;
                         if (mainData.TempUnit == 1)
                         {
@@ -755,8 +749,7 @@ namespace LormeVel
                     if (is_show_low_temp)
                     {
                         Point o = rawShapeToVideo(new Point((int)m_tempPoint.min_X, (int)m_tempPoint.min_Y));
-                        Point pic_min_point = new Point(o.X - POINT_OFFSET, o.Y - POINT_OFFSET);
-                        graphics.DrawImage(bmpMinTemp, pic_min_point);
+                        graphics.DrawImage(bmpMinTemp, new Point(o.X - POINT_OFFSET, o.Y - POINT_OFFSET));
                         String temp_str;
                         if (mainData.TempUnit == 1)
                         {

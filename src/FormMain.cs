@@ -328,7 +328,6 @@ namespace LormeVel
 
         private void FormChangeSize_MouseLeave(object sender, EventArgs e)
         {
-            Panel panel = (Panel)sender;
         }
         #endregion
         #region 图像算法
@@ -498,7 +497,7 @@ namespace LormeVel
             // assembly or moving a file changes the name. GetManifestResourceStream then returns
             // null and the Cursor or Bitmap constructor fails.
             System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
-            string asm_name = assembly.GetName().Name.ToString();
+            string asm_name = assembly.GetName().Name;
             System.IO.Stream st_cur_point = assembly.GetManifestResourceStream(asm_name + ".Resources.CursorPoint.cur");
             System.IO.Stream st_cur_label = assembly.GetManifestResourceStream(asm_name + ".Resources.CursorLabel.cur");
             System.IO.Stream st_cur_rect = assembly.GetManifestResourceStream(asm_name + ".Resources.CursorRect.cur");

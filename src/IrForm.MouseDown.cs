@@ -80,8 +80,7 @@ namespace LormeVel
                     // The colour changes only on OK. Cancel leaves the arrow as it was.
                     if (colorDialog.ShowDialog() == DialogResult.OK)
                     {
-                        Color color = colorDialog.Color;
-                        ir_arry_arrow[ir_m_fancy_num_arrow - 1].arrow_color = color;
+                        ir_arry_arrow[ir_m_fancy_num_arrow - 1].arrow_color = colorDialog.Color;
                     }
                 }
                 //形状菜单
@@ -242,8 +241,8 @@ namespace LormeVel
                                 else
                                 {
                                     int X, Y;
-                                    X = Math.Abs(ir_m_shapes_draw[ir_m_show_point_len - 1].X - (int)e.X);
-                                    Y = Math.Abs(ir_m_shapes_draw[ir_m_show_point_len - 1].Y - (int)e.Y);
+                                    X = Math.Abs(ir_m_shapes_draw[ir_m_show_point_len - 1].X - e.X);
+                                    Y = Math.Abs(ir_m_shapes_draw[ir_m_show_point_len - 1].Y - e.Y);
                                     // A press is ignored when it is less than 5 pixels from the
                                     // previous vertex on either axis. This means even a straight
                                     // horizontal or vertical segment must move at least 5 pixels
@@ -261,8 +260,8 @@ namespace LormeVel
                             // subtracted. For example, a 640-wide box showing a 480-wide image
                             // gives a margin of (640 - 480) >> 1 = 80, so a press at X = 100 is
                             // stored as 20.
-                            ir_draw_shape.shape_points[ir_m_show_point_len].X = (int)e.X - ((pictureBox_display.Width - imgShowWidth) >> 1);
-                            ir_draw_shape.shape_points[ir_m_show_point_len].Y = (int)e.Y - ((pictureBox_display.Height - imgShowHeight) >> 1);
+                            ir_draw_shape.shape_points[ir_m_show_point_len].X = e.X - ((pictureBox_display.Width - imgShowWidth) >> 1);
+                            ir_draw_shape.shape_points[ir_m_show_point_len].Y = e.Y - ((pictureBox_display.Height - imgShowHeight) >> 1);
                             // points_len holds the index of the newest vertex, which is one less
                             // than ir_m_show_point_len after the increment.
                             ir_draw_shape.points_len = ir_m_show_point_len;
@@ -336,8 +335,8 @@ namespace LormeVel
                             }
                             // A rectangle or ellipse stores its first corner here. The opposite
                             // corner is added elsewhere as the drag continues.
-                            ir_draw_shape.shape_points[ir_m_show_point_len].X = (int)e.X - ((pictureBox_display.Width - imgShowWidth) >> 1);
-                            ir_draw_shape.shape_points[ir_m_show_point_len].Y = (int)e.Y - ((pictureBox_display.Height - imgShowHeight) >> 1);
+                            ir_draw_shape.shape_points[ir_m_show_point_len].X = e.X - ((pictureBox_display.Width - imgShowWidth) >> 1);
+                            ir_draw_shape.shape_points[ir_m_show_point_len].Y = e.Y - ((pictureBox_display.Height - imgShowHeight) >> 1);
                             ir_draw_shape.points_len = ir_m_show_point_len;
                             ir_m_show_point_len++;
                         }
@@ -406,8 +405,8 @@ namespace LormeVel
                                 if (ir_m_show_point_len > 0)
                                 {
                                     int X, Y;
-                                    X = Math.Abs(ir_draw_shape.shape_points[ir_m_show_point_len - 1].X - ((int)e.X - ((pictureBox_display.Width - imgShowWidth) >> 1)));
-                                    Y = Math.Abs(ir_draw_shape.shape_points[ir_m_show_point_len - 1].Y - ((int)e.Y - ((pictureBox_display.Height - imgShowHeight) >> 1)));
+                                    X = Math.Abs(ir_draw_shape.shape_points[ir_m_show_point_len - 1].X - (e.X - ((pictureBox_display.Width - imgShowWidth) >> 1)));
+                                    Y = Math.Abs(ir_draw_shape.shape_points[ir_m_show_point_len - 1].Y - (e.Y - ((pictureBox_display.Height - imgShowHeight) >> 1)));
                                     if (X < 5)
                                     {//碎点
                                         return;
@@ -430,8 +429,8 @@ namespace LormeVel
                             {
                                 ir_draw_shape.shape_type = (int)FormMain.SHAPE_TYPE.M_LINES;
                             }
-                            ir_draw_shape.shape_points[ir_m_show_point_len].X = (int)e.X - ((pictureBox_display.Width - imgShowWidth) >> 1);
-                            ir_draw_shape.shape_points[ir_m_show_point_len].Y = (int)e.Y - ((pictureBox_display.Height - imgShowHeight) >> 1);
+                            ir_draw_shape.shape_points[ir_m_show_point_len].X = e.X - ((pictureBox_display.Width - imgShowWidth) >> 1);
+                            ir_draw_shape.shape_points[ir_m_show_point_len].Y = e.Y - ((pictureBox_display.Height - imgShowHeight) >> 1);
                             ir_draw_shape.points_len = ir_m_show_point_len;
                             ir_m_show_point_len++;
                         }
@@ -494,12 +493,12 @@ namespace LormeVel
                             ir_is_arrow_draw = true;
                             ir_select_arrow.is_draw = false;
                             ir_select_arrow.start_point = new Point(
-                                (int)e.X - ((pictureBox_display.Width - imgShowWidth) >> 1),
-                                (int)e.Y - ((pictureBox_display.Height - imgShowHeight) >> 1)
+                                e.X - ((pictureBox_display.Width - imgShowWidth) >> 1),
+                                e.Y - ((pictureBox_display.Height - imgShowHeight) >> 1)
                                 );
 
                             // This also writes the Y of the current slot of ir_draw_shape.
-                            ir_draw_shape.shape_points[ir_m_show_point_len].Y = (int)e.Y - ((pictureBox_display.Height - imgShowHeight) >> 1);
+                            ir_draw_shape.shape_points[ir_m_show_point_len].Y = e.Y - ((pictureBox_display.Height - imgShowHeight) >> 1);
 
                         }
                         break;

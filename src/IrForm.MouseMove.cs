@@ -27,9 +27,7 @@ namespace LormeVel
                 // only a message box is shown. No flag or array is touched in that case.
                 if (ir_is_planShow && ir_is_saveCSV)
                 {
-                    string str = FormMain.resourceManager.GetString("TaskMsg");
-                    string str1 = FormMain.resourceManager.GetString("TaskTitle");
-                    RallefenUtils.MessageBoxEx.Show(this, str, str1, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2);
+                    RallefenUtils.MessageBoxEx.Show(this, FormMain.resourceManager.GetString("TaskMsg"), FormMain.resourceManager.GetString("TaskTitle"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2);
                 } 
                 else
                 {

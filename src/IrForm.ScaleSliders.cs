@@ -141,8 +141,8 @@ namespace LormeVel
 
             // Band colours come from the two end entries of the palette: entry 0 for the bottom
             // and entry 255 for the top. bgr_pixels needs at least 256 entries.
-            myPanel_lut_bottom.BackColor = Color.FromArgb((int)bgr_pixels[0].r, (int)bgr_pixels[0].g, (int)bgr_pixels[0].b);
-            myPanel_lut_top.BackColor = Color.FromArgb((int)bgr_pixels[255].r, (int)bgr_pixels[255].g, (int)bgr_pixels[255].b);
+            myPanel_lut_bottom.BackColor = Color.FromArgb(bgr_pixels[0].r, bgr_pixels[0].g, bgr_pixels[0].b);
+            myPanel_lut_top.BackColor = Color.FromArgb(bgr_pixels[255].r, bgr_pixels[255].g, bgr_pixels[255].b);
         }
         /// <summary>
         /// Rebuilds the raw limits from the two limit labels. The labels must hold numbers that

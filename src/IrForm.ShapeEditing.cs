@@ -263,8 +263,7 @@ namespace LormeVel
                             break;
                         case (int)FormMain.SHAPE_TYPE.M_RECT:
 
-                            Point[] raw = tmpShape.shape_points;
-                            shape_points = rawToShowPic(raw, tmpShape.points_len);
+                            shape_points = rawToShowPic(tmpShape.shape_points, tmpShape.points_len);
                             // This assumes point 0 is the top-left and point 1 the bottom-right on
                             // screen. If the corners are stored the other way round, nothing will
                             // ever hit.

@@ -749,8 +749,7 @@ namespace LormeVel
                         {
                             if (ir_m_fun_model == FormMain.FUN_MODEL.Ordinary)
                             {
-                                int shape_flag1 = ir_arry_shape[ir_arry_shape_total - 1].shape_flag;
-                                ir_shape_flag[shape_flag1 - 1] = false;
+                                ir_shape_flag[ir_arry_shape[ir_arry_shape_total - 1].shape_flag - 1] = false;
                                 switch (ir_arry_shape[ir_arry_shape_total - 1].shape_type)
                                 {
                                     case (int)FormMain.SHAPE_TYPE.M_LINE:

@@ -362,14 +362,14 @@ namespace LormeVel
             if (bo)
             {
                 is_Chart_VA = true;
-                ((Axis)myPane.YAxisList[1]).IsVisible = true;
-                ((Axis)myPane.YAxisList[2]).IsVisible = true;
+                myPane.YAxisList[1].IsVisible = true;
+                myPane.YAxisList[2].IsVisible = true;
             }
             else
             {
                 is_Chart_VA = false;
-                ((Axis)myPane.YAxisList[1]).IsVisible = false;
-                ((Axis)myPane.YAxisList[2]).IsVisible = false;
+                myPane.YAxisList[1].IsVisible = false;
+                myPane.YAxisList[2].IsVisible = false;
             }
         }
 

@@ -658,8 +658,7 @@ namespace LormeVel
             {
                 ResetChart();
                 seconds = 0; 
-                var date = DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss");
-                textBox_task_name.Text = date;
+                textBox_task_name.Text = DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss");
                 panel_task.Visible = true;
                 updateTimer.Start();
             }

@@ -41,8 +41,8 @@ namespace LormeVel
                 but_60M.BackColor = color_select;
                 is_updateChartLen = true;
                 Thread.Sleep(10);
-                queueNum = (int)((float)FormMain.mainData.TaskFrequency * 60f * 60f);
-                ((Axis)myPane.XAxis).Scale.MajorStep = queueNum / 10;
+                queueNum = (int)(FormMain.mainData.TaskFrequency * 60f * 60f);
+                myPane.XAxis.Scale.MajorStep = queueNum / 10;
                 EmptyChartQueue(queueNum);
                 showIntervalTime = queueNum / FormMain.mainData.TaskFrequency;
                 is_updateChartLen = false;

@@ -154,9 +154,7 @@ namespace LormeVel
             // nothing changes.
             if (is_save)
             {
-                string MsgInfo= FormMain.resourceManager.GetString("TaskMsg");
-                string capation = "";
-                MessageBoxEx.Show(this, MsgInfo, capation, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2);
+                MessageBoxEx.Show(this, FormMain.resourceManager.GetString("TaskMsg"), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2);
                 return;
             }
 
@@ -611,8 +609,7 @@ namespace LormeVel
                         if (tag2 == label_index_tops[j])
                         {
                             sumCount++;
-                            Point p6 = p5.Location;
-                            p5.Location = new Point(0, p6.Y + 30);
+                            p5.Location = new Point(0, p5.Location.Y + 30);
                             break;
                         }else if (sumCount >= count)
                         {
@@ -640,8 +637,7 @@ namespace LormeVel
             {
                 Color c = cd.Color;            
                 pbox.BackColor = c;
-                int n_num= int.Parse(pbox.Tag.ToString());
-                UpdateChartColor(n_num, c);
+                UpdateChartColor(int.Parse(pbox.Tag.ToString()), c);
             }
         }
         #endregion

@@ -151,13 +151,13 @@ namespace LormeVel
 				m_isMarkAuto = false;
 				// The int cast truncates before the +1/-1, so a scale of 23.7..41.2 gives min 22
 				// and max 42.
-				axisMax = (int)((Axis)myPane.YAxis).Scale.Max + 1;
-				axisMin = (int)((Axis)myPane.YAxis).Scale.Min - 1;
+				axisMax = (int)myPane.YAxis.Scale.Max + 1;
+				axisMin = (int)myPane.YAxis.Scale.Min - 1;
 				panel_but_mark.BackgroundImage = Properties.Resources.x_mark;
 				return;
 			}
-			autoAxisMax = (int)((Axis)myPane.YAxis).Scale.Max + 1;
-			autoAxisMin = (int)((Axis)myPane.YAxis).Scale.Min - 1;
+			autoAxisMax = (int)myPane.YAxis.Scale.Max + 1;
+			autoAxisMin = (int)myPane.YAxis.Scale.Min - 1;
 			for (int i = 0; i < 5; i++)
 			{
 				y_markMax[i] = double.NaN;
@@ -520,8 +520,8 @@ namespace LormeVel
 				// gives the updater a moment to notice before the lists are swapped.
 				is_updateChartLen = true;
 				Thread.Sleep(10);
-				queueNum = (int)((float)FormMain.mainData.TaskFrequency * 60f);
-				((Axis)myPane.XAxis).Scale.MajorStep = queueNum / 10;
+				queueNum = (int)(FormMain.mainData.TaskFrequency * 60f);
+				myPane.XAxis.Scale.MajorStep = queueNum / 10;
 				EmptyChartQueue(queueNum);
 				// Equals the span in seconds, e.g. 120 / 2 = 60.
 				showIntervalTime = queueNum / FormMain.mainData.TaskFrequency;
@@ -555,8 +555,8 @@ namespace LormeVel
 				but_5M.BackColor = color_select;
 				is_updateChartLen = true;
 				Thread.Sleep(10);
-				queueNum = (int)((float)FormMain.mainData.TaskFrequency * 60f * 5f);
-				((Axis)myPane.XAxis).Scale.MajorStep = queueNum / 10;
+				queueNum = (int)(FormMain.mainData.TaskFrequency * 60f * 5f);
+				myPane.XAxis.Scale.MajorStep = queueNum / 10;
 				EmptyChartQueue(queueNum);
 				showIntervalTime = queueNum / FormMain.mainData.TaskFrequency;
 				is_updateChartLen = false;
@@ -589,8 +589,8 @@ namespace LormeVel
 				but_10M.BackColor = color_select;
 				is_updateChartLen = true;
 				Thread.Sleep(10);
-				queueNum = (int)((float)FormMain.mainData.TaskFrequency * 60f * 10f);
-				((Axis)myPane.XAxis).Scale.MajorStep = queueNum / 10;
+				queueNum = (int)(FormMain.mainData.TaskFrequency * 60f * 10f);
+				myPane.XAxis.Scale.MajorStep = queueNum / 10;
 				EmptyChartQueue(queueNum);
 				showIntervalTime = queueNum / FormMain.mainData.TaskFrequency;
 				is_updateChartLen = false;
@@ -623,8 +623,8 @@ namespace LormeVel
 				but_30M.BackColor = color_select;
 				is_updateChartLen = true;
 				Thread.Sleep(10);
-				queueNum = (int)((float)FormMain.mainData.TaskFrequency * 60f * 30f);
-				((Axis)myPane.XAxis).Scale.MajorStep = queueNum / 10;
+				queueNum = (int)(FormMain.mainData.TaskFrequency * 60f * 30f);
+				myPane.XAxis.Scale.MajorStep = queueNum / 10;
 				EmptyChartQueue(queueNum);
 				showIntervalTime = queueNum / FormMain.mainData.TaskFrequency;
 				is_updateChartLen = false;

@@ -872,8 +872,7 @@ namespace LormeVel
             }
             // Int32.Parse throws unless the selected item is an integer, so every localized item
             // text in the resources must stay numeric.
-            var freqStr = comB_frequency.Text;
-            this.MyVideoFormOrder(5,Int32.Parse(freqStr));
+            this.MyVideoFormOrder(5,Int32.Parse(comB_frequency.Text));
         }
 
         private void panel_video_ad_MouseEnter(object sender, EventArgs e)
