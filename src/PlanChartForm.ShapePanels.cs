@@ -1037,7 +1037,7 @@ namespace LormeVel
                 Console.WriteLine("OpenImage==========="+ err.ToString());
                 try
                 {
-                    string args = string.Format(@"""{0}\Windows Photo Viewer\PhotoViewer.dll"", ImagRALLEFENDualViewer_Fullscreen  {1} ",
+                    string args = string.Format(@"""{0}\Windows Photo Viewer\PhotoViewer.dll"", ImageView_Fullscreen  {1} ",
                                 System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles),
                                 fileName);
                     System.Diagnostics.Process.Start(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.System), "rundll32.exe"), args);
