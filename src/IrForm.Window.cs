@@ -23,7 +23,7 @@ namespace LormeVel
             int endy = e.Y - lut_press_y;
             if (endy > 0)
             {
-                int oldy = panel_lut_bottom.Height;
+                int handle_h = panel_lut_bottom.Height;
                 int bt_height = myPanel_lut_bottom.Height;
                 int tr_height = myPanel_lut_top.Height;
                 //换算实际温度
@@ -40,12 +40,12 @@ namespace LormeVel
                 }
                 float actual_temp = 0;
                 myPanel_lut_bottom.Height = bt_end_y;
-                panel_lut_bottom.Location = new System.Drawing.Point(10, myPanel_fill.Height - myPanel_lut_bottom.Height + oldy);
+                panel_lut_bottom.Location = new System.Drawing.Point(10, myPanel_fill.Height - myPanel_lut_bottom.Height + handle_h);
                 panel_lut_top.Location = new System.Drawing.Point(10, myPanel_lut_top.Height);
                 if (ir_is_fixed_temp_w)
                 {
-                    int derr = (int)(ir_fixedLen * bt_end_y * 1f / myPanel_fill.Height);
-                    ir_raw_temp_min = ir_fixedStartRaw + derr;
+                    int rawOffset_min = (int)(ir_fixedLen * bt_end_y * 1f / myPanel_fill.Height);
+                    ir_raw_temp_min = ir_fixedStartRaw + rawOffset_min;
                     UVCManage.DevGetTempTable(ir_raw_temp_min, out actual_temp);
                     int oldRow1 = 0;
                     UVCManage.DevGetTempToRaw(actual_temp - setting.DevRegulate, out ir_raw_temp_min, out oldRow1, 0.1f);
@@ -70,8 +70,8 @@ namespace LormeVel
                 }
                 if (ir_is_fixed_temp_w)
                 {
-                    int derr = (int)(ir_fixedLen * myPanel_lut_top.Height * 1f / myPanel_fill.Height);
-                    ir_raw_temp_max = ir_fixedEndRaw - derr;
+                    int rawOffset_max = (int)(ir_fixedLen * myPanel_lut_top.Height * 1f / myPanel_fill.Height);
+                    ir_raw_temp_max = ir_fixedEndRaw - rawOffset_max;
                     ir_datalen_par_adjust = ir_raw_temp_max - ir_raw_temp_min;
                     float actual_temp2 = 0;
                     UVCManage.DevGetTempTable(ir_raw_temp_max, out actual_temp2);
@@ -95,7 +95,7 @@ namespace LormeVel
             else
             {
                 if (pictureBox_lut.Height == myPanel_fill.Height) { return; }
-                int oldy = panel_lut_top.Height;
+                int handle_h = panel_lut_top.Height;
                 int bt_height = myPanel_lut_bottom.Height;
                 int tr_height = myPanel_lut_top.Height;
                 //换算实际温度
@@ -111,13 +111,13 @@ namespace LormeVel
                     myPanel_lut_bottom.Height = bt_height - endy;
                 }
                 myPanel_lut_top.Height = tr_end_y;
-                panel_lut_bottom.Location = new System.Drawing.Point(10, myPanel_fill.Height - myPanel_lut_bottom.Height + oldy);
+                panel_lut_bottom.Location = new System.Drawing.Point(10, myPanel_fill.Height - myPanel_lut_bottom.Height + handle_h);
                 panel_lut_top.Location = new System.Drawing.Point(10, myPanel_lut_top.Height);
                 float actual_temp2 = 0;
                 if (ir_is_fixed_temp_w)
                 {
-                    int derr = (int)(ir_fixedLen * myPanel_lut_top.Height * 1f / myPanel_fill.Height);
-                    ir_raw_temp_max = ir_fixedEndRaw - derr;
+                    int rawOffset_max = (int)(ir_fixedLen * myPanel_lut_top.Height * 1f / myPanel_fill.Height);
+                    ir_raw_temp_max = ir_fixedEndRaw - rawOffset_max;
                     UVCManage.DevGetTempTable(ir_raw_temp_max, out actual_temp2);
                     int oldRow2 = 0;
                     UVCManage.DevGetTempToRaw(actual_temp2 - setting.DevRegulate, out ir_raw_temp_max, out oldRow2, 0.1f);
@@ -138,8 +138,8 @@ namespace LormeVel
                 }
                 if (ir_is_fixed_temp_w)
                 {
-                    int derr = (int)(ir_fixedLen * myPanel_lut_bottom.Height * 1f / myPanel_fill.Height);
-                    ir_raw_temp_min = ir_fixedStartRaw + derr;
+                    int rawOffset_min = (int)(ir_fixedLen * myPanel_lut_bottom.Height * 1f / myPanel_fill.Height);
+                    ir_raw_temp_min = ir_fixedStartRaw + rawOffset_min;
                     float actual_temp = 0;
                     UVCManage.DevGetTempTable(ir_raw_temp_min, out actual_temp);
                     int oldRow1 = 0;

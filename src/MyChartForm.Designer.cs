@@ -682,7 +682,7 @@ namespace LormeVel
             this.Name = "MyChartForm";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MyChartForm_FormClosing);
             this.Load += new System.EventHandler(this.MyChartForm_Load);
-            this.Load += new System.EventHandler(this.TempComparedForm_Load);
+            this.Load += new System.EventHandler(this.MyChartForm_InitCharts);
             this.LocationChanged += new System.EventHandler(this.MyChartForm_LocationChanged);
             this.SizeChanged += new System.EventHandler(this.MyChartForm_SizeChanged);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.MyChartForm_Paint);

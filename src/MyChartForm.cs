@@ -340,7 +340,7 @@ namespace LormeVel
             this.Refresh();
         }
 
-        private void TempComparedForm_Load(object sender, EventArgs e)
+        private void MyChartForm_InitCharts(object sender, EventArgs e)
         {
             this.InitChart(this.chart1);
             this.InitChart(this.chart2);
