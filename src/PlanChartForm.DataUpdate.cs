@@ -132,7 +132,9 @@ namespace LormeVel
             }                   
             frameIndex++;
             // Logging is on. A new CSV file is opened lazily on the first frame after the task
-            // starts. Files are named taskName_fileNameNum.csv inside the task folder.
+            // starts. Files are named taskName_fileNameNum.csv inside the task folder. The lock
+            // keeps a stop from closing the file between the check and the writes.
+            lock (csvLock)
             if (is_save)
             {
                 timeStr = DateTime.Now.ToString("yyyy-MM-dd-HH:mm:ss-ffff");
@@ -646,11 +648,14 @@ namespace LormeVel
             {
                 is_save = false;
                 panel_save.BackgroundImage = global::LormeVel.Properties.Resources.save;
-                if (sw != null)
+                lock (csvLock)
                 {
-                    sw.Close(); sw = null;
+                    if (sw != null)
+                    {
+                        sw.Close(); sw = null;
+                    }
+                    if (fs != null) { fs.Close(); fs = null; }
                 }
-                if (fs != null) { fs.Close(); fs = null; }
                 label_time.Text = "00:00:00";
                 this.MyTransferPlan((int)TransferPlanType.TYPE_TaskInfo, 0, "", m_alertTemps);
             }

@@ -268,6 +268,10 @@ namespace LormeVel
         private float markShowTemp;
         private FileStream fs;
         private StreamWriter sw;
+        /// <summary>
+        /// Held by UpdateTemp's sampling thread while it logs and by the stop that closes sw.
+        /// </summary>
+        private readonly object csvLock = new object();
         private bool firstSave;
         private double queueFloat;
         private int autoAxisMin;
