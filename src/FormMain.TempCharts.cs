@@ -119,10 +119,12 @@ namespace LormeVel
                     a = b;
                     b = line.shape_points[i - 1];
                 }
+                bool vertical = a.X == b.X;
                 double k = (a.Y - b.Y) / (double)(a.X - b.X);
-                for (int x = a.X; x <= b.X; x++)
+                for (int n = 0; n <= (vertical ? Math.Abs(a.Y - b.Y) : b.X - a.X); n++)
                 {
-                    int y = (int)(k * (x - a.X) + a.Y + 0.5);
+                    int x = vertical ? a.X : a.X + n;
+                    int y = vertical ? Math.Min(a.Y, b.Y) + n : (int)(k * (x - a.X) + a.Y + 0.5);
                     if (y >= Math.Min(a.Y, b.Y) && y <= Math.Max(a.Y, b.Y))
                     {
                         points.Add(new Point(x, y));

@@ -41,11 +41,10 @@ namespace LormeVel
                                 UVCManage.M_POINT end_p = new UVCManage.M_POINT();
                                 end_p.X = e.X;
                                 end_p.Y = e.Y;
-                                // A line counts as too short from its horizontal span alone; a
-                                // vertical drag under 10 px wide is discarded. The break leaves the
-                                // switch, so the tool is dropped as after a drawn line, and the
-                                // next drawing starts again at point 0.
-                                if (Math.Abs(end_p.X - start_p.X) < 10)
+                                // A line is too short when it spans under 10 px both across and
+                                // down. The break leaves the switch, so the tool is dropped as
+                                // after a drawn line, and the next drawing starts again at point 0.
+                                if (Math.Abs(end_p.X - start_p.X) < 10 && Math.Abs(end_p.Y - start_p.Y) < 10)
                                 {
                                     ir_m_show_point_len = 0;
                                     if (ir_m_fun_code == 1)

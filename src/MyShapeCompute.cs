@@ -136,10 +136,10 @@ namespace LormeVel
             ref float atemp, ref Point pmax, ref float tmax, ref Point pmin, ref float tmin,
             ref List<float> temps, ref List<int> pointYs, ref Point drawPoint)
         {
-            // Each consecutive pair of points is one segment, sampled once per column. pointYs
-            // caches start X, start Y, end X, end Y, then the sampled y per column of the segment
-            // last computed. temps is only appended to, so readings pile up across calls unless it
-            // is cleared before the call.
+            // Each consecutive pair of points is one segment, sampled once per column (a vertical
+            // one once per row). pointYs caches start X, start Y, end X, end Y, then the sampled
+            // ys of the segment last computed. temps is only appended to, so readings pile up
+            // across calls unless it is cleared before the call.
             int startY, EndY;
             float sum_temp = 0;
             int num_count = 0;
@@ -174,11 +174,12 @@ namespace LormeVel
                     pointEnd.X == pointYs[2] && EndY == pointYs[3])
                 {
                     int pid = 4;
-                    for (int x = pointStart.X; x <= pointEnd.X; x++)
+                    // One stored y per column, or per row down a vertical segment's one column.
+                    for (int x = pointStart.X; pid < pointYs.Count; x += pointStart.X == pointEnd.X ? 0 : 1)
                     {
                         float tmp = src_float[x + pointYs[pid] * img_w];
                         temps.Add(tmp);
-                        if ((i == 1) && (x == pointStart.X))
+                        if ((i == 1) && (pid == 4))
                         {
                             sum_temp = tmp;
                             pmax.X = x;
@@ -220,16 +221,18 @@ namespace LormeVel
                     pointYs.Add(startY);
                     pointYs.Add(pointEnd.X);
                     pointYs.Add(EndY);
-                    // A vertical segment makes the denominator zero, giving an infinite or NaN
-                    // slope.
+                    // A vertical segment has no slope, so it is walked down the rows of its one
+                    // column instead.
+                    bool vertical = pointStart.X == pointEnd.X;
                     double k = (pointStart.Y - pointEnd.Y) / (double)(pointStart.X - pointEnd.X); //斜率
-                    for (int x = pointStart.X; x <= pointEnd.X; x++)
+                    for (int n = 0; n <= (vertical ? EndY - startY : pointEnd.X - pointStart.X); n++)
                     {
+                        int x = vertical ? pointStart.X : pointStart.X + n;
                         // Adding 0.5 before truncating rounds to nearest for non-negative values:
                         // with k 0.5 from (0,0), x 3 gives 2.0, so y 2. With one y per column, a
                         // segment steeper than 45 degrees yields fewer samples than the rows it
                         // spans.
-                        int y = (int)(k * (x - pointStart.X) + pointStart.Y + 0.5);
+                        int y = vertical ? startY + n : (int)(k * (x - pointStart.X) + pointStart.Y + 0.5);
                         // Samples that round outside the segment's Y span are skipped and not
                         // counted.
                         if (y >= startY && y <= EndY)
@@ -240,7 +243,7 @@ namespace LormeVel
                             // The first sample of the first segment seeds sum and extremes. A
                             // vertex shared by two segments is sampled in both, so it counts twice
                             // in the average.
-                            if ((i == 1) && (x == pointStart.X))
+                            if ((i == 1) && (n == 0))
                             {
                                 sum_temp = tmp;
                                 pmax.X = x;
@@ -309,14 +312,16 @@ namespace LormeVel
                     startY = pointStart.Y;
                     EndY = pointEnd.Y;
                 }
+                bool vertical = pointStart.X == pointEnd.X;
                 double k = (pointStart.Y - pointEnd.Y) / (double)(pointStart.X - pointEnd.X); //斜率
-                for (int x = pointStart.X; x <= pointEnd.X; x++)
+                for (int n = 0; n <= (vertical ? EndY - startY : pointEnd.X - pointStart.X); n++)
                 {
-                    int y = (int)(k * (x - pointStart.X) + pointStart.Y + 0.5);
+                    int x = vertical ? pointStart.X : pointStart.X + n;
+                    int y = vertical ? startY + n : (int)(k * (x - pointStart.X) + pointStart.Y + 0.5);
                     if (y >= startY && y <= EndY)
                     {
                         float tmp = src_float[x + y * img_w];
-                        if ((i == 1) && (x == pointStart.X))
+                        if ((i == 1) && (n == 0))
                         {
                             sum_temp = tmp;
                             pmax.X = x;

@@ -69,6 +69,21 @@ namespace LormeVel.Tests
             Assert.Equal(new Point(5, 2), pmax); Assert.Equal(25f, tmax);
             Assert.Equal(new Point(3, 2), pmin);
             Assert.Equal((20 + 21 + 22 - 5 + 24 + 25) / 6f, a, 3);
+
+            // a vertical line takes each row of its column, as does the profile's cache on the next call
+            Point[] column = { new Point(2, 0), new Point(2, 4) };
+            MyShapeCompute.getLineTemp(Grid(), 6, column, 2, ref a, ref pmax, ref tmax, ref pmin, ref tmin, 0);
+            Assert.Equal(new Point(2, 1), pmax); Assert.Equal(new Point(2, 0), pmin);
+            Assert.Equal((2 + 99 + 22 + 32 + 42) / 5f, a, 3);
+            List<int> cache = new List<int>();
+            Point draw = Point.Empty;
+            for (int call = 0; call < 2; call++)
+            {
+                List<float> temps = new List<float>();
+                MyShapeCompute.getLineTemp(Grid(), 6, column, 2, ref a, ref pmax, ref tmax, ref pmin, ref tmin, ref temps, ref cache, ref draw);
+                Assert.Equal(new float[] { 2, 99, 22, 32, 42 }, temps);
+                Assert.Equal(99f, tmax);
+            }
         }
 
         [Fact]

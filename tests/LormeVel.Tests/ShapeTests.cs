@@ -105,6 +105,10 @@ namespace LormeVel.Tests
                 Mouse(pic, "OnMouseDoubleClick", Pic(ir, hx - 25, hy + 35), MouseButtons.Left, 2);
                 Assert.Equal(polygon, ir.ir_arry_shape_video[4].shape_points);
                 Assert.Equal(t.maxTemp, ShapeMax(f));
+                Ui.Click(Ui.Get<Panel>(f, "but_draw_line"));       // a vertical line is measured down its rows
+                Drag(pic, Pic(ir, hx, hy - 40), Pic(ir, hx, hy + 40));
+                Assert.Equal(new[] { new Point(hx, hy - 40), new Point(hx, hy + 40) }, ir.ir_arry_shape_video[5].shape_points);
+                Assert.Equal(t.maxTemp, ShapeMax(f));
 
                 Ui.Click(Ui.Get<ToolStripMenuItem>(f, "action_point"));
                 Press(pic, Pic(ir, hx, hy));
