@@ -418,6 +418,11 @@ namespace LormeVel
             this.Invoke(new Action(() => {
                 if (tempunit != old_temp_unit) {
                     old_temp_unit = tempunit;
+                    if (old_temp_unit == 1) {
+                        label_unit2.Text = "°C";
+                    } else {
+                        label_unit2.Text = "°F";
+                    }
                 }
                 if (maxTemp > this.chartMax)
                 {

@@ -62,6 +62,10 @@ namespace LormeVel.Tests
                 Assert.Equal(FormMain.UnitConversion(1, t[y * w + start + i]), profile[i], 3);
             int peak = Array.IndexOf(profile, profile.Max());
             Assert.True(Math.Abs(start + peak - hot % w) <= 1 && Math.Abs(y - hot / w) <= 1);
+            FormMain.mainData.TempUnit = 2;        // a change of unit reaches the chart's unit label
+            Assert.True(Ui.WaitFor(() => Ui.Get<Label>(chart, "label_unit2").Text == "°F"));
+            FormMain.mainData.TempUnit = 1;
+            Assert.True(Ui.WaitFor(() => Ui.Get<Label>(chart, "label_unit2").Text == "°C"));
 
             // picking the peak on the chart marks it on the picture; a right click clears it
             PointF at = PointF.Empty;
