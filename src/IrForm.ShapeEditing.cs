@@ -582,7 +582,7 @@ namespace LormeVel
                         pictureBox_display.Cursor = System.Windows.Forms.Cursors.SizeAll;
                         ir_m_fancy_num_arrow = j + 1;
                         ir_cursor_code = FormMain.DRAW_CODE.fancyArrow;
-                        break;
+                        return true;
                     }
                     pictureBox_display.Cursor = System.Windows.Forms.Cursors.Default;
                     ir_cursor_code = FormMain.DRAW_CODE.None;

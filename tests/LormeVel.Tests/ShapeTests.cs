@@ -207,6 +207,8 @@ namespace LormeVel.Tests
             Assert.DoesNotContain(true, ir.ir_pt_flag);
             Ui.Click(Ui.Get<Panel>(f, "but_draw_arrow"));
             Drag(pic, Pic(ir, 150, 230), Pic(ir, 250, 230));
+            Mouse(pic, "OnMouseMove", at(200, 230), MouseButtons.None);
+            Assert.False(Ui.Get<bool>(ir, "ir_is_show_point_temp"));        // over the arrow the cursor readout hides
             Press(pic, at(200, 230));
             Press(pic, new Point(at(150, 230).X + 13, at(150, 230).Y + 3));
             Assert.Equal(0, ir.ir_arry_arrow_len);
