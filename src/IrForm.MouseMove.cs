@@ -172,9 +172,9 @@ namespace LormeVel
 
                     ir_arry_shape_len = 0;
 
-                    // Only function codes of 2 or more send instruction 4 for the last shape. The
-                    // multi-shape branch below sends it for codes of 1 or more.
-                    if (ir_arry_shape[0].shape_fun_code >= 2)
+                    // Function codes of 1 or more send instruction 4 for the last shape, as the
+                    // multi-shape branch below does.
+                    if (ir_arry_shape[0].shape_fun_code >= 1)
                     {
                         this.IrInstruction(4, false, ir_arry_shape[0].shape_fun_code);
                     }
